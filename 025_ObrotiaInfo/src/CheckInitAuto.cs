@@ -1,0 +1,23 @@
+namespace Obrotia.Info
+{
+    public class CheckInitAuto
+    {
+        /// <summary>
+        /// Prices are display text with comma decimals, not numeric values.
+        /// </summary>
+        public const string discountPrice = "19,95 €";
+        public const string discountPriceDollar = "19,95 $";
+        public const string fullPrice = "29,95 €";
+        public const string fullPriceDollar = "29,95 $";
+
+        /// <summary>
+        /// Cast from a raw number, so it need not match any named LicenseTypeEnum member.
+        /// </summary>
+        public static readonly AbCommons.Enums.LicenseTypeEnum checkInitAuto = (AbCommons.Enums.LicenseTypeEnum)200;
+        public static string affiliate = "cbx";
+
+        public CheckInitAuto()
+        {
+        }
+    }
+}

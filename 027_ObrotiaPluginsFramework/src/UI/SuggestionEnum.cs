@@ -1,0 +1,14 @@
+namespace Obrotia.PluginsFramework.UI
+{
+    /// <summary>
+    /// Member names stay lowercase; declaration order gives values 0 to 3.
+    /// </summary>
+    public enum SuggestionEnum
+    {
+        suggested,
+        full,
+        manual,
+        fast
+    }
+
+}
