@@ -16,6 +16,16 @@ namespace Obrotia.Info
         public static readonly AbCommons.Enums.LicenseTypeEnum checkInitAuto = (AbCommons.Enums.LicenseTypeEnum)200;
         public static string affiliate = "cbx";
 
+        /// <summary>
+        /// The editions that are handed out without a trial. This build's edition (200) is none of them.
+        /// </summary>
+        public static class ApplicationProduct
+        {
+            public const AbCommons.Enums.LicenseTypeEnum WashAndGo = (AbCommons.Enums.LicenseTypeEnum)1;
+            public const AbCommons.Enums.LicenseTypeEnum WashAndGo2016 = (AbCommons.Enums.LicenseTypeEnum)2;
+            public const AbCommons.Enums.LicenseTypeEnum PelrevoCleaningEssentials = (AbCommons.Enums.LicenseTypeEnum)3;
+        }
+
         public CheckInitAuto()
         {
         }

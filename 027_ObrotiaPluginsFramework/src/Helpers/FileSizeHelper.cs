@@ -1,0 +1,10 @@
+namespace Obrotia.PluginsFramework
+{
+    /// <summary>
+    /// The CryptBox framework's size text (022 Helper/DirectoryHelper.Size.cs, compiled in here:
+    /// GetSizeAsString) under the name the cleaner and the plugins use.
+    /// </summary>
+    public class FileSizeHelper : Obrotia.CryptBox.Framework.Helper.DirectoryHelper
+    {
+    }
+}
