@@ -110,9 +110,9 @@ namespace Obrotia.PluginsFramework
         {
             get
             {
-                // The greedy match cuts at the last backslash: "C:\Tools\app.exe" becomes
-                // "C:\Tools".
-                return System.Text.RegularExpressions.Regex.Replace(Application.ExecutablePath, @"(.*)(\\.*)", "$1", System.Text.RegularExpressions.RegexOptions.Compiled);
+                // The greedy match cuts at the last path separator: "C:\Tools\app.exe" becomes
+                // "C:\Tools", "/opt/tools/app.exe" becomes "/opt/tools".
+                return System.Text.RegularExpressions.Regex.Replace(Application.ExecutablePath, @"(.*)([\\/].*)", "$1", System.Text.RegularExpressions.RegexOptions.Compiled);
             }
             
         }

@@ -221,7 +221,7 @@ namespace Obrotia.WashAndGo
             if (InvokeEasyClean != null)
             {
                 
-                InvokeTask(0);
+                InvokeEasyClean();
             }
         }
         #endregion

@@ -8,7 +8,13 @@ namespace Obrotia.PluginsFramework.UI
         suggested,
         full,
         manual,
-        fast
+        fast,
+
+        // Names the plugins of other versions give to manual: each keeps what the user ticked.
+        Individual = manual,
+        NoSuggestion = manual,
+        CustomSettings = manual,
+        Low = manual
     }
 
 }
