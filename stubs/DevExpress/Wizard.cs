@@ -283,14 +283,12 @@ namespace DevExpress.XtraWizard
             btnNext.Visible = !last;
             btnNext.Enabled = p != null && p.AllowNext;
             btnFinish.Visible = last;
-            btnFinish.Enabled = p != null && p.AllowFinish && (!(p is CompletionWizardPage) || p.AllowNext || true);
+            btnFinish.Enabled = p != null && p.AllowFinish;
             btnCancel.Enabled = p == null || p.AllowCancel;
             titleLabel.Text = p != null ? p.Text : "";
             var wp = p as WizardPage;
             descriptionLabel.Text = wp != null ? wp.DescriptionText : "";
             header.Visible = p != null && !(p is WelcomeWizardPage) && !(p is CompletionWizardPage && WizardStyle == WizardStyle.Wizard97);
-            var f = FindForm();
-            if (f != null && p != null && f.AcceptButton == null) { }
             PerformLayout();
         }
 
