@@ -75,9 +75,9 @@ namespace Obrotia.WashAndGo
         /// </summary>
         private void LoadPluginDescriptions(string folder)
         {
-            Helpers.WindowsVersion system;
+            Obrotia.PluginsFramework.Helpers.WindowsVersion system;
             if (!Enum.TryParse(SysInfoHelper.SystemVersion.ToString(), out system))
-                system = Helpers.WindowsVersion.None;
+                system = Obrotia.PluginsFramework.Helpers.WindowsVersion.None;
             string[] files = Directory.GetFiles(folder, "Obrotia.Plugins.*.dll");
             Array.Sort(files);
             foreach (string file in files)
