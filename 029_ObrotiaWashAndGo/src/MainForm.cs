@@ -60,7 +60,6 @@ namespace Obrotia.WashAndGo
             applicationCenter.DisplayPlugin += DisplayPlugin;
             applicationCenter.InvokeTask += InvokeTask;
             applicationCenter.InvokeEasyClean += delegate { InvokeTask(0); };
-            applicationCenter.RefreshPluginDescriptions(pluginDescriptions);
             ShowStartPage();
         }
 
@@ -89,11 +88,8 @@ namespace Obrotia.WashAndGo
                         if (type.IsAbstract || !typeof(IPluginDescription).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
                             continue;
                         IPluginDescription description = (IPluginDescription)Activator.CreateInstance(type);
-                        if ((description.DisableOnWindowsVersions & system) != 0)
-                            continue;
-                        pluginDescriptions.Add(description);
-                        if (description.PluginControl != null)
-                            description.PluginControl.PluginCleanerInvoked += PluginCleanerInvoked;
+                        if ((description.DisableOnWindowsVersions & system) == 0)
+                            AddPluginDescription(description);
                     }
                 }
                 catch (Exception ex)
@@ -101,6 +97,14 @@ namespace Obrotia.WashAndGo
                     Logger.LogError("MainForm.LoadPluginDescriptions(" + file + ")", ex.Message, ex.StackTrace);
                 }
             }
+        }
+
+        public void AddPluginDescription(IPluginDescription description)
+        {
+            pluginDescriptions.Add(description);
+            if (description.PluginControl != null)
+                description.PluginControl.PluginCleanerInvoked += PluginCleanerInvoked;
+            applicationCenter.RefreshPluginDescriptions(pluginDescriptions);
         }
 
         private void ShowPage(Control page)
