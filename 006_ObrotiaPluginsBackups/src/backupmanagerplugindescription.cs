@@ -1,6 +1,4 @@
 using System;
-using Vista.SDK;
-using Vista.SDK.Controls;
 
 namespace Obrotia.Plugins.Backups
 {

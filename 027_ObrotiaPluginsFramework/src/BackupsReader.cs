@@ -353,6 +353,16 @@ namespace Obrotia.PluginsFramework
         /// </summary>
         public static bool RevertBackup(string backupFile, string pluginID)
         {
+            return RevertBackup(backupFile, pluginID, null);
+        }
+
+        /// <summary>
+        /// As above; a revertToFolder other than null puts the files and folders into that folder
+        /// under their own names instead of their original places. Registry entries are always
+        /// imported into the registry.
+        /// </summary>
+        public static bool RevertBackup(string backupFile, string pluginID, string revertToFolder)
+        {
             
             if (!(Directory.Exists(Constants.BackupFolderName)))
                 return false; ;
@@ -485,19 +495,20 @@ namespace Obrotia.PluginsFramework
                                     continue;
                             }
 
+                            string target = revertToFolder == null ? bi.OriginalFileFullName : Path.Combine(revertToFolder, Path.GetFileName(bi.OriginalFileFullName));
                             switch (bi.BackupType)
                             {
                                 case "REG":
                                     BackupHelper.ExecuteReg(fileName);
                                     break;
                                 case "DIR":
-                                    if (!BackupHelper.CopyDirectory(fileName, bi.OriginalFileFullName, false))
+                                    if (!BackupHelper.CopyDirectory(fileName, target, false))
                                     {
                                         return false;
                                     }
                                     break;
                                 case "FILE":
-                                    if (!BackupHelper.RestoreFile(bi.OriginalFileFullName, fileName, false))
+                                    if (!BackupHelper.RestoreFile(target, fileName, false))
                                     {
                                         return false;
                                     }
