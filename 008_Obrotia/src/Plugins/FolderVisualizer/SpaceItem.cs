@@ -1,6 +1,7 @@
 using System.IO;
 using System.Drawing;
 using System;
+using Obrotia.PluginsFramework;
 
 namespace Obrotia.Plugins.FolderVisualizer
 {
