@@ -80,7 +80,8 @@ namespace Obrotia.Tests
         [Fact]
         public void CleaningReportShowsThePluginsAndTheirResults()
         {
-            Report report = ReportsReader.GetValidReportFiles().Single(r => r.ReportName == SaveReport().ReportName);
+            string name = SaveReport().ReportName;
+            Report report = ReportsReader.GetValidReportFiles().Single(r => r.ReportName == name);
             string text = new CleaningReport(report).GetText();
             Assert.Contains(report.ReportName, text);
             Assert.Contains("Temp cleaner", text);
@@ -221,6 +222,9 @@ namespace Obrotia.Tests
         {
             using (MainForm form = new MainForm())
             {
+                // The form looks beside the running program, which here is the test runner; bin/ is given instead.
+                typeof(MainForm).GetMethod("LoadPluginDescriptions", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { Path.GetDirectoryName(typeof(ReportsManager).Assembly.Location) });
                 Assert.IsType<ReportsManager>(form.PluginDescriptions.OfType<ReportsManagerPluginDescription>().Single().PluginControl);
                 Assert.IsType<BackupManager>(form.PluginDescriptions.OfType<BackupManagerPluginDescription>().Single().PluginControl);
                 Assert.IsType<SpaceExplorer>(form.PluginDescriptions.OfType<SpaceExplorerPluginDescription>().Single().PluginControl);
