@@ -102,7 +102,7 @@ namespace Obrotia.Plugins.Uninstaller
         }
 
         /// <summary>
-    /// Reads the entries that have a name and an uninstall string (the program calls it when the
+        /// Reads the entries that have a name and an uninstall string (the program calls it when the
         /// page is shown).
         /// </summary>
         public override void RefreshData()
