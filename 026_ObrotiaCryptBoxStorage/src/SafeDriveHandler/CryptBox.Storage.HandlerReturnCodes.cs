@@ -92,6 +92,7 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
     public enum ChangePasswordReturnCodes
     {
         ALL_OK = 0,
+        SUCCESS = ALL_OK,
         ERROR_IN_PWD = 1,
         UNKNOWN_ERROR = 2,
         /// <summary>
@@ -148,6 +149,7 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
     public enum ChangeSysPasswordReturnCodes
     {
         ALL_OK = 0,
+        SUCCESS = ALL_OK,
         /// <summary>
         /// Numbered separately from SysEncryptionReturnCodes and starting at 1, so these values
         /// overlap with OpenDriveReturnCodes and ChangePasswordReturnCodes.

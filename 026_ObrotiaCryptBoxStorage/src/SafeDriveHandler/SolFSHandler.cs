@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
@@ -34,6 +35,11 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
         string configFileName = "Config#XT;r4GGq1";
         string encryptionPassword = "ENCRYPTION_KEY_PLACEHOLDER";
         private SolFSStorage storage = null;
+        /// <summary>The open storages by drive letter, so that several safes are open at once.</summary>
+        private readonly Dictionary<char, SolFSStorage> storages = new Dictionary<char, SolFSStorage>();
+
+        /// <summary>The one handler every SafeDrive shares (SafeDriveHandlerFactory).</summary>
+        public static readonly SolFSHandler Instance = new SolFSHandler();
 
         public SolFSHandler()
         {
@@ -68,12 +74,14 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
 
         public bool IsDriverInstalled()
         {
-            throw new NotImplementedException();
+            return AreDriversInstalled(driversKey);
         }
+
+        /// <summary>The driver key the programs install the drivers under.</summary>
+        private const string driversKey = "CryptBox";
 
         public void Initialize()
         {
-            throw new NotImplementedException();
         }
 
         /// <summary>
@@ -169,9 +177,6 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
             {
                 Logger.LogInfo("Creating SecureDrive");
                 
-                // Each call replaces the handler's single storage field. This handler therefore
-                // tracks one container at a time, and the close, re-key and resize methods act on
-                // whichever container was created or opened last.
                 storage = new SolFSStorage();
 
                 storage.FileName = storageFileName;
@@ -190,6 +195,9 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
                 // old password is passed because a freshly formatted container has none.
                 storage.Open(StorageOpenMode.OPEN_OPEN);
                 storage.SetEncryption(SolFSEncryption.ALGORITHM_AES256, "", password);
+                // A new safe is left closed: the framework opens it by letter afterwards.
+                storage.Close(true);
+                storage = null;
             }
 
 
@@ -304,10 +312,16 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
                 storage.StorageCharacteristics = !isRemovable ? 0 : STORAGE_CHARACTERISTIC_REMOVABLE;
                 // open container without creation
                 storage.Open(StorageOpenMode.OPEN_OPEN);
-                // When mount is false, the container is opened without a drive letter. It can
-                // still be re-keyed or resized, because those methods only need storage.Active.
+                // When mount is false, the container is only checked and closed again; a mounted
+                // one is kept by its drive letter.
                 if (mount)
+                {
                     storage.AddMountingPoint(String.Format("{0}:", driveLetter));
+                    storages[driveLetter] = storage;
+                }
+                else
+                    storage.Close(true);
+                storage = null;
             }
             catch (IOException ex)
             {
@@ -338,22 +352,26 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
         /// <param name="driveLetter">The drive letter.</param>
         public bool CloseSecureDrive(char driveLetter)
         {
-            return true;
+            return CloseSecureDrive(driveLetter, false);
         }
 
         public bool CloseAllDrives()
         {
-            throw new NotImplementedException();
+            bool result = true;
+            foreach (char letter in storages.Keys.ToList())
+                result &= CloseSecureDrive(letter, true);
+            return result;
         }
 
         /// <summary>
-        /// This returns false without error when nothing was opened through this handler. The
-        /// driveLetter argument is not used; the single tracked storage is closed.
+        /// This returns false without error when nothing was opened through this handler under
+        /// the drive letter.
         /// </summary>
         public bool CloseSecureDrive(char driveLetter, bool force)
         {
             bool result = false;
-            if (storage == null)
+            SolFSStorage storage;
+            if (!storages.TryGetValue(driveLetter, out storage))
                 return false;
 
 
@@ -369,7 +387,7 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
                     Logger.LogInfo("Storage.SolFSHandler.CloseSecureDrive() - Closed SecureDrive from Handler?: " + result);
                 // The field is cleared even when Close did not succeed. A later call therefore
                 // returns false instead of retrying.
-                storage= null;
+                storages.Remove(driveLetter);
             }
             catch (IOException ex)
             
@@ -406,14 +424,19 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
             try
             {
                 Logger.LogInfo("Change Password for Storage");
-                // Re-keying needs an open container. The StorageException thrown here is not an
-                // IOException or ESolFSError, so it reaches the caller directly. The
-                // storageFileName argument is ignored.
-                if (storage == null || !storage.Active)
-                    throw new StorageException(ErrorCode.STORAGE_ALREADY_CLOSED);
-                // The old password must match the current one, otherwise the driver raises an
-                // ESolFSError that is mapped through HandleError.
-                storage.SetEncryption(SolFSEncryption.ALGORITHM_AES256, oldPassword, newPassword);
+                // The framework re-keys a closed safe: the container is opened with the old
+                // password (a wrong one raises an ESolFSError mapped through HandleError),
+                // re-keyed and closed.
+                SolFSStorage storage = new SolFSStorage { FileName = storageFileName, StoragePassword = oldPassword };
+                storage.Open(StorageOpenMode.OPEN_OPEN);
+                try
+                {
+                    storage.SetEncryption(SolFSEncryption.ALGORITHM_AES256, oldPassword, newPassword);
+                }
+                finally
+                {
+                    storage.Close(true);
+                }
             }
             catch (IOException ex)
             {
@@ -617,7 +640,17 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
 
         public bool IsPasswordCorrect(string password, string storageFileName)
         {
-            throw new NotImplementedException();
+            try
+            {
+                OpenSecureDrive(' ', "", password, storageFileName, false, false, true);
+                return true;
+            }
+            catch (StorageException ex)
+            {
+                if (ex.ErrorCode != ErrorCode.INVALID_PASSWORD)
+                    throw;
+                return false;
+            }
         }
 
         #endregion
