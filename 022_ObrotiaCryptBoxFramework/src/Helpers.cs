@@ -11,7 +11,6 @@ using Obrotia.CryptBox.Storage;
 using AbFlexTrans;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Helper.ShellLink;
-using Obrotia.CryptBox.Framework.Images;
 using Obrotia.Logging;
 
 namespace Obrotia.CryptBox.Framework

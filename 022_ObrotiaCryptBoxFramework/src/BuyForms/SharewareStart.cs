@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Obrotia.Obrotia;
 using DevExpress.XtraEditors;
 
 namespace Obrotia.CryptBox.Framework.BuyForms

@@ -26,6 +26,7 @@ namespace Obrotia.CryptBox.Controls
     public enum ImageStyle
     {
         Picture,
-        Symbol
+        Symbol,
+        Symbols = Symbol
     }
 }   // namespace CryptBox.Controls

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace Obrotia.CryptBox.Framework.Controls
 {
     using System.ComponentModel;
-    using ProcessCaller;
     using Obrotia.CryptBox.Framework.PasswordEntry;
     using System.Management;
 

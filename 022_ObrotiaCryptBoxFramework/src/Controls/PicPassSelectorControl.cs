@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AbInfoForms;
 using AbSecurePassword;
 using Obrotia.CryptBox.Controls;
 using AbFlexTrans;

@@ -2,15 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Obrotia.CryptBox.Framework.AccessControl;
 using Obrotia.CryptBox.Framework.BuyForms;
-using Obrotia.CryptBox.Framework.EventLogging;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Framework.PasswordEntry;
 using Obrotia.CryptBox.Framework.Properties;
-using Obrotia.CryptBox.Framework.Settings;
 using Obrotia.CryptBox.Storage;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 using Obrotia.Info;
 using System.Drawing.Drawing2D;
 using AbFlexTrans;
@@ -18,7 +16,6 @@ using DevExpress.XtraEditors;
 
 namespace Obrotia.CryptBox.Framework.Controls
 {
-	public delegate void SafeDriveControlActionInvoker(Object sender, SafeDriveControlAction driveAction);
 	/// <summary>
 	/// One panel per safe or drive. Clicks on an action are passed to the host through
 	/// OnSafeDriveControlAction, and dragging the left stripe reports BeginDrag,
@@ -216,7 +213,7 @@ namespace Obrotia.CryptBox.Framework.Controls
 		    {
                 if (safeDrive.EncryptionType != EncryptionEnum.AES256)
                 {
-                    if (Obrotia.Info.CheckInitAuto.checkInitAuto == 300)
+                    if (Obrotia.Info.CheckInitAuto.checkInitAuto == Obrotia.Info.ProductModel.Licence300)
                     {
                         BuyFullVersionForm frmBuy = new BuyFullVersionForm();
                         frmBuy.ShowDialog();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Management;
 using Obrotia.CryptBox.Framework.Management.Collection;
+using Obrotia.CryptBox.Framework.Management.Mounting;
 using Obrotia.CryptBox.Framework.Management.DiskEncryption;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using AbFlexTrans;

@@ -7,19 +7,15 @@ using AbSecurePassword;
 using System.Security.Cryptography;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Storage;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 using DevExpress.XtraWizard;
-using Obrotia.CryptBox.Framework.Internationalization;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.Logging;
 using Obrotia.CryptBox.Framework.Controls;
 using AbFlexTrans;
-using Obrotia.CryptBox.Framework.BootLinux;
-using Obrotia.CryptBox.Framework.Commons;
 using System.ComponentModel;
-using Obrotia.CryptBox.Framework.Helper.Encryption;
 using System.Security;
-using Obrotia.CryptBox.Framework.Management.SafeDrives.USBHelper;
 
 namespace Obrotia.CryptBox.Framework.PasswordEntry
 {
@@ -111,9 +107,9 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 		private IpodPasswordDriveList ipodPassGeneratorControl;
 		private DevExpress.XtraEditors.PictureEdit picEditIpod;
 		private DevExpress.XtraEditors.TextEdit txtOldSystemPassword;
-		private PictureBox pictureBox1;
-		private PictureBox pictureBox2;
-		private PictureBox pictureBox3;
+		private System.Windows.Forms.PictureBox pictureBox1;
+		private System.Windows.Forms.PictureBox pictureBox2;
+		private System.Windows.Forms.PictureBox pictureBox3;
 		private Panel panelTextPassword;
 		private DevExpress.XtraEditors.LabelControl lblPassword;
 		private Obrotia.CryptBox.Framework.Controls.SecurePasswordControl securePasswordControlRepeat;
@@ -121,7 +117,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 		private AbGauge.AbGaugeControl abGaugeControl2;
 		private DevExpress.XtraTab.XtraTabPage finishSuccessTabPage;
 		private DevExpress.XtraTab.XtraTabPage finishErrorTabPage;
-		private PictureBox picBoxFinishError;
+		private System.Windows.Forms.PictureBox picBoxFinishError;
 		private LabelControl lblFinishErrorTitle;
 		private LabelControl lblFinishError;
 		private DevExpress.XtraTab.XtraTabControl finishTabControl;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
-using Obrotia.SecurePassword;
 using Obrotia.Logging;
 using System.Threading;
 

@@ -11,7 +11,6 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 {
 #region Using directives.
 using Obrotia.CryptBox.Framework.Controls;
-using USB;
 
 using AbFlexTrans;
 #endregion

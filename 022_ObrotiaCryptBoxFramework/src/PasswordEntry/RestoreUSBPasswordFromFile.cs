@@ -28,7 +28,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
         /// Carries the error code from the worker to the completion handler, because e.Result
         /// cannot be read once the work is cancelled.
         /// </summary>
-        private Storage.ErrorCode result = Storage.ErrorCode.ERROR_NO_ERROR;
+        private ErrorCode result = ErrorCode.ERROR_NO_ERROR;
 
         public RestoreUSBPasswordFromFile(OpenCloseDriveDialog parentDialog, NonSysSafeDrive drive)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Obrotia.CryptBox.Framework.Management;
-using Obrotia.CryptBox.Framework.Core;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Storage;
 

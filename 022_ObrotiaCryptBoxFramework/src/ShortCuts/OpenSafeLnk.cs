@@ -74,9 +74,9 @@ namespace Obrotia.CryptBox.Framework.ShortCuts
                                 {
                                     // StorageException is caught before Exception so its own
                                     // ErrorMessage text is shown rather than the generic message.
-                                    XtraMessageBox.Show(exc.ErrorMessage(), "CryptBox", MessageBoxButtons.OK,
+                                    XtraMessageBox.Show(Helpers.ErrorMessage(exc), "CryptBox", MessageBoxButtons.OK,
                                         MessageBoxIcon.Error);
-                                    Logger.LogError("Obrotia.CryptBox.CryptBox.ToggleDrive", exc.ErrorMessage() + " - " + exc.Message, exc.StackTrace);
+                                    Logger.LogError("Obrotia.CryptBox.CryptBox.ToggleDrive", Helpers.ErrorMessage(exc) + " - " + exc.Message, exc.StackTrace);
                                 }
                                 catch (Exception exc)
                                 {

@@ -30,7 +30,7 @@ namespace Obrotia.CryptBox.Framework.Storage
             // trace.
             try
             {
-                return Obrotia.CryptBox.Storage.SafeDriveHandler.TCHandler.Instance;
+                return Obrotia.CryptBox.Storage.SafeDriveHandler.SolFSHandler.Instance;
             }
             catch (StorageException exc)
             {

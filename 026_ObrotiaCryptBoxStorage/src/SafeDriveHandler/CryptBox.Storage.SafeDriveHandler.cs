@@ -18,7 +18,8 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
     {
         RIPEMD_160 = 1,
         SHA_512 = 2,
-        Whirpool = 3
+        Whirpool = 3,
+        SHA256 = 4
     }
 
     public enum TCEncryptionStatus : int
@@ -29,7 +30,9 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
         /// </summary>
         encrypted,
         partially,
-        unencrypted
+        unencrypted,
+        Decrypted = unencrypted,
+        Encrypting = partially
     }
 
     public enum TCFormatType : int

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Obrotia.CryptBox.Storage;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
 namespace Obrotia.CryptBox.Framework.Management.DiskEncryption
 {

@@ -1,5 +1,6 @@
 using System;
 using Obrotia.CryptBox.Storage;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
 namespace Obrotia.CryptBox.Framework.Management.SafeDrives
 {

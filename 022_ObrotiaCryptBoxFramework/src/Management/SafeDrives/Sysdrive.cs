@@ -7,6 +7,7 @@ using Obrotia.CryptBox.Framework.Management.Mounting;
 using System.Xml.Serialization;
 using System.Threading;
 using Obrotia.CryptBox.Storage;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 using System.Windows.Forms;
 using Obrotia.CryptBox.Framework.Storage;
 using System.Drawing;

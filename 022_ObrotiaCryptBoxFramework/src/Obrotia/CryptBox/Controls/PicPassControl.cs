@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using Obrotia.CryptBox.Framework.Controls;
-using Obrotia.Commons;
 
 namespace Obrotia.CryptBox.Controls
 {
