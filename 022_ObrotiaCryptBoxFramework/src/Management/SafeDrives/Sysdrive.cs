@@ -456,10 +456,8 @@ namespace Obrotia.CryptBox.Framework.Management.SafeDrives {
         /// </summary>
         public void OpenHidden(string password) {
             string driveName = string.Format("{0}:", DriveLetter);
-            var driveInfo = new DriveInfo(driveName);
-
             // throw an error if drive is already in use
-            if (driveInfo.DriveType != DriveType.NoRootDirectory) {
+            if (Helper.DriveLetter.DriveLetterExists(DriveLetter)) {
                 throw new StorageException(ErrorCode.MountErrorDriveUsed);
             }
 

@@ -1,0 +1,172 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using AbSecurePassword;
+using Obrotia.CryptBox.Framework;
+using Obrotia.CryptBox.Framework.Helper;
+using Obrotia.CryptBox.Framework.Management;
+using Obrotia.CryptBox.Framework.Management.Mounting;
+using Obrotia.CryptBox.Framework.Management.SafeDrives;
+using Obrotia.CryptBox.Framework.PasswordEntry;
+using Obrotia.CryptBox.Storage;
+using Xunit;
+
+namespace Obrotia.Tests
+{
+    public class CryptBoxFrameworkTests
+    {
+        private static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        private static object Get(object o, string field)
+        {
+            return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+        }
+
+        /// <summary>The key as the password box hands it to the safe.</summary>
+        private static string Key(string text)
+        {
+            return new SecureTextBox { Text = text }.GetPasswordHash();
+        }
+
+        private static FileContainer NewSafe(char letter, string key, EncryptionEnum encryption)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "cbtest-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            FileContainer safe = new FileContainer { DriveLetter = letter, SafeName = "Safe" + letter, StorageLocation = Path.Combine(folder, "Safe.safe"), DiskSpace = 1 << 20, LaunchExplorer = false };
+            safe.Create(Key(key), encryption);
+            return safe;
+        }
+
+        [Fact]
+        public void SafeIsCreatedOpenedByItsKeyRefusedAWrongOneAndKeepsItsFilesWhenClosed()
+        {
+            FileContainer safe = NewSafe('Q', "right key", EncryptionEnum.AES256);
+            Assert.Equal(1 << 20, new FileInfo(safe.StorageLocation).Length);
+            OpenCloseDriveDialog dialog = new OpenCloseDriveDialog(safe);
+            SecureTextBox box = (SecureTextBox)Get(dialog, "txtPassword");
+
+            box.SetString("wrong key");
+            DoWorkEventArgs work = new DoWorkEventArgs(null);
+            Call(dialog, "bgWorker_DoWork", null, work);
+            Assert.True(work.Cancel);
+            Assert.Equal(ErrorCode.SafePasswordInvalid, Get(dialog, "result"));
+            Call(dialog, "bgWorker_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, null, true));
+            Assert.Equal(1, Get(dialog, "countWrongPasswords"));
+            Assert.False(safe.IsOpen);
+
+            box.SetString("right key");
+            work = new DoWorkEventArgs(null);
+            Call(dialog, "bgWorker_DoWork", null, work);
+            Assert.False(work.Cancel);
+            Assert.True(safe.IsOpen && DriveLetter.DriveLetterExists('Q'));
+            File.WriteAllText(Path.Combine(DriveLetter.GetPath('Q'), "note.txt"), "secret text");
+
+            Assert.True(safe.Close(false));
+            Assert.False(safe.IsOpen || DriveLetter.DriveLetterExists('Q'));
+            Assert.DoesNotContain("secret text", File.ReadAllText(safe.StorageLocation));
+            safe.Open(Key("right key"));
+            Assert.Equal("secret text", File.ReadAllText(Path.Combine(DriveLetter.GetPath('Q'), "note.txt")));
+            safe.Close();
+        }
+
+        [Fact]
+        public void ChangeSafePasswordRekeysTheClosedSafe()
+        {
+            FileContainer safe = NewSafe('R', "old key", EncryptionEnum.AES256);
+            ChangeSafePassword wizard = new ChangeSafePassword(safe);
+            Set(wizard, "oldPassword", Key("old key"));
+            ((SecureTextBox)Get(wizard, "secureTextBox")).SetString("new key");
+            DoWorkEventArgs work = new DoWorkEventArgs(null);
+            Call(wizard, "bgWorker_DoWork", null, work);
+            Assert.True(safe.IsPasswordCorrect(Key("new key")));
+            Assert.False(safe.IsPasswordCorrect(Key("old key")));
+        }
+
+        [Fact]
+        public void Upgrade128To256WizardRekeysTheSafeForAes256()
+        {
+            FileContainer safe = NewSafe('S', "key", EncryptionEnum.AES128);
+            Upgrade128To256Wizard wizard = new Upgrade128To256Wizard(safe);
+            Set(wizard, "password", Key("key"));
+            DoWorkEventArgs work = new DoWorkEventArgs(null);
+            Call(wizard, "bgWorkerOpenClose_DoWork", null, work);
+            Assert.False(work.Cancel);
+            Assert.Equal(EncryptionEnum.AES256, safe.EncryptionType);
+            safe.EncryptionType = null;
+            Assert.True(safe.IsPasswordCorrect(Key("key")));
+            Assert.Equal(EncryptionEnum.AES256, safe.EncryptionType);
+        }
+
+        [Fact]
+        public void RestoreUSBPasswordFromFileOpensTheSafeWithTheEmergencyKey()
+        {
+            FileContainer safe = NewSafe('T', "usb serial", EncryptionEnum.AES256);
+            RestoreUSBPasswordFromFile restore = new RestoreUSBPasswordFromFile(new OpenCloseDriveDialog(safe), safe);
+            Set(restore, "usbKey", Key("usb serial"));
+            Call(restore, "bgWorker_DoWork", null, new DoWorkEventArgs(null));
+            Assert.True(safe.IsOpen);
+            Assert.Equal(PasswordTypeEnum.USBPassword, safe.PasswordType);
+            safe.Close();
+        }
+
+        [Fact]
+        public void SafeListIsSavedAndReadBack()
+        {
+            FileContainer safe = NewSafe('U', "key", EncryptionEnum.AES256);
+            SafeDriveVolumeManager.Instance.SafeDrives.Add(safe);
+            SafeDriveVolumeManager.Instance.SaveDriveList();
+            SafeDriveVolumeManager.Instance.SafeDrives.Clear();
+            Call(SafeDriveVolumeManager.Instance, "LoadDriveList");
+            SafeDrive read = SafeDriveVolumeManager.Instance.SafeDrives[safe.SafeName];
+            Assert.IsType<FileContainer>(read);
+            Assert.Equal(safe.StorageLocation, read.StorageLocation);
+            Assert.Equal('U', read.DriveLetter);
+            Assert.Equal(EncryptionEnum.AES256, read.EncryptionType);
+        }
+
+        [Fact]
+        public void PassGeneratorMakesAPasswordOfTheChosenLengthAndStrength()
+        {
+            PassGenerator generator = new PassGenerator();
+            Call(generator, "GeneratePassword");
+            Assert.Equal((int)((DevExpress.XtraEditors.SpinEdit)Get(generator, "numCharacters")).Value, generator.SecurePassword.Length);
+            Assert.True(generator.secureShowPasswordControl1.BitStrengthWatcher.GetBitStrength() > 0);
+        }
+
+        [Fact]
+        public void ManageMasterPasswordStoresTheHashAndRefusesAWrongPassword()
+        {
+            ManageMasterPassword create = new ManageMasterPassword(true);
+            ((DevExpress.XtraTab.XtraTabControl)Get(create, "tabMain")).SelectedTabPageIndex = 2;
+            ((DevExpress.XtraEditors.TextEdit)Get(create, "txtPassword1")).Text = "master";
+            ((DevExpress.XtraEditors.TextEdit)Get(create, "txtPassword2")).Text = "master";
+            Call(create, "btnOK1_Click", null, EventArgs.Empty);
+            Assert.Equal(Helpers.GetSHA256HashAsBase64("master"), ApplicationSettings.SettingsKeeper.GetEntry("CryptBox.MasterPassword").Value);
+
+            ManageMasterPassword check = new ManageMasterPassword(false);
+            ((DevExpress.XtraTab.XtraTabControl)Get(check, "tabMain")).SelectedTabPageIndex = 0;
+            ((DevExpress.XtraEditors.TextEdit)Get(check, "txtPassword")).Text = "wrong";
+            Call(check, "btnOK2_Click", null, EventArgs.Empty);
+            Assert.True(((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)Get(check, "error")).HasErrors);
+        }
+
+        [Fact]
+        public void BackupUSBKeyRefusesADestinationWithAnotherSerial()
+        {
+            BackupUSBKey backup = new BackupUSBKey();
+            Set(backup, "readUsbKey", "1234");
+            DoWorkEventArgs work = new DoWorkEventArgs(null);
+            Call(backup, "bgWorkerWrite_DoWork", null, work);
+            Assert.True(work.Cancel);
+        }
+    }
+}
