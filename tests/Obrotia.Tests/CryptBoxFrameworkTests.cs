@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using AbSecurePassword;
@@ -7,9 +8,11 @@ using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.Mounting;
+using Obrotia.CryptBox.Framework.DriverAndService;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Framework.PasswordEntry;
 using Obrotia.CryptBox.Storage;
+using Obrotia.CryptBox.Storage.SafeDriveHandler;
 using Xunit;
 
 namespace Obrotia.Tests
@@ -167,6 +170,39 @@ namespace Obrotia.Tests
             DoWorkEventArgs work = new DoWorkEventArgs(null);
             Call(backup, "bgWorkerWrite_DoWork", null, work);
             Assert.True(work.Cancel);
+        }
+    
+
+        /// <summary>Runs one of the programs beside the tests (as root, so they need no elevation) and gives its exit code.</summary>
+        private static int RunProgram(string exe)
+        {
+            string path = Path.Combine(Path.GetDirectoryName(typeof(CryptBoxFrameworkTests).Assembly.Location), exe);
+            using (Process p = Process.Start(new ProcessStartInfo("mono", "\"" + path + "\"") { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                return p.ExitCode;
+            }
+        }
+
+        [Fact]
+        public void InstallDriversInstallsTheDriversAndRemovesThemAgainWithARestart()
+        {
+            bool reboot;
+            SolFSHandler.Instance.UninstallDrivers("CryptBox", out reboot);
+            Assert.Equal(0, RunProgram("Obrotia.CryptBox.InstallDrivers.exe"));
+            Assert.True(SolFSHandler.Instance.AreDriversInstalled("CryptBox"));
+            Assert.Equal(1, RunProgram("Obrotia.CryptBox.InstallDrivers.exe"));
+            Assert.False(SolFSHandler.Instance.AreDriversInstalled("CryptBox"));
+        }
+
+        [Fact]
+        public void UninstallRemovesTheDriversAndTheService()
+        {
+            bool reboot;
+            SolFSHandler.Instance.InstallDrivers("CryptBox", "CryptBox", out reboot);
+            Assert.Equal(0, RunProgram("Obrotia.CryptBox.Uninstall.exe"));
+            Assert.False(SolFSHandler.Instance.AreDriversInstalled("CryptBox"));
+            Assert.False(ServiceInstallation.IsServiceInstalled());
         }
     }
 }

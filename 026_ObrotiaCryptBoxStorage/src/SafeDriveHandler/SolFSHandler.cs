@@ -715,9 +715,10 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
             throw new NotImplementedException();
         }
 
+        /// <summary>SolFS has no boot loader, so none is ever installed.</summary>
         public bool IsInstalledBootLoader()
         {
-            throw new NotImplementedException();
+            return false;
         }
 
         public double GetSysEncryptionPercentage()
