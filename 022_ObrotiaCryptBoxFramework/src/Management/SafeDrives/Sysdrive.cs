@@ -7,6 +7,7 @@ using Obrotia.CryptBox.Framework.Management.Mounting;
 using System.Xml.Serialization;
 using System.Threading;
 using Obrotia.CryptBox.Storage;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 using System.Windows.Forms;
 using Obrotia.CryptBox.Framework.Storage;
 using System.Drawing;
@@ -455,10 +456,8 @@ namespace Obrotia.CryptBox.Framework.Management.SafeDrives {
         /// </summary>
         public void OpenHidden(string password) {
             string driveName = string.Format("{0}:", DriveLetter);
-            var driveInfo = new DriveInfo(driveName);
-
             // throw an error if drive is already in use
-            if (driveInfo.DriveType != DriveType.NoRootDirectory) {
+            if (Helper.DriveLetter.DriveLetterExists(DriveLetter)) {
                 throw new StorageException(ErrorCode.MountErrorDriveUsed);
             }
 
