@@ -68,7 +68,6 @@ namespace Obrotia.Plugins.MSOfficeCleaner
         {
             get
             {
-                CleaningProcessorInfo resultInfo = new CleaningProcessorInfo();
                 //check which cleaning tasks shall be executed
                 AbSettingsKeeper.SettingEntry entry;
                 bool cleanMSWorks = false;
@@ -109,6 +108,16 @@ namespace Obrotia.Plugins.MSOfficeCleaner
                     cleanOffice2007 = true;
                 }
 
+                return GetCleaningInfo(cleanMSWorks, cleanOffice97, cleanOfficeXP, cleanOffice2003, cleanOffice2007, ref cleansDiskFiles);
+            }
+        }
+
+        /// <summary>
+        /// The entries of the chosen programs, shared with OfficeEasyCleanerPluginDescription.
+        /// </summary>
+        internal static CleaningProcessorInfo GetCleaningInfo(bool cleanMSWorks, bool cleanOffice97, bool cleanOfficeXP, bool cleanOffice2003, bool cleanOffice2007, ref bool cleansDiskFiles)
+        {
+                CleaningProcessorInfo resultInfo = new CleaningProcessorInfo();
                 // Branches are independent and appended in a fixed order: Works, 97, XP, 2003,
                 // 2007. With all five selected the list holds 1 + 7 + 10 + 22 + 20 = 60 entries.
                 if (cleanMSWorks)
@@ -212,7 +221,6 @@ namespace Obrotia.Plugins.MSOfficeCleaner
                 // When no setting is enabled, an empty CleaningProcessorInfo is returned rather
                 // than null.
                 return resultInfo;
-            }
         }
 
         /// <summary>

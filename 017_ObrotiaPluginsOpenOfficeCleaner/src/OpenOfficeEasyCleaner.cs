@@ -47,7 +47,7 @@ namespace Obrotia.Plugins.OpenOfficeCleaner
 			chkOpenOffice2_0.Enabled = RegistryHelper.IsKeyExist("HKLM\\SOFTWARE\\OpenOffice.org\\OpenOffice.org\\2.0");
 			chkOpenOffice2_1.Enabled = RegistryHelper.IsKeyExist("HKLM\\SOFTWARE\\OpenOffice.org\\OpenOffice.org\\2.1");
 			chkOpenOffice2_4.Enabled = RegistryHelper.IsKeyExist("HKLM\\SOFTWARE\\OpenOffice.org\\OpenOffice.org\\2.4");
-			chkOpenOffice3.Enabled = RegistryHelper.IsKeyExist("HKLM\\SOFTWARE\\OpenOffice.org\\OpenOffice.org\\3.0");
+			chkOpenOffice3.Enabled = RegistryHelper.IsKeyExist("HKLM\\SOFTWARE\\OpenOffice.org\\OpenOffice.org\\3");
 			// This must run after the Enabled flags are set, because ReloadOptions combines each
 			// stored value with Enabled. If the order were swapped, versions that are not
 			// installed could show as checked.
