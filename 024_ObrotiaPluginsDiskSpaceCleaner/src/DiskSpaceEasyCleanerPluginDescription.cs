@@ -15,6 +15,7 @@ namespace Obrotia.Plugins.DiskSpaceCleaner
 	public class DiskSpaceEasyCleanerPluginDescription : IPluginDescription
 	{
 		private DiskSpaceEasyCleaner pluginControl;
+		private GarbageCleanerOptionsControl optionsControl;
 
 
 		public DiskSpaceEasyCleanerPluginDescription()
@@ -151,13 +152,15 @@ namespace Obrotia.Plugins.DiskSpaceCleaner
 		}
 
 		/// <summary>
-		/// This plug-in gives no options page of its own.
+		/// The garbage masks that GarbageFilesProcessor looks for are edited on this page.
 		/// </summary>
 		public override OptionsControl OptionsControl
 		{
 			get
 			{
-				return null;
+				if (optionsControl == null)
+					optionsControl = new GarbageCleanerOptionsControl();
+				return optionsControl;
 			}
 		}
 

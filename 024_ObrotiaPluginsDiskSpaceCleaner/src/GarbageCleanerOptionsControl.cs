@@ -24,7 +24,7 @@ namespace Obrotia.Plugins.DiskSpaceCleaner
         static GarbageCleanerOptionsControl()
         {
             AbSettingsKeeper.SettingsKeeper settingsKeeper = PluginsFramework.ApplicationSettings.SettingsKeeper;
-            AbSettingsKeeper.SettingEntry entry = settingsKeeper.GetEntry("GarbageCleanerOptions.FileMasks");
+            AbSettingsKeeper.SettingEntry entry = settingsKeeper.GetEntry("GarbageCleanerOptions.FileMasks", "FileMasks");
 			if (entry != null && !string.IsNullOrEmpty(entry.Value))
 			{
 			    GarbageFilesMasks = entry.Value;

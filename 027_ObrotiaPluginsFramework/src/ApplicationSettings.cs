@@ -215,7 +215,10 @@ namespace Obrotia.PluginsFramework
             /// members does not change saved settings.
             /// </summary>
             all,
-            old
+            old,
+
+            // The name the disk space plugin gives to old: prefetch files chosen by their last use.
+            ByTimestamp = old
         }
 
         /// <summary>
