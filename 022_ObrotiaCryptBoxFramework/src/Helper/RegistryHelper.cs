@@ -249,13 +249,14 @@ namespace Obrotia.CryptBox.Framework.Helper
         static string GetPath(string Path)
         {
             // A double backslash marks where the subkey ends and the value name starts. E.g.
-            // "HKLM\Software\Foo\\Bar" gives PATH "Software\Foo\" with a trailing backslash. With
+            // "HKLM\Software\Foo\\Bar" gives PATH "Software\Foo" (the trailing backslash is cut: Mono's registry
+            // opens "Foo\" as another key than "Foo"). With
             // no double backslash, the whole rest after the root ("Software\Foo") is the path.
             const string pattern = @".*?\\(?:(?:(?<PATH>(?:.*\\)*)\\(?:.*))|(?<PATH>(?:.*\\)*.*))";
             Match mSubKey = Regex.Match(Path, pattern);
             if (mSubKey.Success == false)
                 throw new ArgumentException();
-            return mSubKey.Groups["PATH"].Value;
+            return mSubKey.Groups["PATH"].Value.TrimEnd('\\');
         }
 
         static string GetValueName(string Path)
