@@ -1,7 +1,6 @@
 using Obrotia.PluginsFramework;
 using System.Linq;
 using Obrotia.Plugins.MozillaCleaner;
-using Obrotia.PluginsFramework.ApplicationSettings;
 using  AbFlexTrans;
 using AbProcessManager;
 

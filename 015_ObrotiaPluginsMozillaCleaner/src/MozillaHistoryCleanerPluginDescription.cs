@@ -1,6 +1,5 @@
 using Obrotia.PluginsFramework;
 using Obrotia.Plugins.MozillaCleaner;
-using Obrotia.PluginsFramework.ApplicationSettings;
 using AbFlexTrans;
 
 namespace Obrotia.Plugins.MozillaCleaner

@@ -32,6 +32,16 @@ namespace Obrotia.PluginsFramework
 		private CustomCleaningInfo() { }
 
 		/// <summary>
+		/// Constructor: a processor built by its parameterless constructor, off the STA thread
+		/// </summary>
+		public CustomCleaningInfo(string assemblyPath, string className) : this(assemblyPath, className, false, null) { }
+
+		/// <summary>
+		/// Constructor: a processor built by its parameterless constructor
+		/// </summary>
+		public CustomCleaningInfo(string assemblyPath, string className, bool staThread) : this(assemblyPath, className, staThread, null) { }
+
+		/// <summary>
 		/// Constructor
 		/// </summary>
 		public CustomCleaningInfo(string assemblyPath, string className, bool staThread, string state)

@@ -69,6 +69,7 @@ namespace AbSettingsKeeper
         {
             string value = Read(key);
             if (value == null) return defaultValue;
+            if (typeof(T) == typeof(bool) && (value == "1" || value == "0")) return (T)(object)(value == "1");
             try { return (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture); }
             catch (Exception) { return defaultValue; }
         }
@@ -77,7 +78,8 @@ namespace AbSettingsKeeper
 
         public void SetEntry(string key, string category, object value)
         {
-            string text = value is DateTime ? ((DateTime)value).ToString("o", CultureInfo.InvariantCulture)
+            // A bool is stored as "1"/"0", the form the callers compare with.
+            string text = value is bool ? ((bool)value ? "1" : "0") : value is DateTime ? ((DateTime)value).ToString("o", CultureInfo.InvariantCulture)
                 : Convert.ToString(value, CultureInfo.InvariantCulture);
             Write(Name(key, category), text);
         }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Obrotia.PluginsFramework;
-using Obrotia.PluginsFramework.ApplicationSettings;
+using static Obrotia.PluginsFramework.ApplicationSettings;
 using Obrotia.PluginsFramework.Helpers;
 using AbFlexTrans;
 
