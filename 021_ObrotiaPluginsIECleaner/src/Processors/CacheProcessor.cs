@@ -15,47 +15,27 @@ namespace Obrotia.Plugins.IECleaner.Processors
     {
         #region win32 structs and constants
         /// <summary>
-        /// The offsets and the 80-byte size assume 4-byte pointers, so this layout only matches the
-        /// native struct in a 32-bit process.
+        /// Laid out as the native struct, with pointers of the process's size.
         /// </summary>
-        [StructLayout(LayoutKind.Explicit, Size = 80)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct INTERNET_CACHE_ENTRY_INFOA
         {
-            [FieldOffset(0)]
             public uint dwStructSize;
-            [FieldOffset(4)]
             public IntPtr lpszSourceUrlName;
-            [FieldOffset(8)]
             public IntPtr lpszLocalFileName;
-            [FieldOffset(12)]
             public uint CacheEntryType;
-            [FieldOffset(16)]
             public uint dwUseCount;
-            [FieldOffset(20)]
             public uint dwHitRate;
-            [FieldOffset(24)]
             public uint dwSizeLow;
-            [FieldOffset(28)]
             public uint dwSizeHigh;
-            [FieldOffset(32)]
             public System.Runtime.InteropServices.ComTypes.FILETIME LastModifiedTime;
-            [FieldOffset(40)]
             public System.Runtime.InteropServices.ComTypes.FILETIME ExpireTime;
-            [FieldOffset(48)]
             public System.Runtime.InteropServices.ComTypes.FILETIME LastAccessTime;
-            [FieldOffset(56)]
             public System.Runtime.InteropServices.ComTypes.FILETIME LastSyncTime;
-            [FieldOffset(64)]
             public IntPtr lpHeaderInfo;
-            [FieldOffset(68)]
             public uint dwHeaderInfoSize;
-            [FieldOffset(72)]
             public IntPtr lpszFileExtension;
-            [FieldOffset(76)]
             public uint dwReserved;
-            // use ONE of the following:
-            [FieldOffset(76)]
-            public uint dwExemptDelta;
         }
 
         #endregion
