@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using Obrotia.PluginsFramework;
 using Obrotia.PluginsFramework.Helpers;
 
@@ -10,7 +11,6 @@ namespace Obrotia.Plugins.IECleaner.Processors
     /// </summary>
     public class IndexDatProcessor : ICleanProcessor
     {
-        private const string command = "%LOCALAPPDATA%\\Microsoft\\Windows\\Temporary Internet Files\\index.dat|RECURSE";
         private string processorID = "";
 
         public string ProcessorID
@@ -21,12 +21,17 @@ namespace Obrotia.Plugins.IECleaner.Processors
 
         public List<ScanResult> Analyze(WashAndGoBackgroundWorker worker, string pluginID)
         {
-            return new FileProcessor(command, processorID).Analyze(worker, pluginID);
+            List<ScanResult> results = new List<ScanResult>();
+            string folder = EnvironmentHelper.ExpandEnvironmentVariables("%LOCALAPPDATA%\\Microsoft\\Windows\\Temporary Internet Files");
+            if (Directory.Exists(folder))
+                foreach (string file in Directory.GetFiles(folder, "index.dat", SearchOption.AllDirectories))
+                    results.AddRange(new FileProcessor(Path.GetDirectoryName(file) + "\\index.dat", processorID).Analyze(worker, pluginID));
+            return results;
         }
 
         public List<ScanResult> Clean(WashAndGoBackgroundWorker worker, string pluginID, List<ScanResult> itemsToClean, bool performBackup, string backupsFolder, List<BackupInfo> backupsInfo)
         {
-            List<ScanResult> results = new FileProcessor(command, processorID).Clean(worker, pluginID, itemsToClean, performBackup, backupsFolder, backupsInfo);
+            List<ScanResult> results = new FileProcessor("index.dat", processorID).Clean(worker, pluginID, itemsToClean, performBackup, backupsFolder, backupsInfo);
             List<string> locked = new List<string>();
             foreach (ScanResult result in results)
                 if (result.Status != Constants.STATUS_DELETED) locked.Add(result.Name);
