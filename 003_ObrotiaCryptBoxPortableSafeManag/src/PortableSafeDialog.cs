@@ -64,8 +64,7 @@ namespace Obrotia.CryptBox.PortableSafeManager
 			for (int letter = 'C'; letter <= 'Z'; letter++)
 			{
                 string driveLetter = ((char)letter).ToString();
-				DriveInfo di = new DriveInfo(driveLetter);
-				if (di.DriveType == DriveType.NoRootDirectory)
+				if (!Framework.Helper.DriveLetter.DriveLetterExists((char)letter))
 				{
 					cboDriveLetter.Items.Add(driveLetter + ":");
 				}
