@@ -18,7 +18,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 
         public USBHook()
         {
-            CreateHandle(new CreateParams());
+            CreateHandle(new CreateParams { Caption = "" });
         }
 
         protected override void WndProc(ref Message m)
