@@ -1,6 +1,7 @@
+extern alias WmiDisks;
 using System;
 using System.Collections.Generic;
-using System.Management;
+using WmiDisks::System.Management;
 using Obrotia.CryptBox.Framework.Management.Collection;
 using Obrotia.CryptBox.Framework.Management.Mounting;
 using Obrotia.CryptBox.Framework.Management.DiskEncryption;

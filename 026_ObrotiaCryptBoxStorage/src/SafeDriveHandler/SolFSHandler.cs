@@ -5,6 +5,7 @@ using System.Text;
 using System.IO;
 using System.Security.Cryptography;
 using SolFSDrv;
+using CryptBoxDriver;
 using System.Reflection;
 using Obrotia.Logging;
 using System.Windows.Forms;
@@ -658,35 +659,45 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
         #region ISafeDriveHandler Members
 
 
+        /// <summary>
+        /// The volume of the last non-system encryption: the driver (stand-in CryptBoxDriver) reports the progress
+        /// of that one and pauses it.
+        /// </summary>
+        private string encryptionDevice;
+
         public void EncryptDriveFormatted(string device, string password)
         {
-            throw new NotImplementedException();
+            EncryptDrive(device, password);
         }
 
         public void EncryptDrive(string device, string password)
         {
-            throw new NotImplementedException();
+            encryptionDevice = device;
+            EncryptionDevice.Start(device, 1, password, true);
+            EncryptionDevice.WaitWhileRunning(device);
         }
 
         public void PauseEncryption()
         {
-            throw new NotImplementedException();
+            EncryptionDevice.Pause(encryptionDevice);
         }
 
 
         public void FormatAbort()
         {
-            throw new NotImplementedException();
+            EncryptionDevice.Pause(encryptionDevice);
         }
 
         public void ContinueEncryption(string deviceString, string password)
         {
-            throw new NotImplementedException();
+            encryptionDevice = deviceString;
+            HandlerException.CheckHandlerReturnCode(EncryptionDevice.Start(deviceString, 1, password, false) ? HandlerReturnCodes.ERR_SUCCESS : HandlerReturnCodes.ERR_PASSWORD_WRONG);
+            EncryptionDevice.WaitWhileRunning(deviceString);
         }
 
         public double GetProgressPercentage()
         {
-            throw new NotImplementedException();
+            return EncryptionDevice.Percentage(encryptionDevice);
         }
 
         #endregion
@@ -696,7 +707,7 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
 
         public double GetFormatProgressPercentage()
         {
-            throw new NotImplementedException();
+            return GetProgressPercentage();
         }
 
 
@@ -707,58 +718,62 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
 
         public bool InstallBootLoader(bool systemPartitionOnly, string password, TCCryptAlgorithm encryptionAlgorithm, TCHashAlgorithm hashAlgorithm, string rescueIsoImagePath)
         {
-            throw new NotImplementedException();
+            EncryptionDevice.InstallBootLoader(password, rescueIsoImagePath);
+            return true;
         }
 
         public bool UninstallBootLoader()
         {
-            throw new NotImplementedException();
+            EncryptionDevice.UninstallBootLoader();
+            return true;
         }
 
-        /// <summary>SolFS has no boot loader, so none is ever installed.</summary>
         public bool IsInstalledBootLoader()
         {
-            return false;
+            return EncryptionDevice.IsBootLoaderInstalled();
         }
 
         public double GetSysEncryptionPercentage()
         {
-            throw new NotImplementedException();
+            return EncryptionDevice.Percentage(EncryptionDevice.SystemVolume);
         }
 
         public TCEncryptionStatus GetSysEncryptionStatus()
         {
-            throw new NotImplementedException();
+            double percentage = GetSysEncryptionPercentage();
+            return percentage >= 100 ? TCEncryptionStatus.encrypted : percentage <= 0 ? TCEncryptionStatus.unencrypted : TCEncryptionStatus.partially;
         }
 
         public bool EncryptSystemDrive()
         {
-            throw new NotImplementedException();
+            return EncryptionDevice.Start(EncryptionDevice.SystemVolume, 1, null, false);
         }
 
         public bool PauseSystemEncryption()
         {
-            throw new NotImplementedException();
+            EncryptionDevice.Pause(EncryptionDevice.SystemVolume);
+            return true;
         }
 
         public bool DecryptSystemDrive()
         {
-            throw new NotImplementedException();
+            return EncryptionDevice.Start(EncryptionDevice.SystemVolume, -1, null, false);
         }
 
         public bool PauseSystemDecryption()
         {
-            throw new NotImplementedException();
+            return PauseSystemEncryption();
         }
 
         public bool ChangeSysPassword(string oldPassword, string newPassword)
         {
-            throw new NotImplementedException();
+            ChangeSysPasswordException.CheckChangeSysPasswordReturnCode(EncryptionDevice.ChangeKey(EncryptionDevice.SystemVolume, oldPassword, newPassword) ? ChangeSysPasswordReturnCodes.ALL_OK : ChangeSysPasswordReturnCodes.WRONG_PASSWORD);
+            return true;
         }
 
         public bool IsSystemPasswordCorrect(string password)
         {
-            throw new NotImplementedException();
+            return EncryptionDevice.IsKeyCorrect(EncryptionDevice.SystemVolume, password);
         }
 
         #endregion
