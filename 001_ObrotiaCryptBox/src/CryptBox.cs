@@ -39,6 +39,7 @@ namespace Obrotia.CryptBox
     using Obrotia.CryptBox.InfoWindow;
     using System.Threading;
     using Obrotia.Info;
+    using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
     /// <summary>
     /// This is where it all begins

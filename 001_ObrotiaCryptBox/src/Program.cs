@@ -10,7 +10,6 @@ using System.Threading;
 using System.Resources;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
-using ShellWrapper;
 using AbSettingsKeeper;
 using DevExpress.Skins;
 using Obrotia.Logging;
@@ -20,8 +19,6 @@ using Obrotia.CryptBox.Framework.Storage;
 using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.PasswordEntry;
 using Obrotia.CryptBox.Framework.Management;
-using Obrotia.Info.Hardware.USB;
-using Obrotia.CryptBox.Storage.SafeVolume;
 
 
 

@@ -7,6 +7,7 @@ namespace Obrotia.CryptBox.Framework
     { 
         No,
         Yes,
-        Shred
+        Shred,
+        NoDelete = No, DeleteDir = Yes, ShredDir = Shred
     }
 }

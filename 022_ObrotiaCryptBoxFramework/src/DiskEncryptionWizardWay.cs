@@ -21,6 +21,15 @@ namespace Obrotia.CryptBox.Framework
         SysBootLoaderInstall,
         SysEncryption,
         SysDecryption,
-        ChooseSystemDeOrEncryption
+        ChooseSystemDeOrEncryption,
+        // The names the wizard's page routing (.3) and its worker (.4) use.
+        NonSystemEncryptionWithFormat = NonsysFormatAndEncrypt, EncryptAndFormatNewDrive = NonsysFormatAndEncrypt,
+        NonSystemEncryptionWithoutFormat = NonsysEncrypt, EncryptExistingDriveWithoutFormat = NonsysEncrypt,
+        NonSystemEncryption = ChooseNonSysEncryptionType,
+        NonSystemContinueEncryption = NonSysContinueEncryption, ContinueDriveEncryption = NonSysContinueEncryption,
+        FullSystemEncryption = SysBootLoaderInstall, InstallNewBootLoader = SysBootLoaderInstall,
+        SystemEncryption = SysEncryption, ContinueSystemDriveEncryption = SysEncryption, SystemDrive_Start = SysEncryption,
+        SystemDecryption = SysDecryption, ContinueSystemDriveDecryption = SysDecryption, ContinueSystemDecryption = SysDecryption,
+        ContinueSystemEncryption = ChooseSystemDeOrEncryption
     }
 }

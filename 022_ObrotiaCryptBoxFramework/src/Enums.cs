@@ -13,7 +13,15 @@ namespace Obrotia.CryptBox.Framework
         TextPassword,
         PicturePassword,
         USBPassword,
-        IpodPassword
+        IpodPassword,
+        PortableApp,
+        // The names other versions of the program's pieces use for the key types.
+        TextValue = TextPassword, Text = TextPassword,
+        PicValue = PicturePassword, Pic = PicturePassword, PicPassword = PicturePassword, PictureOrder = PicturePassword,
+        UsbValue = USBPassword, Usb = USBPassword, USBStick = USBPassword, UsbStick = USBPassword, UsbPassword = USBPassword,
+        NotASafePassword = USBPassword, UsbToken = USBPassword,
+        IpodValue = IpodPassword, Ipod = IpodPassword, IPodPassword = IpodPassword, IPodLocking = IpodPassword,
+        File = IpodPassword, Password = IpodPassword, AbcryptPassword = IpodPassword, SmartCard = IpodPassword
     }
 
     /// <summary>
@@ -30,7 +38,10 @@ namespace Obrotia.CryptBox.Framework
     public enum EncryptionEnum
     {
         AES256,
-        AES128
+        AES128,
+        // Other versions' names; a safe without a type is opened as 128 bit (Sysdrive.GetPasswordWithFooter).
+        DRIVE_256statBit = AES256, AES = AES256, Normal = AES256,
+        DRIVE_128statBit = AES128, Twofish = AES128
     }
 
     /// <summary>
@@ -41,7 +52,11 @@ namespace Obrotia.CryptBox.Framework
         CopyFile,
         MoveFile,
         CopyDirectory,
-        MoveDirectory
+        MoveDirectory,
+        // Other versions' names: FileOperationForm tells a file from a folder by the source itself.
+        Copy = CopyFile, COPY = CopyFile, MOVE = MoveFile,
+        CopyFolder = CopyDirectory, DirectoryCopy = CopyDirectory, CREATE_DIRECTORY = CopyDirectory,
+        CopyFromDir = CopyDirectory, Synchronize = CopyDirectory, MoveFolder = MoveDirectory
     }
 
     /// <summary>
@@ -57,12 +72,14 @@ namespace Obrotia.CryptBox.Framework
     public enum MediaType
     {
         CD,
-        USB
+        USB,
+        Cdrom = CD, CD_DVD = CD, Aiso = CD, Usb = USB
     }
 
     public enum SafeType
     {
         Safe,
-        TravelSafe
+        TravelSafe,
+        SafeFile = Safe, PortableApps = Safe, Regular = Safe, Folder = TravelSafe, Portable = TravelSafe
     }
 }

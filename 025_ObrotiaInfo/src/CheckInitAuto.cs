@@ -16,6 +16,13 @@ namespace Obrotia.Info
         public static readonly AbCommons.Enums.LicenseTypeEnum checkInitAuto = (AbCommons.Enums.LicenseTypeEnum)200;
         public static string affiliate = "cbx";
 
+        /// <summary>The editions that get no AES-256 (as VersionEnum).</summary>
+        public static class automaticeValue
+        {
+            public const AbCommons.Enums.LicenseTypeEnum TRIALVALID = ProductModel.Licence200;
+            public const AbCommons.Enums.LicenseTypeEnum TRIALBURNED = ProductModel.Licence300;
+        }
+
         /// <summary>
         /// The editions that are handed out without a trial. This build's edition (200) is none of them.
         /// </summary>

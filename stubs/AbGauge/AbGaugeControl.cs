@@ -8,7 +8,7 @@ namespace AbGauge
     public class AbGaugeControl : Control
     {
         public enum AnimationSpeed { VerySlow, Slow, Medium, AnimationSpeed2 }
-        public enum GlassImage { Classic, EvenGlass, Glass4, Perspective, Rectangular, Shine, Small }
+        public enum GlassImage { Classic, EvenGlass, Glass4, Perspective, Rectangular, Shine, Shine_corner, Small }
 
         private int percent;
         private float maxValue = 100;

@@ -15,6 +15,7 @@ using AbFlexTrans;
 
 namespace Obrotia.CryptBox.DiskEncryption
 {
+    using CryptBox = global::Obrotia.CryptBox;
     public partial class DiskEncryptionWizard : XtraForm
     {        
         /// <summary>

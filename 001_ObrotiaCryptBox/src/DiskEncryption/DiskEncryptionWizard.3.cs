@@ -10,13 +10,11 @@ using Obrotia.CryptBox.Storage;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraWizard;
-using Obrotia.CryptBox.Framework.Configuration;
-using Obrotia.CryptBox.Framework.RescueCDCreation;
-using Obrotia.CryptBox.Framework.Hooks;
 using Obrotia.Logging;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Controls;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
 namespace Obrotia.CryptBox.DiskEncryption
 {

@@ -23,7 +23,6 @@ using Obrotia.CryptBox.Framework.BuyForms;
 using Obrotia.Info;
 using Obrotia.CryptBox.DiskEncryption.Controls;
 using AbCommons.Internet;
-using AbCommons.ProcessObserve;
 using DevExpress.XtraEditors.Controls;
 using AbGauge;
 
@@ -31,6 +30,7 @@ using System.Resources;
 using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
 namespace Obrotia.CryptBox.DiskEncryption
 {

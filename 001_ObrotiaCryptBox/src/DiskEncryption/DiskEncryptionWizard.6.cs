@@ -1,9 +1,6 @@
 namespace Obrotia.CryptBox.DiskEncryption
 {
-    using Obrotia.CryptBox.DriveManagement;
     using Obrotia.CryptBox.Framework;
-    using Obrotia.CryptBox.Interop;
-    using Obrotia.CryptBox.Settings;
     using Obrotia.CryptBox.Storage;
     using Obrotia.Logging;
     using DevExpress.Utils;
@@ -11,6 +8,7 @@ namespace Obrotia.CryptBox.DiskEncryption
     using DevExpress.XtraWizard;
     using System.Drawing.Imaging;
     using System.Windows.Forms;
+    using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
     public partial class DiskEncryptionWizard : XtraForm
     {

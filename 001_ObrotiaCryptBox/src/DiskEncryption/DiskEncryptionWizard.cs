@@ -5,8 +5,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using ObrotiaCommons;
-using Centroid.ProcessManagement;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -14,22 +12,15 @@ using Obrotia.CryptBox.DiskEncryption.Controls;
 using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.Controls;
 using Obrotia.CryptBox.Framework.PasswordEntry;
-using Obrotia.CryptBox.Framework.SafeHandling;
 using Obrotia.CryptBox.Storage;
-using Obrotia.CryptBox.Storage.PasswordEntry;
-using Obrotia.CryptBox.VolumeEncryption;
 using AbFlexTrans;
 using AbGauge;
 using Vista_Api;
 using AbSettingsKeeper;
-using Obrotia.Log;
-using ObrotiaCommons.Microsoft;
 using DevExpress.XtraWizard;
 using AbSecurePassword;
 using AbUpdater;
-using Obrotia.CryptBox.DiskEncryption.Framework;
 using Obrotia.Info;
-using Obrotia.Log.Caches;
 
 namespace Obrotia.CryptBox.DiskEncryption
 {

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using SkinProject;
-using SkinProject4;
 using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -16,6 +14,7 @@ using Obrotia.CryptBox.Framework.Controls;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using System.Threading;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
 namespace Obrotia.CryptBox.DiskEncryption
 {

@@ -61,34 +61,34 @@ namespace Obrotia.CryptBox.Wizards
             StartPosition = Parent == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
 
             //Traductions
-            wizardControl1.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.Title", "Change the size of the safe");
-            Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("Wizards.CryptBoxWizard", "CryptBoxt Wizard");
+            wizardControl1.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.Title", "Change the size of the safe");
+            Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("Wizards.CryptBoxWizard", "CryptBoxt Wizard");
 
             //WelcomePage
-            lblWelcomepageTitle2.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblWelcomepageTitle2", "Adjust size of Safe");
-            lblWelcomeDescription.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblWelcomeDescription", "To adjust the size of your safe, please open your safe first.");
+            lblWelcomepageTitle2.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblWelcomepageTitle2", "Adjust size of Safe");
+            lblWelcomeDescription.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblWelcomeDescription", "To adjust the size of your safe, please open your safe first.");
 
             //PageOpenSafe
             wizardPageOpenCloseDrive.Text = StringConstants.Opening + "...";
-            lblProgressOpenDescription.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblProgressOpenDesription", "Your safe is now going to be opened in order to change the size of it.");
+            lblProgressOpenDescription.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblProgressOpenDesription", "Your safe is now going to be opened in order to change the size of it.");
             lblProgressOpenStatus.Text = StringConstants.Opening + "...";
 
             //Page ChooseExpandingSize
             wizardPageChooseSize.Text = StringConstants.wChooseSize;
 
             //Page Change Size
-            wizardPageProgress.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafesize.wizardPageProgress", "Adjusting Size");
-            lblProgressDescription.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblProgressDescription", "The size of your safe is now going to be adjusted.");
-            lblProgressStatus.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafesize.wizardPageProgress", "Adjusting Size") + "...";
+            wizardPageProgress.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafesize.wizardPageProgress", "Adjusting Size");
+            lblProgressDescription.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblProgressDescription", "The size of your safe is now going to be adjusted.");
+            lblProgressStatus.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafesize.wizardPageProgress", "Adjusting Size") + "...";
 
             //Page Complete
             lblSetupComplete.Text = StringConstants.Complete;
-            lblSetupCompleteDescription.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblSetupCompleteDescription", "The size of your safe has successfully been adjusted.");
+            lblSetupCompleteDescription.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafeSize.lblSetupCompleteDescription", "The size of your safe has successfully been adjusted.");
 
             //Buttons
-            btnOpenSafe.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafePassword.btnOpenSafe", "Open Safe");
+            btnOpenSafe.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafePassword.btnOpenSafe", "Open Safe");
             wizardControl1.NextText = "&" + StringConstants.Next + " >";
-            lblWrongPasswordForOpen.Text = Obrotia.AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafePassword.lblWrongPassword", "Invalid Password");
+            lblWrongPasswordForOpen.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("ChangeSafePassword.lblWrongPassword", "Invalid Password");
             wizardControl1.NextText = "&" + StringConstants.Next + " >";
             wizardControl1.CancelText = StringConstants.Cancel;
             wizardControl1.FinishText = StringConstants.Finish;

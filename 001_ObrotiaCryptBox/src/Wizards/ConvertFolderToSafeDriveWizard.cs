@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.FileTransfer;
-using Obrotia.CryptBox.Framework.Exceptions;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Framework.PasswordEntry;

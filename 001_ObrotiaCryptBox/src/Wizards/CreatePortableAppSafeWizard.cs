@@ -36,7 +36,6 @@ namespace Obrotia.CryptBox.Wizards
         private string portableSafeFileName;
         #endregion
         #region Controls
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraWizard.WizardControl wizardControl1;
         private DevExpress.XtraWizard.WelcomeWizardPage welcomeWizardPage1;
         private DevExpress.XtraWizard.CompletionWizardPage completionWizardPage1;

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using Obrotia.CryptBox.Framework.SDK;
-using Obrotia.CryptBox.Framework.DriveManagement;
 using Obrotia.CryptBox.Framework.Helper;
 using System.Threading;
 using Obrotia.Logging;

@@ -12,7 +12,6 @@ using Obrotia.CryptBox.Framework.ISO;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Framework.PasswordEntry;
-using Obrotia.CryptBox.Framework.Security;
 using Obrotia.CryptBox.Storage;
 using Obrotia.Logging;
 using DevExpress.XtraEditors;
@@ -367,7 +366,7 @@ namespace Obrotia.CryptBox.Wizards
         /// </summary>
         private void SetNextValue(WizardPageChangingEventArgs e)
         {
-            WizardPage currentPage = e.Page;
+            BaseWizardPage currentPage = e.Page;
 
             if (currentPage == wizardPageLocation)
             {

@@ -6,7 +6,6 @@ using DevExpress.XtraWizard;
 using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
-using Obrotia.CryptBox.Framework.Security;
 using Obrotia.CryptBox.Framework.Controls;
 using Obrotia.CryptBox.Framework.ISO;
 using Obrotia.Logging;
@@ -619,10 +618,6 @@ namespace Obrotia.CryptBox.Wizards
         /// folder Name
         /// </summary>
         private string folderName="";
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
         #endregion
         /// <summary>
         ///  max size for portable safe

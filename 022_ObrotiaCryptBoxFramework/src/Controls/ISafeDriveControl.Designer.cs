@@ -7,7 +7,8 @@ namespace Obrotia.CryptBox.Framework.Controls
         ToggleState,
         ShowOptions,
         OpenLocation,
-        FileTransfer
+        FileTransfer,
+        OpenClose = ToggleState, Settings = ShowOptions, OpenExplorer = OpenLocation
     }
 
     public enum BaseSizeMode

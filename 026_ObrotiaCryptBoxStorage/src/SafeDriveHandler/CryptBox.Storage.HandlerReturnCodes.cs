@@ -71,7 +71,8 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
         ERR_PARAMETER_INCORRECT=230,
         ERR_SYS_HIDVOL_HEAD_REENC_MODE_WRONG=231,
         ERR_NONSYS_INPLACE_ENC_INCOMPLETE=232,
-        ERR_USER_ABORT=233
+        ERR_USER_ABORT=233,
+        Success = ERR_SUCCESS, InvalidPassword = ERR_PASSWORD_WRONG
         
     }
 

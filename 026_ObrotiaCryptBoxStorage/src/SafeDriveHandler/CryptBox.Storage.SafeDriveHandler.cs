@@ -32,7 +32,12 @@ namespace Obrotia.CryptBox.Storage.SafeDriveHandler
         partially,
         unencrypted,
         Decrypted = unencrypted,
-        Encrypting = partially
+        Encrypting = partially,
+        // The names the program (001) uses; its wizard routes TC_ENCRYPTION_STATUS_NONE as fully encrypted,
+        // _DECRYPTED as partly and _DECRYPTION_PAUSED as not encrypted.
+        Encrypted = encrypted, FullyEncrypted = encrypted, TC_ENCRYPTION_STATUS_NONE = encrypted,
+        PartiallyEncrypted = partially, EncryptionInProgress = partially, Paused = partially, TC_ENCRYPTION_STATUS_DECRYPTED = partially,
+        NotEncrypted = unencrypted, FullyDecrypted = unencrypted, TC_ENCRYPTION_STATUS_DECRYPTION_PAUSED = unencrypted
     }
 
     public enum TCFormatType : int

@@ -7,6 +7,7 @@ using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Storage.SafeDriveHandler;
 using Obrotia.CryptBox.Framework.Management.DiskEncryption;
 using Obrotia.CryptBox.Framework.Helper;
+using SafeDriveHandler = Obrotia.CryptBox.Storage.SafeDriveHandler;
 
 
 namespace Obrotia.CryptBox.DiskEncryption.Controls

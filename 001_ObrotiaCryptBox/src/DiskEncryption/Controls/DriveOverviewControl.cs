@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using Obrotia.CryptBox.Framework.Management.DiskEncryption;
 using Obrotia.CryptBox.Storage.SafeDriveHandler;
 using DevExpress.XtraEditors;
-using Obrotia.CryptBox.Framework.Tools;
-using Obrotia.CryptBox.Framework.Transformation;
 using DevExpress.XtraGrid;
 
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.InfoWindow;
 using AbFlexTrans;
-using Obrotia.CryptBox.TranslationControl;
 
 namespace Obrotia.CryptBox.DiskEncryption.Controls
 {

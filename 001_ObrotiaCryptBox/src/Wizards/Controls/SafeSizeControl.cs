@@ -9,7 +9,6 @@ using Obrotia.Logging;
 using System.ComponentModel;
 using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.Helper;
-using Obrotia.CryptBox.Framework.Shared;
 using System.Drawing;
 using AbFlexTrans;
 
