@@ -57,7 +57,7 @@ namespace Obrotia.CryptBox.FileTransfer
            
             // The safe pane starts at the drive root in the form "X:\". UpdateSafeUI compares
             // against this exact string to detect the root.
-            selectedSafeDriveFolder = String.Format("{0}:\\", safeDrive.DriveLetter);
+            selectedSafeDriveFolder = DriveLetter.GetPath(safeDrive.DriveLetter);
 
             iconListManager = new IconListManager(imgSmall, imgLarge);
 
@@ -294,7 +294,7 @@ namespace Obrotia.CryptBox.FileTransfer
 
                // The ".." row is created every time but added only below the safe root. At "X:\"
                // there is nothing above to go to.
-               if(String.Format("{0}:\\", safeDrive.DriveLetter) != selectedSafeDriveFolder)
+               if(DriveLetter.GetPath(safeDrive.DriveLetter) != selectedSafeDriveFolder)
                 lstSafeDrive.Items.Add(item);
 
                 foreach (FileSystemInfo child in root.GetFileSystemInfos())

@@ -293,7 +293,7 @@ namespace Obrotia.CryptBox.Wizards
                     }
 
                     //Copy Files from old to new
-                    Framework.FileTransfer.FileOperationForm filetransform = new Framework.FileTransfer.FileOperationForm(FileOperationEnum.Synchronize, safeDrive.DriveLetter + ":\\", newSafeDrive.DriveLetter + ":\\", true);
+                    Framework.FileTransfer.FileOperationForm filetransform = new Framework.FileTransfer.FileOperationForm(FileOperationEnum.Synchronize, Framework.Helper.DriveLetter.GetPath(safeDrive.DriveLetter), Framework.Helper.DriveLetter.GetPath(newSafeDrive.DriveLetter), true);
                     filetransform.ShowDialog();
 
                     newSafeDrive.Close(true);

@@ -1014,7 +1014,7 @@ namespace Obrotia.CryptBox.Wizards
                 // Copy files
                 FileOperationForm TransferForm = new FileOperationForm(FileOperationEnum.CopyFromDir,
                                                                             txtFolderLocation.Text,
-                                                                            String.Format(@"{0}:\", newDrive.DriveLetter),
+                                                                            Framework.Helper.DriveLetter.GetPath(newDrive.DriveLetter),
                                                                             true);
 
                 // This blocks until the transfer form is closed. copySuccess then becomes
