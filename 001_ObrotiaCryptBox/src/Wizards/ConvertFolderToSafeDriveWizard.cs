@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.FileTransfer;
-using Obrotia.CryptBox.Framework.Exceptions;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Framework.PasswordEntry;
@@ -1015,7 +1014,7 @@ namespace Obrotia.CryptBox.Wizards
                 // Copy files
                 FileOperationForm TransferForm = new FileOperationForm(FileOperationEnum.CopyFromDir,
                                                                             txtFolderLocation.Text,
-                                                                            String.Format(@"{0}:\", newDrive.DriveLetter),
+                                                                            Framework.Helper.DriveLetter.GetPath(newDrive.DriveLetter),
                                                                             true);
 
                 // This blocks until the transfer form is closed. copySuccess then becomes
