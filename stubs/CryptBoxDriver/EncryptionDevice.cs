@@ -17,7 +17,11 @@ namespace CryptBoxDriver
     {
         /// <summary>The name the system drive's state is kept under.</summary>
         public const string SystemVolume = "System";
-        public const double RatePerSecond = 10;
+        /// <summary>
+        /// Percent a second. 1, slow as a disk against the few seconds the wizard waits between its steps, so that the
+        /// test edition's stop at 95% holds (the wizard pauses 4 s after it); tests speed it up while no volume runs.
+        /// </summary>
+        public static double RatePerSecond = 1;
         private static readonly object sync = new object();
 
         public static string StateFile
@@ -134,6 +138,9 @@ namespace CryptBoxDriver
         public static void InstallBootLoader(string key, string rescueImagePath)
         {
             string state = Change(SystemVolume, s => { s.Key = Hash(key); s.BootLoader = true; return s.ToString(); });
+            // The program names the image by a Windows path (…\CryptBox\rescue.iso); its folder is made here.
+            rescueImagePath = rescueImagePath.Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(Path.GetDirectoryName(rescueImagePath));
             File.WriteAllText(rescueImagePath, SystemVolume + "|" + state);
         }
 

@@ -178,7 +178,7 @@ namespace DevExpress.XtraWizard
 
         internal void PageAdded(BaseWizardPage p)
         {
-            if (selected == null) ShowPage(p);
+            if (selected == null && !initializing) ShowPage(p);
             else if (p != selected) p.Visible = false;
             UpdateButtons();
         }

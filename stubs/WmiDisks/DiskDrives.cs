@@ -1,7 +1,8 @@
 // Stand-in for WMI's disk classes as reached through System.Management (Mono does not implement WMI): only the
 // queries SafeDriveVolumeManager.UpdatePartitions makes - Win32_DiskDrive, a disk's Win32_DiskPartition and a
 // partition's Win32_LogicalDisk - answered from this machine's block devices (/sys/block) and mounts (/proc/mounts).
-// Linux has no drive letters, so a logical disk has none. Referenced under the alias WmiDisks, so that the real
+// Linux has no drive letters: a logical disk's DeviceID is its mount point, e.g. "/". A disk without a partition table
+// (a file system on the whole disk) is its own one partition. Referenced under the alias WmiDisks, so that the real
 // System.Management (the iPod listener's) stays as it is; its own assembly name keeps it unshadowed in bin/.
 using System.Collections.Generic;
 using System.IO;
@@ -47,6 +48,8 @@ namespace System.Management
             int index = disk.Success ? int.Parse(disk.Groups[1].Success ? disk.Groups[1].Value : disk.Groups[2].Value) : 0;
             string[] partitions = disk.Success ? Directory.GetDirectories(disks[index]).Where(p => File.Exists(Path.Combine(p, "partition")))
                 .OrderBy(p => int.Parse(File.ReadAllText(Path.Combine(p, "partition")))).ToArray() : null;
+            if (partitions != null && partitions.Length == 0)
+                partitions = new[] { disks[index] };
             if (query.EndsWith("Win32_DiskDrive"))
                 for (int i = 0; i < disks.Length; i++)
                 {
@@ -73,6 +76,7 @@ namespace System.Management
                 foreach (string[] mount in mounts.Where(m => m[0] == "/dev/" + Path.GetFileName(partitions[int.Parse(disk.Groups[3].Value)])).Take(1))
                 {
                     ManagementObject o = new ManagementObject();
+                    o.Values["DeviceID"] = mount[1];
                     o.Values["VolumeName"] = mount[1];
                     o.Values["FileSystem"] = mount[2];
                     found.Add(o);

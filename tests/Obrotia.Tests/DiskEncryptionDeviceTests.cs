@@ -16,6 +16,7 @@ namespace Obrotia.Tests
         [Fact]
         public void AVolumeOfTheListIsEncryptedPausedAndContinuedOnlyWithItsKeyToTheEnd()
         {
+            CryptBoxDriver.EncryptionDevice.RatePerSecond = 10;
             SafeDriveVolumeManager.Instance.UpdatePartitions();
             Assert.NotEmpty(SafeDriveVolumeManager.Instance.VolumeList);
             EncryptedDisk disk = new EncryptedDisk { StorageLocation = SafeDriveVolumeManager.Instance.VolumeList[0].DeviceString };
@@ -37,6 +38,7 @@ namespace Obrotia.Tests
         [Fact]
         public void SystemDriveIsEncryptedBehindTheBootLoaderPausedAndDecrypted()
         {
+            CryptBoxDriver.EncryptionDevice.RatePerSecond = 10;
             SysSafeDrive system = new SysSafeDrive();
             string rescueIso = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".iso");
             Assert.True(system.InstallBootLoader("boot key", rescueIso));

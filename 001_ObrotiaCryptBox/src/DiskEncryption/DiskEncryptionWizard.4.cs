@@ -75,14 +75,11 @@ namespace Obrotia.CryptBox.DiskEncryption
             for (int driveIndex = 67; driveIndex <= 90; driveIndex++)
             {
                 string drvLetter1 = ((char)driveIndex).ToString();
-                DriveInfo d1;
                 try
                 {
-                    d1 = new DriveInfo(drvLetter1);
-
                     // Only letters with no root directory, which are not assigned to any volume,
                     // are offered.
-                    if (d1.DriveType == System.IO.DriveType.NoRootDirectory)
+                    if (!DriveLetter.DriveLetterExists(drvLetter1[0]))
                         cboDriveLetter.Properties.Items.Add(drvLetter1 + ":");
                 }
                 catch (Exception exc)

@@ -107,7 +107,7 @@ namespace Obrotia.CryptBox.DiskEncryption
                 else
                     backgroundWorkerEncryptDrive.ReportProgress(100, String.Format("{0}... ", LanguageManager.Instance.GetTranslation("DiskencryptionWizard.FinishEncryption", "Verschlüsselung wird abgeschlossen")));
 
-                safe.EncryptionStatus = SafeDriveHandler.TCEncryptionStatus.FullyDecrypted;
+                safe.EncryptionStatus = SafeDriveHandler.TCEncryptionStatus.FullyEncrypted;
                 safe.EncryptedPercent = (int)safe.GetEncryptionProgressPercentage();
                 if (format)
                     safe.EncryptedPercent = (int)safe.GetFormatProgressPercentage();

@@ -674,7 +674,8 @@ namespace Obrotia.CryptBox.Framework.Management
         /// <summary>
         /// Compares against the first two characters of %windir%, e.g. "C:\Windows" gives "C:". The
         /// letter must include the colon: "c:" matches after ToUpper, but a bare "C" never does. A
-        /// null or empty letter, or an unset windir, gives false.
+        /// null or empty letter gives false. Without windir (Linux, whose volumes' letters are their mount points)
+        /// the volume holding / is the system disk.
         /// </summary>
         private bool IsSystemDisk(string driveLetter)
         {
@@ -682,7 +683,7 @@ namespace Obrotia.CryptBox.Framework.Management
                 return false;
             string windir = Environment.GetEnvironmentVariable("windir");
             if (string.IsNullOrEmpty(windir))
-                return false;
+                return driveLetter == "/";
             string sysvolume = windir.Substring(0, 2);
             if (driveLetter.ToUpper().Equals(sysvolume))
                 return true;
