@@ -21,8 +21,20 @@ namespace Obrotia.Tests
     /// <summary>
     /// System traces (011), extra temp folders (012), disk space (024) and application traces (005).
     /// </summary>
-    public class SystemCleanerTests
+    public class SystemCleanerTests : IDisposable
     {
+        private static readonly string[] EnvironmentNames = { "windir", "WINDIR", "TEMP", "TMP" };
+        private readonly string[] environment = Array.ConvertAll(EnvironmentNames, Environment.GetEnvironmentVariable);
+
+        /// <summary>
+        /// The tests point windir and the temp folders elsewhere; the next tests get them back.
+        /// </summary>
+        public void Dispose()
+        {
+            for (int i = 0; i < EnvironmentNames.Length; i++)
+                Environment.SetEnvironmentVariable(EnvironmentNames[i], environment[i]);
+        }
+
         private const string Explorer = @"Software\Microsoft\Windows\CurrentVersion\Explorer\";
         private const string Applets = @"Software\Microsoft\Windows\CurrentVersion\Applets\";
         private static readonly string Bin = Path.GetDirectoryName(typeof(SystemCleanerPluginDescription).Assembly.Location);
