@@ -13,7 +13,9 @@ using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Options;
 using Obrotia.CryptBox.Wizards;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraWizard;
 using Xunit;
 
 namespace Obrotia.Tests
@@ -42,6 +44,115 @@ namespace Obrotia.Tests
             FileContainer safe = new FileContainer { DriveLetter = letter, SafeName = "Prog" + letter + Guid.NewGuid().ToString("N"), StorageLocation = Path.Combine(NewFolder(), "Safe.safe"), DiskSpace = 1 << 20, LaunchExplorer = false };
             safe.Create(new SecureTextBox { Text = key }.GetPasswordHash(), EncryptionEnum.AES128);
             return safe;
+        }
+
+        private const string Key = "Kx7Qm2Vb9Lp4Rt8Wz3Nc6Hd1Fg5Js0Ya";
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)Get(o, field);
+        }
+
+        /// <summary>Shows the wizard and runs the action (a Next or a handler), closing what it opens meanwhile.</summary>
+        private static void Click(Form wizard, Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { CloseOthers(wizard); };
+            timer.Start();
+            wizard.Show();
+            action();
+            timer.Dispose();
+        }
+
+        private static void Next(Form wizard)
+        {
+            Click(wizard, () => Call(Get<WizardControl>(wizard, "wizardControl1"), "Next"));
+        }
+
+        private static void CloseOthers(Form wizard)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != wizard && f.Visible).ToArray())
+                if (form.InvokeRequired) form.BeginInvoke(new MethodInvoker(form.Close));
+                else form.Close();
+        }
+
+        /// <summary>Lets the wizard's worker run until the wizard shows the page.</summary>
+        private static void WaitFor(Form wizard, string page, int seconds)
+        {
+            WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { CloseOthers(wizard); };
+            timer.Start();
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && control.SelectedPage != Get(wizard, page); Thread.Sleep(50))
+                Application.DoEvents();
+            timer.Dispose();
+            Assert.Same(Get(wizard, page), control.SelectedPage);
+        }
+
+        private static string Hash(string key)
+        {
+            return new SecureTextBox { Text = key }.GetPasswordHash();
+        }
+
+        /// <summary>Goes through the new safe wizard's name, place and size pages (10 MB), to its key type page.</summary>
+        private static NewSafeDriveWizard NewSafeWizard(string name)
+        {
+            NewSafeDriveWizard wizard = new NewSafeDriveWizard();
+            Get<Control>(wizard, "txtSafeName").Text = name;
+            Get<Control>(wizard, "txtNewFilePath").Text = Path.Combine(NewFolder(), name + ".safe");
+            Next(wizard);
+            Next(wizard);
+            Call(wizard, "cmdLinkStoreManually_Click", null, EventArgs.Empty);
+            Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 10;
+            Next(wizard);
+            return wizard;
+        }
+
+        private static void AssertSafeOpensWith(string name, string hash)
+        {
+            FileContainer safe = (FileContainer)SafeDriveVolumeManager.Instance.SafeDrives[name];
+            Assert.True(File.Exists(safe.StorageLocation));
+            safe.LaunchExplorer = false;
+            safe.Open(hash);
+            Assert.True(safe.IsOpen);
+            safe.Close(true);
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+        }
+
+        [Fact]
+        public void NewSafeWizardCreatesASafeWithATextKey()
+        {
+            string name = "New" + Guid.NewGuid().ToString("N");
+            NewSafeDriveWizard wizard = NewSafeWizard(name);
+            Call(wizard, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+            Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
+            Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
+            Next(wizard);
+            Click(wizard, () => Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty));
+            WaitFor(wizard, "completionWizardPage1", 20);
+            wizard.Dispose();
+            AssertSafeOpensWith(name, Hash(Key));
+        }
+
+        [Fact]
+        public void NewSafeWizardCreatesASafeWithAPictureKey()
+        {
+            string name = "Pic" + Guid.NewGuid().ToString("N");
+            NewSafeDriveWizard wizard = NewSafeWizard(name);
+            Click(wizard, () => Call(wizard, "commandLinkPicPassword_Click", null, EventArgs.Empty));
+            object selector = Get(wizard, "picPassSelectorControl1");
+            foreach (string grid in new[] { "picPassControl", "picPassControlRepeat" })
+            {
+                Control pictures = Get<Control>(selector, grid);
+                foreach (int i in new[] { 3, 1, 4, 15, 9, 26 })
+                    Call(pictures, "pBox_Click", pictures.Controls[i], EventArgs.Empty);
+                Next(wizard);
+            }
+            WaitFor(wizard, "completionWizardPage1", 20);
+            string password = ((Obrotia.CryptBox.Framework.Controls.PicPassSelectorControl)selector).Password;
+            wizard.Dispose();
+            Assert.Equal(18, password.Length);
+            AssertSafeOpensWith(name, Hash(password));
         }
 
         [Fact]

@@ -112,8 +112,7 @@ namespace Obrotia.CryptBox.Options
             for (int ch = (int)'C'; ch <= (int)'Z'; ch++)
             {
                 string drive = ((char)ch).ToString();
-                System.IO.DriveInfo drv = new DriveInfo(drive);
-                if (drv.DriveType == DriveType.NoRootDirectory) cboDriveLetter.Properties.Items.Add(drive + ":");
+                if (!Framework.Helper.DriveLetter.DriveLetterExists(drive[0])) cboDriveLetter.Properties.Items.Add(drive + ":");
             }
            
             // Index 0 is "None", followed by A to Z and then F1 to F12, 39 items in all. The

@@ -183,7 +183,7 @@ namespace Obrotia.CryptBox.Wizards
                     safeDrive.DriveLetter = newletter[0];
                     SafeDrive.fireOpenCloseEvent = false;
                     safeDrive.OpenHidden(password);
-                    DriveInfo drive = new DriveInfo(safeDrive.DriveLetter.ToString());
+                    DriveInfo drive = new DriveInfo(Framework.Helper.DriveLetter.GetPath(safeDrive.DriveLetter));
 
                     // Used space is total minus free, in bytes, then integer-divided to whole MiB:
                     // 2,147,483,648 − 1,610,612,736 = 536,870,912 bytes gives 512; 1,572,864 bytes
@@ -406,9 +406,7 @@ namespace Obrotia.CryptBox.Wizards
             for (int i = 67; i <= 90; i++)
             {
                 string letter = ((char)i).ToString();
-                DriveInfo newdrive = new DriveInfo(letter);
-
-                if (newdrive.DriveType == DriveType.NoRootDirectory)
+                if (!Framework.Helper.DriveLetter.DriveLetterExists(letter[0]))
                     return letter + ":\\";
             }
             return null;

@@ -802,8 +802,7 @@ namespace Obrotia.CryptBox.Wizards
             {
                 string strDrive = ((char)ch).ToString();
 
-                DriveInfo drive = new DriveInfo(strDrive);
-                if (drive.DriveType == DriveType.NoRootDirectory)
+                if (!DriveLetter.DriveLetterExists(strDrive[0]))
                     cboDriveLetter.Properties.Items.Add(strDrive + ":");
             }
 

@@ -191,9 +191,7 @@ namespace Obrotia.CryptBox.Wizards
             {
                 string driveLetter = ((char)i).ToString();
 
-                DriveInfo driveInfo = new DriveInfo(driveLetter);
-
-                if (driveInfo.DriveType == DriveType.NoRootDirectory)
+                if (!Framework.Helper.DriveLetter.DriveLetterExists(driveLetter[0]))
                     this.cboDriveLetter.Properties.Items.Add(driveLetter + ":");
             }
             // Preselects the last free letter. With no free letter this sets -1, which the welcome
