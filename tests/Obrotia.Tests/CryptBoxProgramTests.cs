@@ -11,6 +11,8 @@ using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
+using Obrotia.CryptBox.Framework.PasswordEntry;
+using Obrotia.CryptBox.Framework.Controls;
 using Obrotia.CryptBox.Options;
 using Obrotia.CryptBox.Wizards;
 using System.Linq;
@@ -153,6 +155,141 @@ namespace Obrotia.Tests
             wizard.Dispose();
             Assert.Equal(18, password.Length);
             AssertSafeOpensWith(name, Hash(password));
+        }
+
+        /// <summary>Runs the action while a timer hands every shown form (dialogs opened meanwhile) to answer.</summary>
+        private static void Answer(Action action, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray()) answer(form); };
+            timer.Start();
+            action();
+            timer.Dispose();
+        }
+
+        /// <summary>Types the key into the open/close dialog and presses its OK.</summary>
+        private static void TypeKey(Form form)
+        {
+            if (!(form is OpenCloseDriveDialog) || form.Tag != null) return;
+            form.Tag = "answered";
+            Get<SecureTextBox>(form, "txtPassword").SetString(Key);
+            Call(form, "btnOKTextPassword_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>A closed 10 MB safe with a text key holding note.txt, listed in the safe list.</summary>
+        private static FileContainer ListedSafe()
+        {
+            FileContainer safe = NewSafe('M', Key);
+            safe.PasswordType = PasswordTypeEnum.TextPassword;
+            safe.DiskSpace = 10 << 20;
+            safe.Open(Hash(Key));
+            File.WriteAllText(Path.Combine(DriveLetter.GetPath('M'), "note.txt"), "note");
+            safe.Close(true);
+            SafeDriveVolumeManager.Instance.SafeDrives.Add(safe);
+            return safe;
+        }
+
+        /// <summary>Clicks an action (by its handler) of the safe's control in the main window's safe list.</summary>
+        private static void ClickInList(FileContainer safe, string handler, Action<Form> answer)
+        {
+            using (Obrotia.CryptBox.CryptBox main = new Obrotia.CryptBox.CryptBox(new string[0]))
+            {
+                SafeDriveControlList list = Get<SafeDriveControlList>(main, "safelistControl");
+                list.UpdateUI();
+                SafeDriveControl control = ((Control)Get(list, "tableLayoutPanel")).Controls.OfType<SafeDriveControl>().Single(c => c.SafeName == safe.SafeName);
+                Answer(() => Call(control, handler, null, EventArgs.Empty), answer);
+            }
+        }
+
+        [Fact]
+        public void SafeOpensAndClosesFromTheSafeList()
+        {
+            FileContainer safe = ListedSafe();
+            ClickInList(safe, "lblUnlockSafe_Click", TypeKey);
+            Assert.True(safe.IsOpen);
+            Assert.Equal("note", File.ReadAllText(Path.Combine(DriveLetter.GetPath('M'), "note.txt")));
+            ClickInList(safe, "lblUnlockSafe_Click", TypeKey);
+            Assert.False(safe.IsOpen || Directory.Exists(DriveLetter.GetPath('M')));
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+        }
+
+        [Fact]
+        public void SafeSettingsFromTheSafeListAreKept()
+        {
+            FileContainer safe = ListedSafe();
+            string name = "Renamed" + Guid.NewGuid().ToString("N");
+            ClickInList(safe, "lblOptions_Click", form =>
+            {
+                if (!(form is SafeDriveSettings)) return;
+                Get<Control>(form, "txtSafeName").Text = name;
+                Get<CheckBox>(form, "chkOpenAutomatically").Checked = true;
+                Call(form, "btnOK_Click", null, EventArgs.Empty);
+            });
+            Assert.Same(safe, SafeDriveVolumeManager.Instance.SafeDrives[name]);
+            Assert.True(safe.OpenAutomatically);
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+        }
+
+        [Fact]
+        public void ChangePasswordFromSafeSettingsRekeysTheSafe()
+        {
+            FileContainer safe = ListedSafe();
+            const string newKey = "Vb9Lp4Rt8Wz3Nc6Hd1Fg5Js0YaKx7Qm2";
+            bool opened = false, typed = false;
+            Answer(() => Call(new SafeDriveSettings(safe), "btnChangePassword_Click", null, EventArgs.Empty), form =>
+            {
+                TypeKey(form);
+                if (!(form is ChangeSafePassword)) return;
+                WizardControl wizard = Get<WizardControl>(form, "wizardControl1");
+                if (wizard.SelectedPage == Get(form, "welcomeWizardPage1") && !opened)
+                {
+                    opened = true;
+                    form.BeginInvoke(new MethodInvoker(() => Call(form, "openSafeDrive_Click", null, EventArgs.Empty)));
+                }
+                else if (wizard.SelectedPage == Get(form, "wizardPagePasswordType") && !typed)
+                {
+                    typed = true;
+                    Call(form, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+                    Get<SecureTextBox>(form, "secureTextBox").SetString(newKey);
+                    Get<SecureTextBox>(form, "secureTextBoxRepeat").SetString(newKey);
+                    Call(wizard, "Next");
+                }
+                else if (wizard.SelectedPage == Get(form, "completionWizardPage1"))
+                    form.Close();
+            });
+            Assert.True(safe.IsPasswordCorrect(Hash(newKey)) && !safe.IsPasswordCorrect(Hash(Key)));
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+        }
+
+        [Fact]
+        public void ChangeSizeFromSafeSettingsResizesTheSafeWithItsFiles()
+        {
+            FileContainer safe = ListedSafe();
+            bool opened = false, sized = false;
+            Answer(() => Call(new SafeDriveSettings(safe), "btnChangeSize_Click", null, EventArgs.Empty), form =>
+            {
+                TypeKey(form);
+                if (!(form is ChangeSafeSizeWizard)) return;
+                WizardControl wizard = Get<WizardControl>(form, "wizardControl1");
+                if (wizard.SelectedPage == Get(form, "welcomeWizardPage1") && !opened)
+                {
+                    opened = true;
+                    form.BeginInvoke(new MethodInvoker(() => Call(form, "simpleButton1_Click", null, EventArgs.Empty)));
+                }
+                else if (wizard.SelectedPage == Get(form, "wizardPageChooseSize") && !sized)
+                {
+                    sized = true;
+                    Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(form, "safeSizeControl1").SizeChoosen = 20;
+                    Call(wizard, "Next");
+                }
+                else if (wizard.SelectedPage == Get(form, "completionWizardPage1"))
+                    form.Close();
+            });
+            Assert.Equal(20L << 20, new FileInfo(safe.StorageLocation).Length);
+            safe.Open(Hash(Key));
+            Assert.Equal("note", File.ReadAllText(Path.Combine(DriveLetter.GetPath('M'), "note.txt")));
+            safe.Close(true);
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
         }
 
         [Fact]
