@@ -78,16 +78,12 @@ namespace Obrotia.Tests
                 else form.Close();
         }
 
-        /// <summary>Lets the wizard's worker run until the wizard shows the page.</summary>
+        /// <summary>Lets the wizard's worker run (with the forms it shows itself) until the wizard shows the page.</summary>
         private static void WaitFor(Form wizard, string page, int seconds)
         {
             WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { CloseOthers(wizard); };
-            timer.Start();
             for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && control.SelectedPage != Get(wizard, page); Thread.Sleep(50))
                 Application.DoEvents();
-            timer.Dispose();
             Assert.Same(Get(wizard, page), control.SelectedPage);
         }
 
@@ -288,6 +284,39 @@ namespace Obrotia.Tests
             Assert.Equal(20L << 20, new FileInfo(safe.StorageLocation).Length);
             safe.Open(Hash(Key));
             Assert.Equal("note", File.ReadAllText(Path.Combine(DriveLetter.GetPath('M'), "note.txt")));
+            safe.Close(true);
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+        }
+
+        [Fact]
+        public void ConvertFolderWizardMovesTheFolderIntoANewSafe()
+        {
+            string folder = Path.Combine(NewFolder(), "Docs" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(folder, "sub", "b.txt"), "b");
+            ConvertFolderToSafeDriveWizard wizard = new ConvertFolderToSafeDriveWizard();
+            Get<Control>(wizard, "txtFolderLocation").Text = folder;
+            Next(wizard);
+            Next(wizard);
+            WaitFor(wizard, "wizardPageSize", 10);
+            Next(wizard);
+            Call(wizard, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+            Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
+            Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
+            Next(wizard);
+            Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty);
+            Call(wizard, "cmdLinkDeleteSrcYes_Click", null, EventArgs.Empty);
+            WaitFor(wizard, "completionWizardPage1", 30);
+            wizard.Dispose();
+
+            Assert.False(Directory.Exists(folder));
+            FileContainer safe = (FileContainer)SafeDriveVolumeManager.Instance.SafeDrives[Path.GetFileName(folder)];
+            Assert.Equal(folder + ".safe", safe.StorageLocation);
+            safe.LaunchExplorer = false;
+            safe.Open(Hash(Key));
+            string root = DriveLetter.GetPath(safe.DriveLetter);
+            Assert.Equal("ab", File.ReadAllText(Path.Combine(root, "a.txt")) + File.ReadAllText(Path.Combine(root, "sub", "b.txt")));
             safe.Close(true);
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
         }
