@@ -1,6 +1,8 @@
 /* Stand-in for Windows's shell32.dll (can't be had), only SHEmptyRecycleBin as WindowsTools calls
  * it: empties the desktop's trash ($XDG_DATA_HOME/Trash, else ~/.local/share/Trash) of every drive,
- * without asking. Built into bin/libshell32.so, which Mono loads for [DllImport("shell32.dll")]. */
+ * without asking; and SHGetFileInfo as CryptBox's file lists call it for a file's type name: it knows
+ * no type names and answers as Windows does for a failed lookup (0). Built into bin/libshell32.so,
+ * which Mono loads for [DllImport("shell32.dll")]. */
 #define _XOPEN_SOURCE 500
 #include <ftw.h>
 #include <stdio.h>
@@ -20,5 +22,11 @@ int SHEmptyRecycleBin(void *hwnd, const char *rootPath, unsigned int flags)
     if (data && *data) snprintf(trash, sizeof trash, "%s/Trash", data);
     else snprintf(trash, sizeof trash, "%s/.local/share/Trash", getenv("HOME"));
     nftw(trash, remove_entry, 16, FTW_DEPTH | FTW_PHYS);
+    return 0;
+}
+
+void *SHGetFileInfo(const void *path, unsigned int attributes, void *info, unsigned int size, unsigned int flags)
+{
+    (void)path; (void)attributes; (void)info; (void)size; (void)flags;
     return 0;
 }

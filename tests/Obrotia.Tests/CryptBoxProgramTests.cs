@@ -321,6 +321,37 @@ namespace Obrotia.Tests
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
         }
 
+        private static void Select(Form form, string list, string name)
+        {
+            Get<ListView>(form, list).Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
+        }
+
+        [Fact]
+        public void FileTransferFromTheSafeListCopiesInAndMovesOut()
+        {
+            FileContainer safe = ListedSafe();
+            safe.Open(Hash(Key));
+            string folder = NewFolder();
+            File.WriteAllText(Path.Combine(folder, "in.txt"), "in");
+            ClickInList(safe, "lblAddFolder_Click", form =>
+            {
+                if (!(form is FileTransferForm) || form.Tag != null) return;
+                form.Tag = "answered";
+                form.GetType().GetField("selectedWindowsFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, folder);
+                Call(form, "UpdateWindowsUI");
+                Select(form, "lstWindows", "in.txt");
+                Call(form, "btnCopyFromWindows_Click", null, EventArgs.Empty);
+                Select(form, "lstSafeDrive", "note.txt");
+                Call(form, "btnMoveFromSafe_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            string root = DriveLetter.GetPath('M');
+            Assert.Equal("in", File.ReadAllText(Path.Combine(root, "in.txt")));
+            Assert.True(File.Exists(Path.Combine(folder, "in.txt")) && File.Exists(Path.Combine(folder, "note.txt")) && !File.Exists(Path.Combine(root, "note.txt")));
+            safe.Close(true);
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+        }
+
         [Fact]
         public void ImportedSafeIsListedAndDeleteSafeTakesItOffWithItsFile()
         {
