@@ -1,4 +1,4 @@
-/* Stand-in for Windows's shell32.dll (can't be had), only SHEmptyRecycleBin as WindowsTools calls
+/* Stand-in for Windows's shell32.dll (can't be had): SHEmptyRecycleBin as WindowsTools calls
  * it: empties the desktop's trash ($XDG_DATA_HOME/Trash, else ~/.local/share/Trash) of every drive,
  * without asking; and SHGetFileInfo as CryptBox's file lists call it for a file's type name: it knows
  * no type names and answers as Windows does for a failed lookup (0). Built into bin/libshell32.so,

@@ -353,6 +353,28 @@ namespace Obrotia.Tests
         }
 
         [Fact]
+        public void ShredderErasesTheListedFileAndFolderWithTheChosenAlgorithm()
+        {
+            string folder = NewFolder(), file = Path.Combine(NewFolder(), "secret.txt");
+            File.WriteAllText(Path.Combine(folder, "inner.txt"), "inner");
+            File.WriteAllText(file, "secret");
+            Obrotia.CryptBox.Shredder.EraserForm form = new Obrotia.CryptBox.Shredder.EraserForm();
+            System.Data.DataTable list = Get<System.Data.DataTable>(form, "filesTable");
+            list.Rows.Add(true, folder, true);
+            list.Rows.Add(true, file, false);
+            Get<RadioButton>(form, "radioGerman").Checked = true;
+            Answer(() =>
+            {
+                Call(form, "eraseBtn_Click", null, EventArgs.Empty);
+                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !Get<Control>(form, "btnErase").Enabled; Thread.Sleep(50))
+                    Application.DoEvents();
+            }, f => f.Close());
+            Assert.True(Get<Control>(form, "btnErase").Enabled);
+            Assert.False(Directory.Exists(folder) || File.Exists(file));
+            form.Dispose();
+        }
+
+        [Fact]
         public void ImportedSafeIsListedAndDeleteSafeTakesItOffWithItsFile()
         {
             FileContainer created = NewSafe('T', "import key");

@@ -16,7 +16,8 @@ namespace Obrotia.CryptBox.Framework.Helper
             this.path = path;
         }
 
-        public bool canListDirectory() { return Try(delegate { Directory.GetFileSystemEntries(path); }); }
+        // On a file the ListDirectory right is the ReadData right (one ACL bit).
+        public bool canListDirectory() { return File.Exists(path) ? canRead() : Try(delegate { Directory.GetFileSystemEntries(path); }); }
         public bool canRead() { return Directory.Exists(path) ? canListDirectory() : Try(delegate { File.OpenRead(path).Dispose(); }); }
         public bool canReadData() { return canRead(); }
         public bool canWrite()
