@@ -375,6 +375,42 @@ namespace Obrotia.Tests
         }
 
         [Fact]
+        public void AppPasswordSetInTheOptionsGuardsTheStart()
+        {
+            ManageMasterPassword options = new ManageMasterPassword(true);
+            Call(options, "btnCreateMasterPassword_Click", null, EventArgs.Empty);
+            Get<Control>(options, "txtPassword1").Text = Get<Control>(options, "txtPassword2").Text = "app key";
+            Call(options, "btnOK1_Click", null, EventArgs.Empty);
+            ManageMasterPassword start = new ManageMasterPassword(false);
+            Get<Control>(start, "txtPassword").Text = "wrong";
+            Call(start, "btnOK2_Click", null, EventArgs.Empty);
+            Assert.NotEqual(DialogResult.OK, start.DialogResult);
+            Get<Control>(start, "txtPassword").Text = "app key";
+            Call(start, "btnOK2_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, start.DialogResult);
+            ApplicationSettings.SettingsKeeper.RemoveEntry("CryptBox.MasterPassword");
+        }
+
+        [Fact]
+        public void AutostartAndStartCenterOptionsAreStored()
+        {
+            bool startCenter = ApplicationSettings.Instance.ShowStartCenter, autostart = ApplicationSettings.Instance.CryptBoxAutostart;
+            using (Obrotia.CryptBox.CryptBox main = new Obrotia.CryptBox.CryptBox(new string[0]))
+            {
+                DevExpress.XtraBars.BarButtonItem showStartCenter = Get<DevExpress.XtraBars.BarButtonItem>(main, "rbtnShowStartCenter"), autostartButton = Get<DevExpress.XtraBars.BarButtonItem>(main, "rBtnAutostart");
+                showStartCenter.Down = startCenter;
+                autostartButton.Down = autostart;
+                showStartCenter.Down = !startCenter;
+                Assert.Equal(!startCenter, ApplicationSettings.Instance.ShowStartCenter);
+                Answer(() => autostartButton.Down = !autostart, f => f.Close());
+                Assert.Equal(!autostart, ApplicationSettings.Instance.CryptBoxAutostart);
+                showStartCenter.Down = startCenter;
+                Answer(() => autostartButton.Down = autostart, f => f.Close());
+            }
+            Assert.Equal(autostart, ApplicationSettings.Instance.CryptBoxAutostart);
+        }
+
+        [Fact]
         public void ImportedSafeIsListedAndDeleteSafeTakesItOffWithItsFile()
         {
             FileContainer created = NewSafe('T', "import key");
