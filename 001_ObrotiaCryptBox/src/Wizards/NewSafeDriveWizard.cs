@@ -186,7 +186,7 @@ namespace Obrotia.CryptBox.Wizards
         /// </summary>
         private void FillDriveLetterComboBox()
         {
-            // Scans C to Z, skipping A and B. NoRootDirectory marks a letter not currently in use.
+            // Scans C to Z, skipping A and B; a letter DriveLetter does not find is not currently in use.
             for (int i = (int)'C'; i <= (int)'Z'; i++)
             {
                 string driveLetter = ((char)i).ToString();
