@@ -186,14 +186,12 @@ namespace Obrotia.CryptBox.Wizards
         /// </summary>
         private void FillDriveLetterComboBox()
         {
-            // Scans C to Z, skipping A and B. NoRootDirectory marks a letter not currently in use.
+            // Scans C to Z, skipping A and B; a letter DriveLetter does not find is not currently in use.
             for (int i = (int)'C'; i <= (int)'Z'; i++)
             {
                 string driveLetter = ((char)i).ToString();
 
-                DriveInfo driveInfo = new DriveInfo(driveLetter);
-
-                if (driveInfo.DriveType == DriveType.NoRootDirectory)
+                if (!Framework.Helper.DriveLetter.DriveLetterExists(driveLetter[0]))
                     this.cboDriveLetter.Properties.Items.Add(driveLetter + ":");
             }
             // Preselects the last free letter. With no free letter this sets -1, which the welcome
