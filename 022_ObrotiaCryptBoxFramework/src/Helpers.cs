@@ -82,6 +82,7 @@ namespace Obrotia.CryptBox.Framework
             String portablePath = path + "\\" + "CryptBox";
 
             //Copy Language files
+            if (System.IO.Directory.Exists(System.IO.Path.Combine(Application.StartupPath, "lang")))
             DirectoryHelper.CopyFiles(System.IO.Path.Combine(portablePath, "lang"),
                 System.IO.Path.Combine(Application.StartupPath, "lang"), Constants.PortableLangFilesPattern);
 
@@ -94,6 +95,7 @@ namespace Obrotia.CryptBox.Framework
                     // not written.
                     if (!System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, sourceFile)))
                     {
+                        if (Environment.OSVersion.Platform == PlatformID.Unix) continue; // Windows's native files aren't here
                         Logger.LogError("Framework.Helpers.CopyPortableFiles", "File not found: requiredfile", "");
                         throw new System.IO.FileNotFoundException("File not found",
                                                                   System.IO.Path.Combine(Application.StartupPath,
@@ -120,6 +122,7 @@ namespace Obrotia.CryptBox.Framework
             }
 
             //Copy TravelSafeStarter.exe to the root directory
+            if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "TravelSafeStarter.exe")))
             DirectoryHelper.CopyFile(System.IO.Path.Combine(Application.StartupPath, "TravelSafeStarter.exe"), System.IO.Path.Combine(path, "TravelSafeStarter.exe"), false, false);
         }
 

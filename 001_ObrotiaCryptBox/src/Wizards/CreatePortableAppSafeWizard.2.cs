@@ -434,9 +434,7 @@ namespace Obrotia.CryptBox.Wizards
             for (int i = (int)'C'; i <= (int)'Z'; i++)
             {
                 string driveLetter = ((char)i).ToString();
-                DriveInfo driveInfo = new DriveInfo(driveLetter);
-
-                if (driveInfo.DriveType == DriveType.NoRootDirectory)
+                if (!Framework.Helper.DriveLetter.DriveLetterExists(driveLetter[0]))
                     cboDriveLetter.Properties.Items.Add(driveLetter + ":");
 
             }

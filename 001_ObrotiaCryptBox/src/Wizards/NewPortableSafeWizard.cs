@@ -798,11 +798,8 @@ namespace Obrotia.CryptBox.Wizards
             for (int i = (int)'C'; i <= (int)'Z'; i++)
             {
                 string letter = ((char)i).ToString();
-                // A single letter is accepted as a drive name here.
-                DriveInfo drive = new DriveInfo(letter);
-                // NoRootDirectory means nothing is mounted on that letter, so only free letters
-                // from C: to Z: are offered. A: and B: are never listed.
-                if (drive.DriveType == DriveType.NoRootDirectory)
+                // Only free letters from C: to Z: are offered. A: and B: are never listed.
+                if (!Framework.Helper.DriveLetter.DriveLetterExists(letter[0]))
                     cboDriveLetter.Properties.Items.Add(letter + ":");
             }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Text;
@@ -6,7 +7,7 @@ using System.Text;
 namespace Obrotia.CryptBox.Framework.Helper.ShellLink
 {
     /// <summary>A Windows shortcut (.lnk), written through the shell's IShellLink.</summary>
-    public class ShellLink
+    public partial class ShellLink
     {
         [ComImport, Guid("00021401-0000-0000-C000-000000000046")]
         private class CShellLink { }
@@ -44,6 +45,7 @@ namespace Obrotia.CryptBox.Framework.Helper.ShellLink
 
         public void Save()
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { SaveFile(); return; }
             IShellLinkW link = (IShellLinkW)new CShellLink();
             link.SetPath(Target);
             link.SetArguments(Arguments);
@@ -51,6 +53,34 @@ namespace Obrotia.CryptBox.Framework.Helper.ShellLink
             link.SetDescription(Description);
             link.SetIconLocation(IconPath, IconIndex);
             ((IPersistFile)link).Save(ShortCutFile, true);
+        }
+    }
+
+    public partial class ShellLink
+    {
+        /// <summary>
+        /// Where the shell's IShellLink can't be had (Mono on Linux): writes the .lnk itself in the [MS-SHLLINK]
+        /// form, a header, a LinkInfo with the target as local base path, and the description, working
+        /// folder, arguments and icon as strings.
+        /// </summary>
+        private void SaveFile()
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(ShortCutFile)))
+            {
+                string[] strings = { Description, WorkingDirectory, Arguments, IconPath };
+                int flags = 0x2 | 0x80; // HasLinkInfo, IsUnicode
+                for (int i = 0; i < strings.Length; i++)
+                    if (!string.IsNullOrEmpty(strings[i])) flags |= new[] { 0x4, 0x10, 0x20, 0x40 }[i];
+                w.Write(0x4C); w.Write(new Guid("00021401-0000-0000-C000-000000000046").ToByteArray());
+                w.Write(flags); w.Write(0); w.Write(new byte[24]); w.Write(0); w.Write(IconIndex); w.Write(1); w.Write(new byte[12]);
+                byte[] target = Encoding.Default.GetBytes(Target + "\0");
+                w.Write(0x1C + 0x11 + target.Length + 1); w.Write(0x1C); w.Write(1); w.Write(0x1C); w.Write(0x1C + 0x11); w.Write(0); w.Write(0x1C + 0x11 + target.Length);
+                w.Write(0x11); w.Write(3); w.Write(0); w.Write(0x10); w.Write((byte)0); // VolumeID: a fixed drive, no label
+                w.Write(target); w.Write((byte)0);
+                foreach (string s in strings)
+                    if (!string.IsNullOrEmpty(s)) { w.Write((short)s.Length); w.Write(Encoding.Unicode.GetBytes(s)); }
+                w.Write(0);
+            }
         }
     }
 
