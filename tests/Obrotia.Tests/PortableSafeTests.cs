@@ -45,6 +45,40 @@ namespace Obrotia.Tests
             Assert.Equal(page, Get<WizardControl>(wizard, "wizardControl1").SelectedPage.Name);
         }
 
+        private static string Hash(string text)
+        {
+            return new SecureTextBox { Text = text }.GetPasswordHash();
+        }
+
+        /// <summary>A safe the test makes (closed) and puts on CryptBox's safe list.</summary>
+        private static FileContainer NewListedSafe(string folder)
+        {
+            FileContainer safe = new FileContainer { SafeName = "Safe " + Guid.NewGuid().ToString("N"), DriveLetter = 'L', StorageLocation = Path.Combine(folder, "Export.safe"), DiskSpace = 1 << 20, LaunchExplorer = false, PasswordType = PasswordTypeEnum.TextPassword };
+            safe.Create(Hash(Key), EncryptionEnum.AES256);
+            SafeDriveVolumeManager.Instance.SafeDrives.Add(safe);
+            return safe;
+        }
+
+        /// <summary>Answers the password dialogs that open while it runs as the user would, with the key.</summary>
+        private static Timer AnswerPasswordDialogs()
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (top is Obrotia.CryptBox.Framework.PasswordEntry.PasswordTypeDialog)
+                    Call(top, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+                else if (top is Obrotia.CryptBox.Framework.PasswordEntry.OpenCloseDriveDialog && !Get<System.ComponentModel.BackgroundWorker>(top, "bgWorker").IsBusy && top.Tag == null)
+                {
+                    top.Tag = "answered";
+                    Get<SecureTextBox>(top, "txtPassword").SetString(Key);
+                    Call(top, "btnOKTextPassword_Click", null, EventArgs.Empty);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Picks a stick (a folder) in the wizard's list of removable drives.</summary>
         private static void PickStick(Form wizard, string stick)
         {
@@ -86,7 +120,7 @@ namespace Obrotia.Tests
             string stick = TestSupport.NewFolder();
             NewPortableSafe(stick, true);
             FileContainer safe = new FileContainer { StorageLocation = Path.Combine(stick, "CryptBox.safe") };
-            Assert.True(safe.IsPasswordCorrect(new SecureTextBox { Text = Key }.GetPasswordHash()));
+            Assert.True(safe.IsPasswordCorrect(Hash(Key)));
             Assert.Contains("Obrotia.CryptBox.TravelSafe.exe", File.ReadAllText(Path.Combine(stick, "Autorun.inf")));
             // The start link written as Windows writes one: the reader of 010 finds its target.
             Assert.Equal(stick + "\\CryptBox\\Obrotia.CryptBox.TravelSafe.exe", new Obrotia.Plugins.RegistryAndLinksCleaner.ShellLink(Path.Combine(stick, "Start TravelSafe.lnk")).Target);
@@ -103,6 +137,50 @@ namespace Obrotia.Tests
                 Assert.True(reader.FileExists("CryptBox.safe"));
                 Assert.True(reader.FileExists("Autorun.inf"));
             }
+        }
+    
+        [Fact]
+        public void ListedSafeIsExportedOntoAStick()
+        {
+            string stick = TestSupport.NewFolder();
+            FileContainer source = NewListedSafe(TestSupport.NewFolder());
+            using (Timer answers = AnswerPasswordDialogs())
+            using (ExportSafeDriveWizard wizard = new ExportSafeDriveWizard())
+            {
+                wizard.Show();
+                Get<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSafeDrives").SelectedItem = source.SafeName;
+                Go(wizard, "wizardPageSelectMediaType");
+                Call(wizard, "cmdLinkUSB_Click", null, EventArgs.Empty);
+                PickStick(wizard, stick);
+                Go(wizard, "wizardPageProgress");
+                WaitFor(wizard, "wizardPageWriteToDrive");
+                Go(wizard, "wizardPageProgressCopy");
+                WaitFor(wizard, "completionWizardPage1");
+            }
+            SafeDriveVolumeManager.Instance.SafeDrives.Remove(source);
+            Assert.True(new FileContainer { StorageLocation = Path.Combine(stick, "Export.safe") }.IsPasswordCorrect(Hash(Key)));
+            Assert.True(File.Exists(Path.Combine(stick, "Autorun.inf")) && File.Exists(Path.Combine(stick, "Start TravelSafe.lnk")));
+        }
+
+        [Fact]
+        public void SafeFileIsImportedOpenedAndDeleted()
+        {
+            string file = Path.Combine(TestSupport.NewFolder(), "Stick.safe");
+            new FileContainer { SafeName = "x", DriveLetter = 'M', StorageLocation = file, DiskSpace = 1 << 20 }.Create(Hash(Key), EncryptionEnum.AES256);
+            string name = "Imported " + Guid.NewGuid().ToString("N");
+            FileContainer safe;
+            using (ImportSafeDriveWizard wizard = new ImportSafeDriveWizard())
+            {
+                Get<TextBox>(wizard, "txtStorageLocation").Text = file;
+                Get<TextBox>(wizard, "txtSafeName").Text = name;
+                safe = wizard.Import();
+            }
+            Assert.Same(safe, SafeDriveVolumeManager.Instance.SafeDrives[name]);
+            safe.Open(Hash(Key));
+            Assert.True(safe.IsOpen);
+
+            Obrotia.CryptBox.Options.DeleteSafe.Delete(safe, true);
+            Assert.False(safe.IsOpen || File.Exists(file) || SafeDriveVolumeManager.Instance.SafeDrives.Contains(name));
         }
     }
 }
