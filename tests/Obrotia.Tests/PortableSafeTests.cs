@@ -1,13 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using AbFlexTrans;
 using AbSecurePassword;
 using DevExpress.XtraWizard;
 using Obrotia.CryptBox.Framework;
+using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
+using Obrotia.CryptBox.PortableApps;
 using Obrotia.CryptBox.Wizards;
 using Xunit;
 
@@ -181,6 +185,61 @@ namespace Obrotia.Tests
 
             Obrotia.CryptBox.Options.DeleteSafe.Delete(safe, true);
             Assert.False(safe.IsOpen || File.Exists(file) || SafeDriveVolumeManager.Instance.SafeDrives.Contains(name));
+        }
+    
+        [Fact]
+        public void PortableAppsFromTheListLandInATravelSafe()
+        {
+            // The list and the package lie in a folder of this machine; the translation "PortableAppsList" points there.
+            string server = TestSupport.NewFolder(), app = TestSupport.NewFolder(), stick = TestSupport.NewFolder();
+            File.WriteAllText(Path.Combine(app, "Notes.exe"), "app");
+            new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(Path.Combine(server, "notes.zip"), app, true, "");
+            PortableAppListEntry entry = new PortableAppListEntry { Name = "Notes", Size = 1 << 20, PathToIcon = "", PathToPackage = new Uri(Path.Combine(server, "notes.zip")).AbsoluteUri, InstalledFolderName = "Notes", InstalledStartFilename = "Notes.exe", InstalledIconPath = "Notes.exe" };
+            using (FileStream list = File.Create(Path.Combine(server, "default.pAppList")))
+                new System.Xml.Serialization.XmlSerializer(typeof(List<PortableAppListEntry>)).Serialize(list, new List<PortableAppListEntry> { entry });
+            Dictionary<string, string> translations = (Dictionary<string, string>)typeof(LanguageInfo).GetField("entries", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LanguageManager.Instance.Language);
+            translations["PortableAppsList"] = new Uri(Path.Combine(server, "default.pAppList")).AbsoluteUri;
+            try
+            {
+                using (CreatePortableAppSafeWizard wizard = new CreatePortableAppSafeWizard())
+                {
+                    wizard.Show();
+                    for (int i = 0; i < 200 && Get<List<PortableAppListEntry>>(wizard, "portableAppList") == null; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Get<List<PortableAppListEntry>>(wizard, "portableAppList")[0].Check = true;
+                    Go(wizard, "wizardPageSafeOrPortable");
+                    Call(wizard, "cmdLinkCreateTravelSafe_Click", null, EventArgs.Empty);
+                    PickStick(wizard, stick);
+                    Go(wizard, "wizardPageChooseSize");
+                    Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 40;
+                    Go(wizard, "wizardPagePasswordType");
+                    Call(wizard, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+                    Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
+                    Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
+                    Go(wizard, "wizardPageChooseEncryption");
+                    Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty);
+                    WaitFor(wizard, "completionWizardPage1");
+                }
+            }
+            finally
+            {
+                translations.Remove("PortableAppsList");
+            }
+            FileContainer safe = new FileContainer { SafeName = "CryptBox", DriveLetter = 'N', StorageLocation = Path.Combine(stick, "CryptBox.safe"), LaunchExplorer = false };
+            safe.Open(Hash(Key));
+            try
+            {
+                Assert.Equal("app", File.ReadAllText(Path.Combine(DriveLetter.GetPath('N'), "PortableApps/Notes/Notes.exe")));
+                Assert.True(File.Exists(Path.Combine(DriveLetter.GetPath('N'), "Notes.lnk")));
+            }
+            finally
+            {
+                safe.Close(true);
+            }
+            Assert.True(File.Exists(Path.Combine(stick, "Start TravelSafe.lnk")));
         }
     }
 }

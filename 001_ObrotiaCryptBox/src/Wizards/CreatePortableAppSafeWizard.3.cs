@@ -110,7 +110,7 @@ namespace Obrotia.CryptBox.Wizards
                 {
                     this.bgWorkerCreateSafe.ReportProgress(-1, AbFlexTrans.LanguageManager.Instance.GetTranslation("CreatePortableAppSafeWizard.Extracting", "Extracting") + " " + appListEntry.Name + "...");
 
-                    var appLocation = String.Format(@"{0}:\PortableApps\{1}", newDrive.DriveLetter, appListEntry.InstalledFolderName);
+                    var appLocation = Path.Combine(Path.Combine(DriveLetter.GetPath(newDrive.DriveLetter), "PortableApps"), appListEntry.InstalledFolderName);
 
                     ExtractApp(appListEntry, appLocation);
                     CreateAppShortcut(newDrive, appListEntry, appLocation);
@@ -241,7 +241,7 @@ namespace Obrotia.CryptBox.Wizards
         {
 
             var link = new ShellLink();
-            link.ShortCutFile = string.Format(@"{0}:\{1}.lnk", newDrive.DriveLetter, appListEntry.Name);
+            link.ShortCutFile = Path.Combine(DriveLetter.GetPath(newDrive.DriveLetter), appListEntry.Name + ".lnk");
             link.Target = Path.Combine(appLocation, appListEntry.InstalledStartFilename);
             link.IconPath = Path.Combine(appLocation, appListEntry.InstalledIconPath);
             link.IconIndex = appListEntry.InstalledIconIndex;
