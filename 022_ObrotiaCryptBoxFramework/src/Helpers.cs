@@ -82,7 +82,7 @@ namespace Obrotia.CryptBox.Framework
             String portablePath = path + "\\" + "CryptBox";
 
             //Copy Language files
-            if (System.IO.Directory.Exists(System.IO.Path.Combine(Application.StartupPath, "lang")))
+            if (!System.IO.Directory.Exists(System.IO.Path.Combine(Application.StartupPath, "lang"))) System.IO.Directory.CreateDirectory(portablePath); else
             DirectoryHelper.CopyFiles(System.IO.Path.Combine(portablePath, "lang"),
                 System.IO.Path.Combine(Application.StartupPath, "lang"), Constants.PortableLangFilesPattern);
 

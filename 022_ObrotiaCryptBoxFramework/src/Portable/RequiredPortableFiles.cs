@@ -56,7 +56,11 @@ namespace Obrotia.CryptBox.Framework.Portable
             "DevExpress.XtraNavBar.v11.1.dll",
             "DevExpress.XtraPivotGrid.v11.1.dll",
             "DevExpress.XtraRichEdit.v11.1.dll",          
-            "DevExpress.XtraWizard.v11.1.dll"
+            "DevExpress.XtraWizard.v11.1.dll",
+            // This build's stand-ins for the DevExpress, SolFS, driver, WMI, Shredder.dll and Explorer files above
+            "DevExpress.dll", "SolFS.dll", "CryptBoxDriver.dll", "WmiDisks.dll", "libShredder.so", "explorer.exe",
+            "System.Resources.Extensions.dll", "System.Memory.dll", "System.Buffers.dll", "System.Numerics.Vectors.dll",
+            "System.Runtime.CompilerServices.Unsafe.dll"
         };
     }
 }
