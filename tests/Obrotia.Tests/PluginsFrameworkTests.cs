@@ -52,6 +52,40 @@ namespace Obrotia.Tests
         }
 
         [Fact]
+        public void RegistryKeyIsBackedUpThenRestored()
+        {
+            string name = @"Software\ObrotiaTests\" + Guid.NewGuid().ToString("N");
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(name + @"\Sub"))
+            {
+                key.SetValue("Count", 7, RegistryValueKind.DWord);
+                key.SetValue("Path", @"C:\a ""b""");
+            }
+            PluginToScan plugin = TestSupport.Plugin(new RegistryCleaningInfo(@"HKEY_CURRENT_USER\" + name));
+            string backupFolder = Path.Combine(Constants.BackupFolderName, BackupHelper.GetUniqueName(Constants.BackupFolderName));
+            string folder = Environment.CurrentDirectory;
+            // The programs start from bin/, where regedit.exe stands.
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(Cleaner).Assembly.Location);
+            try
+            {
+                List<ScanResult> cleaned;
+                AnalyzeThenClean(plugin, true, backupFolder, out cleaned);
+                Assert.Null(Registry.CurrentUser.OpenSubKey(name));
+
+                Backup backup = BackupsReader.GetValidBackupFiles().Single(b => b.PluginsToScan.Any(p => p.PluginID == plugin.PluginID));
+                Assert.True(BackupsReader.RevertBackup(backup.FileName, plugin.PluginID));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(name + @"\Sub"))
+            {
+                Assert.Equal(7, key.GetValue("Count"));
+                Assert.Equal(@"C:\a ""b""", key.GetValue("Path"));
+            }
+        }
+
+        [Fact]
         public void EmptyRegistryKeyIsNotReported()
         {
             string name = @"Software\ObrotiaTests\" + Guid.NewGuid().ToString("N");
