@@ -39,6 +39,8 @@ namespace DevExpress.XtraEditors
         public XtraForm() { Appearance = new AppearanceObject(this); LookAndFeel = new UserLookAndFeel(); }
         public AppearanceObject Appearance { get; private set; }
         public UserLookAndFeel LookAndFeel { get; private set; }
+        // Windows closes a form on WM_CLOSE even while a modal dialog has disabled it; Mono ignores it then.
+        protected override void WndProc(ref Message m) { if (m.Msg == 0x10) Enabled = true; base.WndProc(ref m); }
     }
 
     public partial class XtraUserControl : UserControl
