@@ -1,39 +1,13 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.ComTypes;
+using System.IO;
 using System.Text;
 
 namespace Obrotia.CryptBox.Framework.Helper.ShellLink
 {
-    /// <summary>A Windows shortcut (.lnk), written through the shell's IShellLink.</summary>
+    /// <summary>A Windows shortcut (.lnk).</summary>
     public class ShellLink
     {
-        [ComImport, Guid("00021401-0000-0000-C000-000000000046")]
-        private class CShellLink { }
-
-        [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("000214F9-0000-0000-C000-000000000046")]
-        private interface IShellLinkW
-        {
-            void GetPath([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder file, int max, IntPtr findData, int flags);
-            void GetIDList(out IntPtr idl);
-            void SetIDList(IntPtr idl);
-            void GetDescription([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder name, int max);
-            void SetDescription([MarshalAs(UnmanagedType.LPWStr)] string name);
-            void GetWorkingDirectory([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder dir, int max);
-            void SetWorkingDirectory([MarshalAs(UnmanagedType.LPWStr)] string dir);
-            void GetArguments([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder args, int max);
-            void SetArguments([MarshalAs(UnmanagedType.LPWStr)] string args);
-            void GetHotkey(out short hotkey);
-            void SetHotkey(short hotkey);
-            void GetShowCmd(out int showCmd);
-            void SetShowCmd(int showCmd);
-            void GetIconLocation([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder path, int max, out int icon);
-            void SetIconLocation([MarshalAs(UnmanagedType.LPWStr)] string path, int icon);
-            void SetRelativePath([MarshalAs(UnmanagedType.LPWStr)] string path, int reserved);
-            void Resolve(IntPtr hwnd, EShellLinkResolveFlags flags);
-            void SetPath([MarshalAs(UnmanagedType.LPWStr)] string file);
-        }
-
         public string Description { get; set; }
         public string IconPath { get; set; }
         public int IconIndex { get; set; }
@@ -42,15 +16,29 @@ namespace Obrotia.CryptBox.Framework.Helper.ShellLink
         public string WorkingDirectory { get; set; }
         public string ShortCutFile { get; set; }
 
+        /// <summary>
+        /// Writes the .lnk file as [MS-SHLLINK] lays it out (Mono has no shell IShellLink to ask): the header,
+        /// a LinkInfo with Target as its local base path, then the description, working directory, arguments
+        /// and icon location that are set.
+        /// </summary>
         public void Save()
         {
-            IShellLinkW link = (IShellLinkW)new CShellLink();
-            link.SetPath(Target);
-            link.SetArguments(Arguments);
-            link.SetWorkingDirectory(WorkingDirectory);
-            link.SetDescription(Description);
-            link.SetIconLocation(IconPath, IconIndex);
-            ((IPersistFile)link).Save(ShortCutFile, true);
+            string[] strings = { Description, WorkingDirectory, Arguments, IconPath };
+            int[] bits = { 0x4, 0x10, 0x20, 0x40 };
+            int flags = 0x2 | 0x80;
+            for (int i = 0; i < strings.Length; i++) if (strings[i] != null) flags |= bits[i];
+            byte[] target = Encoding.Default.GetBytes(Target + "\0\0");
+            using (var w = new BinaryWriter(File.Create(ShortCutFile)))
+            {
+                w.Write(0x4C); w.Write(new Guid("00021401-0000-0000-C000-000000000046").ToByteArray());
+                w.Write(flags); w.Write(0); w.Write(new byte[28]); w.Write(IconIndex); w.Write(1); w.Write(new byte[12]);
+                w.Write(0x2D + target.Length); w.Write(0x1C); w.Write(1); w.Write(0x1C); w.Write(0x2D); w.Write(0); w.Write(0x2C + target.Length);
+                w.Write(0x11); w.Write(3); w.Write(0); w.Write(0x10); w.Write((byte)0);
+                w.Write(target);
+                foreach (string text in strings)
+                    if (text != null) { w.Write((ushort)text.Length); w.Write(Encoding.Unicode.GetBytes(text)); }
+                w.Write(0);
+            }
         }
     }
 
