@@ -162,8 +162,9 @@ namespace Obrotia.CryptBox.Options
                 var drive = safeDrive as NonSysSafeDrive;
 
                 // This subscription is what lets an open or close elsewhere dismiss this dialog;
-                // the handler removes it again.
+                // the handler, or the dialog's closing, removes it again.
                 drive.OnStateChanged += safeDrive_OnStateChanged;
+                FormClosed += delegate { drive.OnStateChanged -= safeDrive_OnStateChanged; };
 
                 optionIsRemovable.EditValue = drive.IsRemovableDrive;
                 chkOpenAutomatically.Checked = drive.OpenAutomatically;
