@@ -582,10 +582,12 @@ namespace Obrotia.CryptBox
                 }
 
                 // languageRestart is static and set only by the language dialog. The new instance
-                // is started after this one has closed its drives and stopped its hooks.
+                // is started after this one has closed its drives and stopped its hooks, once: the
+                // elevated restart's Application.Exit raises this handler again.
                 if (languageRestart)
                 {
                     // Restart to apply the new language
+                    languageRestart = false;
                     StartCryptBox();
                 }
             }
