@@ -54,14 +54,14 @@ namespace Obrotia.CryptBox.Framework.Controls
             // currently uses is left out.
             lstUSBDrives.Items.Clear();
 
-            string[] drives = Environment.GetLogicalDrives();
+            string[] drives = DriveLetter.GetLogicalDrives();
 
             foreach (string drivePath in drives)
             {
                 try
                 {
-                    DriveInfo di = new DriveInfo(drivePath);
-                    if (di.DriveType == DriveType.Removable && !drivePath.ToUpper().Contains("A"))
+                    DriveInfo di = new DriveInfo(DriveLetter.GetPath(drivePath[0]));
+                    if (DriveLetter.IsRemovable(drivePath[0]) && !drivePath.ToUpper().Contains("A"))
                     {
                         bool usbAssigned = false;
                         foreach (SafeDrive safeDrive in SafeDriveVolumeManager.Instance.SafeDrives)
@@ -74,7 +74,7 @@ namespace Obrotia.CryptBox.Framework.Controls
                                 try
                                 {
                                     if (nonSysDrive.IsOpen &&
-                                        char.ToUpper(nonSysDrive.DriveLetter) == char.ToUpper(di.Name[0]))
+                                        char.ToUpper(nonSysDrive.DriveLetter) == char.ToUpper(drivePath[0]))
                                         usbAssigned = true;
                                 }
                                 catch { }
@@ -92,7 +92,7 @@ namespace Obrotia.CryptBox.Framework.Controls
                             label = di.VolumeLabel;
                         }
                         catch { }
-                        ListViewItem item = new ListViewItem(string.Format("{0} {1}", label, di.Name));
+                        ListViewItem item = new ListViewItem(string.Format("{0} {1}", label, drivePath));
                         item.SubItems.Add(LanguageManager.Instance.GetTranslation("Commons.RemovableDisk", "Removable Disk"));
                         try
                         {
@@ -107,7 +107,7 @@ namespace Obrotia.CryptBox.Framework.Controls
 
                         // ChooseCurrentDrive reads the letter and serial number from this root
                         // path.
-                        item.Tag = di.Name;
+                        item.Tag = drivePath;
 
                         lstUSBDrives.Items.Add(item);
                     }

@@ -36,5 +36,26 @@ namespace Obrotia.CryptBox.Framework.Helper
                 return driveLetter + ":\\";
             return Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "SolFS"), "Drives"), char.ToUpperInvariant(driveLetter).ToString());
         }
+
+        /// <summary>
+        /// The roots ("X:\") of the letters in use. Where the system has no drive letters: the letters whose folder (GetPath) exists.
+        /// </summary>
+        public static string[] GetLogicalDrives()
+        {
+            if (Path.DirectorySeparatorChar == '\\')
+                return Environment.GetLogicalDrives();
+            return Array.ConvertAll(Array.FindAll("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToCharArray(), l => Directory.Exists(GetPath(l))), l => l + ":\\");
+        }
+
+        /// <summary>
+        /// Whether the letter is a removable drive (a USB stick). Where the system has no drive letters, a stick is a
+        /// letter folder that links to the stick's folder (the safe handler's letters are plain folders).
+        /// </summary>
+        public static Boolean IsRemovable(Char driveLetter)
+        {
+            if (Path.DirectorySeparatorChar == '\\')
+                return new DriveInfo(driveLetter.ToString()).DriveType == DriveType.Removable;
+            return Directory.Exists(GetPath(driveLetter)) && (File.GetAttributes(GetPath(driveLetter)) & FileAttributes.ReparsePoint) != 0;
+        }
     }
 }
