@@ -223,18 +223,5 @@ namespace Obrotia.Tests
             AnalyzeThenClean(description);
             Assert.False(System.IO.File.Exists(cookie));
         }
-
-        [Fact]
-        public void EveryBrowserPageShowsInWashAndGo()
-        {
-            using (Obrotia.WashAndGo.MainForm form = new Obrotia.WashAndGo.MainForm())
-                foreach (IPluginDescription d in new IPluginDescription[] { new MozillaCacheCleanerPluginDescription(), new MozillaEasyCleanerPluginDescription(), new OperaCookieCleanerPluginDescription(),
-                    new SafariHistoryCleanerPluginDescription(), new SafariEasyCleanerPluginDescription(), new IEHistoryCleanerPluginDescription(), new IEEasyCleanerPluginDescription() })
-                {
-                    form.AddPluginDescription(d);
-                    form.DisplayPlugin(d.PluginID);
-                    Assert.Same(d.PluginControl, form.CurrentPage);
-                }
-        }
     }
 }

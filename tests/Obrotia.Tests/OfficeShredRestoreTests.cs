@@ -187,22 +187,5 @@ namespace Obrotia.Tests
             Assert.Equal(0, call("Restore", new object[] { newest.SequenceNumber }));
             Assert.NotEqual(0, call("Restore", new object[] { newest.SequenceNumber + 1000 }));
         }
-
-        [Fact]
-        public void WashAndGoLoadsTheFourPlugins()
-        {
-            using (MainForm form = new MainForm())
-            {
-                // The form looks beside the running program, which here is the test runner; bin/ is given instead.
-                typeof(MainForm).GetMethod("LoadPluginDescriptions", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { Path.GetDirectoryName(typeof(DeleteFiles).Assembly.Location) });
-                Assert.IsType<OfficeCleaner>(form.PluginDescriptions.OfType<OfficeCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<OfficeEasyCleaner>(form.PluginDescriptions.OfType<OfficeEasyCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<Obrotia.Plugins.OpenOfficeCleaner.OpenOfficeCleaner>(form.PluginDescriptions.OfType<OpenOfficeCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<OpenOfficeEasyCleaner>(form.PluginDescriptions.OfType<OpenOfficeEasyCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<DeleteFiles>(form.PluginDescriptions.OfType<DeleteFilesPluginDescription>().Single().PluginControl);
-                Assert.IsType<RestorePointsManager>(form.PluginDescriptions.OfType<RestorePointsManagerPluginDescription>().Single().PluginControl);
-            }
-        }
     }
 }

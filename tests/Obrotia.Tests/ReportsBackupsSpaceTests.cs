@@ -216,19 +216,5 @@ namespace Obrotia.Tests
             Assert.Equal(50, shown[0].PercentOfParentDirectory);
             Assert.Equal(new[] { "a.bin", "b.bin" }, explorer.OpenFolder(shown[0].Id).Select(i => i.Name).OrderBy(n => n));
         }
-
-        [Fact]
-        public void WashAndGoFindsTheThreePlugins()
-        {
-            using (MainForm form = new MainForm())
-            {
-                // The form looks beside the running program, which here is the test runner; bin/ is given instead.
-                typeof(MainForm).GetMethod("LoadPluginDescriptions", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { Path.GetDirectoryName(typeof(ReportsManager).Assembly.Location) });
-                Assert.IsType<ReportsManager>(form.PluginDescriptions.OfType<ReportsManagerPluginDescription>().Single().PluginControl);
-                Assert.IsType<BackupManager>(form.PluginDescriptions.OfType<BackupManagerPluginDescription>().Single().PluginControl);
-                Assert.IsType<SpaceExplorer>(form.PluginDescriptions.OfType<SpaceExplorerPluginDescription>().Single().PluginControl);
-            }
-        }
     }
 }

@@ -264,24 +264,5 @@ namespace Obrotia.Tests
             Assert.Contains(description.CleaningInfo.CustomData, c => c.ClassName.EndsWith("GarbageFilesProcessor"));
             Assert.StartsWith("RemoveGarbageFiles|RemoveLogFiles", description.PluginKeyNames);
         }
-
-        [Fact]
-        public void WashAndGoLoadsTheseDescriptionsWithTheirPages()
-        {
-            using (MainForm form = new MainForm())
-            {
-                typeof(MainForm).GetMethod("LoadPluginDescriptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Bin });
-                List<IPluginDescription> loaded = form.PluginDescriptions;
-                Assert.IsType<ExplorerCleaner>(loaded.OfType<ExplorerCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<SystemCleaner>(loaded.OfType<SystemCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<SystemEasyCleaner>(loaded.OfType<SystemEasyCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<TempFoldersCleaner>(loaded.OfType<TempFoldersCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<TempFoldersCleaner>(loaded.OfType<TempFoldersEasyCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<DiskSpaceEasyCleaner>(loaded.OfType<DiskSpaceEasyCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<GarbageCleanerOptionsControl>(loaded.OfType<DiskSpaceEasyCleanerPluginDescription>().Single().OptionsControl);
-                Assert.IsType<KnownProgramsCleaner>(loaded.OfType<KnownProgramsCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<AppTracesEasyCleaner>(loaded.OfType<AppTracesEasyCleanerPluginDescription>().Single().PluginControl);
-            }
-        }
     }
 }

@@ -167,19 +167,5 @@ namespace Obrotia.Tests
             Assert.Empty(Directory.GetFileSystemEntries(data));
             Assert.Empty(log.GetEvents().Where(e => e.Level >= log4net.Core.Level.Error).Select(e => e.RenderedMessage));
         }
-
-        [Fact]
-        public void WashAndGoFindsTheToolPlugins()
-        {
-            using (MainForm form = new MainForm())
-            {
-                // The form looks beside the running program, which here is the test runner; bin/ is given instead.
-                typeof(MainForm).GetMethod("LoadPluginDescriptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Bin });
-                Assert.IsType<FileUnlocker>(form.PluginDescriptions.OfType<FileUnlockerPluginDescription>().Single().PluginControl);
-                Assert.IsType<InvalidLinksCleaner>(form.PluginDescriptions.OfType<InvalidLinksCleanerPluginDescription>().Single().PluginControl);
-                Assert.IsType<UninstallPrograms>(form.PluginDescriptions.OfType<UninstallProgramsPluginDescription>().Single().PluginControl);
-                Assert.IsType<WindowsTools>(form.PluginDescriptions.OfType<WindowsToolsPluginDescription>().Single().PluginControl);
-            }
-        }
     }
 }

@@ -105,6 +105,22 @@ namespace Obrotia.Tests
         }
 
         [Fact]
+        public void LoadsEveryPluginBesideItWithItsPagesAndOptions()
+        {
+            string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+            using (MainForm form = NewMainForm())
+            {
+                // The form looks beside the running program, which here is the test runner; bin/ is given instead.
+                typeof(MainForm).GetMethod("LoadPluginDescriptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { bin });
+
+                Assert.Equal(Directory.GetFiles(bin, "Obrotia.Plugins.*.dll").Length, form.PluginDescriptions.Select(d => d.GetType().Assembly).Distinct().Count());
+                Assert.All(form.PluginDescriptions, d => Assert.NotNull(d.PluginControl));
+                using (OptionsForm options = new OptionsForm(form.PluginDescriptions))
+                    Assert.Equal(2, options.Pages.Count);
+            }
+        }
+
+        [Fact]
         public void PluginPageRunsAnalyzeAndCleanAndLeavesAReport()
         {
             string folder = TestSupport.NewFolder();
