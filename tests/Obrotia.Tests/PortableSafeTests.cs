@@ -69,14 +69,16 @@ namespace Obrotia.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
-                if (top is Obrotia.CryptBox.Framework.PasswordEntry.PasswordTypeDialog)
-                    Call(top, "commandLinkTextPassword_Click", null, EventArgs.Empty);
-                else if (top is Obrotia.CryptBox.Framework.PasswordEntry.OpenCloseDriveDialog && !Get<System.ComponentModel.BackgroundWorker>(top, "bgWorker").IsBusy && top.Tag == null)
+                foreach (Form top in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
                 {
-                    top.Tag = "answered";
-                    Get<SecureTextBox>(top, "txtPassword").SetString(Key);
-                    Call(top, "btnOKTextPassword_Click", null, EventArgs.Empty);
+                    if (top is Obrotia.CryptBox.Framework.PasswordEntry.PasswordTypeDialog)
+                        Call(top, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+                    else if (top is Obrotia.CryptBox.Framework.PasswordEntry.OpenCloseDriveDialog && !Get<System.ComponentModel.BackgroundWorker>(top, "bgWorker").IsBusy && top.Tag == null)
+                    {
+                        top.Tag = "answered";
+                        Get<SecureTextBox>(top, "txtPassword").SetString(Key);
+                        Call(top, "btnOKTextPassword_Click", null, EventArgs.Empty);
+                    }
                 }
             };
             timer.Start();

@@ -38,21 +38,23 @@ namespace Obrotia.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
-                if (top is PasswordTypeDialog)
-                    Call(top, "commandLinkTextPassword_Click", null, EventArgs.Empty);
-                else if (top is OpenCloseDriveDialog && !Get<BackgroundWorker>(top, "bgWorker").IsBusy && top.Tag == null)
+                foreach (Form top in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
                 {
-                    top.Tag = "answered";
-                    Get<SecureTextBox>(top, "txtPassword").SetString(key);
-                    Call(top, "btnOKTextPassword_Click", null, EventArgs.Empty);
-                }
-                else if (top is ChangeSafePassword)
-                {
-                    top.GetType().GetField("oldPassword", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(top, Key(key));
-                    Get<SecureTextBox>(top, "secureTextBox").SetString(newKey);
-                    Call(top, "bgWorker_DoWork", null, new DoWorkEventArgs(null));
-                    top.Close();
+                    if (top is PasswordTypeDialog)
+                        Call(top, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+                    else if (top is OpenCloseDriveDialog && !Get<BackgroundWorker>(top, "bgWorker").IsBusy && top.Tag == null)
+                    {
+                        top.Tag = "answered";
+                        Get<SecureTextBox>(top, "txtPassword").SetString(key);
+                        Call(top, "btnOKTextPassword_Click", null, EventArgs.Empty);
+                    }
+                    else if (top is ChangeSafePassword)
+                    {
+                        top.GetType().GetField("oldPassword", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(top, Key(key));
+                        Get<SecureTextBox>(top, "secureTextBox").SetString(newKey);
+                        Call(top, "bgWorker_DoWork", null, new DoWorkEventArgs(null));
+                        top.Close();
+                    }
                 }
             };
             timer.Start();
