@@ -3,7 +3,13 @@
 // partition's Win32_LogicalDisk - answered from this machine's block devices (/sys/block) and mounts (/proc/mounts).
 // Linux has no drive letters: a logical disk's DeviceID is its mount point, e.g. "/". A disk without a partition table
 // (a file system on the whole disk) is its own one partition. Referenced under the alias WmiDisks, so that the real
-// System.Management (the iPod listener's) stays as it is; its own assembly name keeps it unshadowed in bin/.
+// System.Management stays as it is; its own assembly name keeps it unshadowed in bin/.
+// Also answers the iPod key's queries (IpodHook): Win32_USBControllerDevice lists one object per USB device of this
+// machine, its Dependent the WMI path of the device; ManagementObject(Dependent).Get() gives its Name
+// ("<manufacturer> <product>") and PNPDEVICEID (USB\VID_xxxx&PID_yyyy\<serial>), read from the device folders in
+// /sys/bus/usb/devices - or in the folder named by the environment variable WMIDISKS_USB_DEVICES (a test presents a
+// device as a subfolder with the files idVendor, idProduct, manufacturer, product, serial). The event watcher never
+// fires: device arrival events are a Windows service.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -11,7 +17,7 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementObject : IDisposable
+    public class ManagementBaseObject
     {
         internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
@@ -21,6 +27,90 @@ namespace System.Management
             return Values.TryGetValue(name, out value) ? value : null;
         }
 
+        public object this[string name] { get { return GetPropertyValue(name); } }
+
+        public IEnumerable<PropertyData> Properties { get { return Values.Select(v => new PropertyData { Name = v.Key, Value = v.Value }); } }
+    }
+
+    public class PropertyData
+    {
+        public string Name { get; internal set; }
+        public object Value { get; internal set; }
+    }
+
+    public class ManagementObject : ManagementBaseObject, IDisposable
+    {
+        private readonly string path;
+
+        public ManagementObject() { }
+
+        public ManagementObject(string path) { this.path = path; }
+
+        /// <summary>Reads the USB device the path names (Win32_PnPEntity.DeviceID="..."); throws if it is gone.</summary>
+        public void Get()
+        {
+            string id = Regex.Match(path, "DeviceID=\"(.*)\"").Groups[1].Value.Replace(@"\\", @"\");
+            ManagementObject device = UsbDevices.All().First(d => (string)d["PNPDEVICEID"] == id);
+            foreach (KeyValuePair<string, object> v in device.Values)
+                Values[v.Key] = v.Value;
+        }
+
+        public void Dispose() { }
+    }
+
+    internal static class UsbDevices
+    {
+        private static string Read(string device, string file)
+        {
+            string name = Path.Combine(device, file);
+            return File.Exists(name) ? File.ReadAllText(name).Trim() : null;
+        }
+
+        /// <summary>The USB devices (not their interfaces), each with Name and PNPDEVICEID; without a serial the
+        /// instance is the device's port, as Windows makes one up.</summary>
+        internal static IEnumerable<ManagementObject> All()
+        {
+            string folder = Environment.GetEnvironmentVariable("WMIDISKS_USB_DEVICES") ?? "/sys/bus/usb/devices";
+            if (!Directory.Exists(folder)) // a machine without a USB bus
+                yield break;
+            foreach (string device in Directory.GetDirectories(folder).Where(d => File.Exists(Path.Combine(d, "idVendor"))))
+            {
+                ManagementObject o = new ManagementObject();
+                o.Values["Name"] = (Read(device, "manufacturer") + " " + Read(device, "product")).Trim();
+                o.Values["PNPDEVICEID"] = string.Format(@"USB\VID_{0}&PID_{1}\{2}", Read(device, "idVendor").ToUpper(),
+                    Read(device, "idProduct").ToUpper(), Read(device, "serial") ?? Path.GetFileName(device));
+                yield return o;
+            }
+        }
+    }
+
+    public class ObjectQuery
+    {
+        internal readonly string Text;
+
+        public ObjectQuery(string query) { Text = query; }
+    }
+
+    public class WqlEventQuery
+    {
+        public string EventClassName { get; set; }
+        public TimeSpan WithinInterval { get; set; }
+        public string Condition { get; set; }
+    }
+
+    public class EventArrivedEventArgs : EventArgs
+    {
+        public ManagementBaseObject NewEvent { get; private set; }
+    }
+
+    public delegate void EventArrivedEventHandler(object sender, EventArrivedEventArgs e);
+
+    public class ManagementEventWatcher : IDisposable
+    {
+        public ManagementEventWatcher(WqlEventQuery query) { }
+        public event EventArrivedEventHandler EventArrived { add { } remove { } }
+        public void Start() { }
+        public void Stop() { }
         public void Dispose() { }
     }
 
@@ -35,6 +125,8 @@ namespace System.Management
 
         public ManagementObjectSearcher(string scope, string query) { this.query = query; }
 
+        public ManagementObjectSearcher(ObjectQuery query) { this.query = query.Text; }
+
         public void Dispose() { }
 
         private static ulong Bytes(string device) { return ulong.Parse(File.ReadAllText(Path.Combine(device, "size")).Trim()) * 512; }
@@ -42,6 +134,16 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             ManagementObjectCollection found = new ManagementObjectCollection();
+            if (query.EndsWith("Win32_USBControllerDevice"))
+            {
+                foreach (ManagementObject device in UsbDevices.All())
+                {
+                    ManagementObject o = new ManagementObject();
+                    o.Values["Dependent"] = "Win32_PnPEntity.DeviceID=\"" + ((string)device["PNPDEVICEID"]).Replace(@"\", @"\\") + "\"";
+                    found.Add(o);
+                }
+                return found;
+            }
             string[] disks = Directory.GetDirectories("/sys/block").Where(d => Bytes(d) > 0).OrderBy(d => d).ToArray();
             string[][] mounts = File.ReadAllLines("/proc/mounts").Select(l => l.Split(' ')).ToArray();
             Match disk = Regex.Match(query, @"PHYSICALDRIVE(\d+)|Disk #(\d+), Partition (\d+)");

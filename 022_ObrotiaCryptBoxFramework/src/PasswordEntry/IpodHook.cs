@@ -1,6 +1,7 @@
+extern alias WmiDisks;
 using System;
 using System.Collections.Generic;
-using System.Management;
+using WmiDisks::System.Management;
 using Obrotia.Logging;
 
 namespace Obrotia.CryptBox.Framework.PasswordEntry

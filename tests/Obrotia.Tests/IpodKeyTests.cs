@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AbSecurePassword;
+using DevExpress.XtraWizard;
+using Obrotia.CryptBox.Framework;
+using Obrotia.CryptBox.Framework.Controls;
+using Obrotia.CryptBox.Framework.Management;
+using Obrotia.CryptBox.Framework.Management.SafeDrives;
+using Obrotia.CryptBox.Wizards;
+using Xunit;
+
+namespace Obrotia.Tests
+{
+    public class IpodKeyTests
+    {
+        private static object Call(object o, Type type, string method, params object[] args)
+        {
+            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Shows the wizard and runs the action, closing what it opens meanwhile.</summary>
+        private static void Click(Form wizard, Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != wizard && f.Visible).ToArray()) f.Close(); };
+            timer.Start();
+            wizard.Show();
+            action();
+            timer.Dispose();
+        }
+
+        private static void Next(Form wizard)
+        {
+            WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
+            Click(wizard, () => Call(control, control.GetType(), "Next"));
+        }
+
+        [Fact]
+        public void NewSafeWizardCreatesASafeThatOpensOnlyWithItsIpod()
+        {
+            // A USB device folder as in /sys/bus/usb/devices, read by the WMI stand-in.
+            string ipod = Path.Combine(Path.GetTempPath(), "usb-" + Guid.NewGuid().ToString("N"), "1-1");
+            Directory.CreateDirectory(ipod);
+            string serial = "000A27" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            foreach (string[] file in new[] { new[] { "idVendor", "05ac" }, new[] { "idProduct", "1261" }, new[] { "manufacturer", "Apple Inc." }, new[] { "product", "iPod" }, new[] { "serial", serial } })
+                File.WriteAllText(Path.Combine(ipod, file[0]), file[1] + "\n");
+            Environment.SetEnvironmentVariable("WMIDISKS_USB_DEVICES", Path.GetDirectoryName(ipod));
+            try
+            {
+                string name = "Ipod" + Guid.NewGuid().ToString("N");
+                NewSafeDriveWizard wizard = new NewSafeDriveWizard();
+                // Drive letters other tests leave would refresh the wizard's USB list, whose choice replaces the key.
+                Obrotia.CryptBox.Framework.PasswordEntry.USBDeviceListener.Instance.ClearSlaveEvents();
+                Get<Control>(wizard, "txtSafeName").Text = name;
+                Get<Control>(wizard, "txtNewFilePath").Text = Path.Combine(Path.GetTempPath(), name + ".safe");
+                Next(wizard);
+                Next(wizard);
+                Call(wizard, wizard.GetType(), "cmdLinkStoreManually_Click", null, EventArgs.Empty);
+                Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 10;
+                Next(wizard);
+                Click(wizard, () => Call(wizard, wizard.GetType(), "commandLink1_Click", null, EventArgs.Empty));
+                Click(wizard, () => Call(wizard, wizard.GetType(), "btnRefreshIpodPassControl_Click", null, EventArgs.Empty));
+                IpodPasswordDriveList list = Get<IpodPasswordDriveList>(wizard, "ipodPassGeneratorControl");
+                Get<ListView>(list, "lstUSBDrives").Items.Cast<ListViewItem>().Single(i => (string)i.Tag == serial).Selected = true;
+                Call(list, typeof(PasswordDriveList), "lstUSBDrives_SelectedIndexChanged", null, EventArgs.Empty);
+                Next(wizard);
+                Next(wizard);
+                Click(wizard, () => Call(wizard, wizard.GetType(), "cmdLnkEncrypt128_Click", null, EventArgs.Empty));
+                WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
+                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && control.SelectedPage != Get<object>(wizard, "completionWizardPage1"); Thread.Sleep(50))
+                    Application.DoEvents();
+                wizard.Dispose();
+
+                FileContainer safe = (FileContainer)SafeDriveVolumeManager.Instance.SafeDrives[name];
+                safe.LaunchExplorer = false;
+                Assert.Equal(PasswordTypeEnum.Ipod, safe.PasswordType);
+                Assert.Equal(Helpers.GetDoubleHashedIpodSerialNumber(serial), safe.HashOfPasswordHash);
+                Assert.ThrowsAny<Exception>(() => safe.Open(new SecureTextBox { Text = "000A27FFFFFFFFFF" }.GetPasswordHash()));
+                Assert.False(safe.IsOpen);
+                safe.Open(new SecureTextBox { Text = serial }.GetPasswordHash());
+                Assert.True(safe.IsOpen);
+                safe.Close(true);
+                SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WMIDISKS_USB_DEVICES", null);
+            }
+        }
+    }
+}
