@@ -1,5 +1,7 @@
 // Stand-in for the maker's AbSecurePassword library (can't be had): a password box that keeps its text in a
-// SecureString, hands out only a hash of it (SHA-256 of the UTF-16 text, Base64), and rates the password's strength.
+// SecureString, hands out only a hash of it, and rates the password's strength. The hash is the one the framework's
+// Helpers.GetSHA256HashAsBase64 makes (SHA-256 of the UTF-16 text, its bytes read as UTF-16 text, that text's UTF-16
+// bytes in Base64), which its callers compare it with: an iPod safe's key, the word list of weak passwords.
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
@@ -40,7 +42,7 @@ namespace AbSecurePassword
         internal static string Hash(string text)
         {
             using (var sha = SHA256.Create())
-                return Convert.ToBase64String(sha.ComputeHash(Encoding.Unicode.GetBytes(text)));
+                return Convert.ToBase64String(Encoding.Unicode.GetBytes(Encoding.Unicode.GetString(sha.ComputeHash(Encoding.Unicode.GetBytes(text)))));
         }
     }
 

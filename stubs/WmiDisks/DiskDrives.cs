@@ -8,8 +8,8 @@
 // machine, its Dependent the WMI path of the device; ManagementObject(Dependent).Get() gives its Name
 // ("<manufacturer> <product>") and PNPDEVICEID (USB\VID_xxxx&PID_yyyy\<serial>), read from the device folders in
 // /sys/bus/usb/devices - or in the folder named by the environment variable WMIDISKS_USB_DEVICES (a test presents a
-// device as a subfolder with the files idVendor, idProduct, manufacturer, product, serial). The event watcher never
-// fires: device arrival events are a Windows service.
+// device as a subfolder with the files idVendor, idProduct, manufacturer, product, serial). The event watcher polls
+// them every WithinInterval, as WMI does, and reports each device that came or went.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -82,6 +82,14 @@ namespace System.Management
                 yield return o;
             }
         }
+
+        /// <summary>A Win32_USBControllerDevice: its Dependent is the WMI path of the device.</summary>
+        internal static ManagementObject Link(string pnpDeviceId)
+        {
+            ManagementObject o = new ManagementObject();
+            o.Values["Dependent"] = "Win32_PnPEntity.DeviceID=\"" + pnpDeviceId.Replace(@"\", @"\\") + "\"";
+            return o;
+        }
     }
 
     public class ObjectQuery
@@ -101,17 +109,54 @@ namespace System.Management
     public class EventArrivedEventArgs : EventArgs
     {
         public ManagementBaseObject NewEvent { get; private set; }
+
+        internal EventArrivedEventArgs(ManagementBaseObject newEvent) { NewEvent = newEvent; }
     }
 
     public delegate void EventArrivedEventHandler(object sender, EventArrivedEventArgs e);
 
+    /// <summary>Watches the USB devices (the one event query there is, on Win32_USBControllerDevice).</summary>
     public class ManagementEventWatcher : IDisposable
     {
-        public ManagementEventWatcher(WqlEventQuery query) { }
-        public event EventArrivedEventHandler EventArrived { add { } remove { } }
-        public void Start() { }
-        public void Stop() { }
-        public void Dispose() { }
+        private readonly WqlEventQuery query;
+        private System.Threading.Timer timer;
+        private string[] known;
+
+        public ManagementEventWatcher(WqlEventQuery query) { this.query = query; }
+
+        public event EventArrivedEventHandler EventArrived;
+
+        public void Start()
+        {
+            known = UsbDevices.All().Select(d => (string)d["PNPDEVICEID"]).ToArray();
+            timer = new System.Threading.Timer(delegate { Poll(); }, null, query.WithinInterval, query.WithinInterval);
+        }
+
+        private void Poll()
+        {
+            lock (this)
+            {
+                string[] now = UsbDevices.All().Select(d => (string)d["PNPDEVICEID"]).ToArray();
+                foreach (string id in now.Except(known).Concat(known.Except(now)))
+                {
+                    ManagementBaseObject e = new ManagementBaseObject();
+                    e.Values["TargetInstance"] = UsbDevices.Link(id);
+                    EventArrivedEventHandler handler = EventArrived;
+                    if (handler != null)
+                        handler(this, new EventArrivedEventArgs(e));
+                }
+                known = now;
+            }
+        }
+
+        public void Stop()
+        {
+            if (timer != null)
+                timer.Dispose();
+            timer = null;
+        }
+
+        public void Dispose() { Stop(); }
     }
 
     public class ManagementObjectCollection : List<ManagementObject>, IDisposable
@@ -136,12 +181,7 @@ namespace System.Management
             ManagementObjectCollection found = new ManagementObjectCollection();
             if (query.EndsWith("Win32_USBControllerDevice"))
             {
-                foreach (ManagementObject device in UsbDevices.All())
-                {
-                    ManagementObject o = new ManagementObject();
-                    o.Values["Dependent"] = "Win32_PnPEntity.DeviceID=\"" + ((string)device["PNPDEVICEID"]).Replace(@"\", @"\\") + "\"";
-                    found.Add(o);
-                }
+                found.AddRange(UsbDevices.All().Select(d => UsbDevices.Link((string)d["PNPDEVICEID"])));
                 return found;
             }
             string[] disks = Directory.GetDirectories("/sys/block").Where(d => Bytes(d) > 0).OrderBy(d => d).ToArray();

@@ -58,8 +58,6 @@ namespace Obrotia.Tests
             {
                 string name = "Ipod" + Guid.NewGuid().ToString("N");
                 NewSafeDriveWizard wizard = new NewSafeDriveWizard();
-                // Drive letters other tests leave would refresh the wizard's USB list, whose choice replaces the key.
-                Obrotia.CryptBox.Framework.PasswordEntry.USBDeviceListener.Instance.ClearSlaveEvents();
                 Get<Control>(wizard, "txtSafeName").Text = name;
                 Get<Control>(wizard, "txtNewFilePath").Text = Path.Combine(Path.GetTempPath(), name + ".safe");
                 Next(wizard);
@@ -78,7 +76,7 @@ namespace Obrotia.Tests
                 WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
                 for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && control.SelectedPage != Get<object>(wizard, "completionWizardPage1"); Thread.Sleep(50))
                     Application.DoEvents();
-                wizard.Dispose();
+                wizard.Close();
 
                 FileContainer safe = (FileContainer)SafeDriveVolumeManager.Instance.SafeDrives[name];
                 safe.LaunchExplorer = false;
@@ -86,8 +84,20 @@ namespace Obrotia.Tests
                 Assert.Equal(Helpers.GetDoubleHashedIpodSerialNumber(serial), safe.HashOfPasswordHash);
                 Assert.ThrowsAny<Exception>(() => safe.Open(new SecureTextBox { Text = "000A27FFFFFFFFFF" }.GetPasswordHash()));
                 Assert.False(safe.IsOpen);
-                safe.Open(new SecureTextBox { Text = serial }.GetPasswordHash());
+
+                // The open dialog waits for the iPod, as the program listens for it, and opens the safe when it is plugged in.
+                Directory.Move(ipod, Path.GetDirectoryName(ipod) + "-out");
+                Obrotia.CryptBox.Framework.PasswordEntry.IpodDeviceListener.Instance.StartListening();
+                Obrotia.CryptBox.Framework.PasswordEntry.OpenCloseDriveDialog dialog = new Obrotia.CryptBox.Framework.PasswordEntry.OpenCloseDriveDialog(safe);
+                dialog.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.False(safe.IsOpen);
+                Directory.Move(Path.GetDirectoryName(ipod) + "-out", ipod);
+                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !safe.IsOpen; Thread.Sleep(50))
+                    Application.DoEvents();
                 Assert.True(safe.IsOpen);
+                dialog.Close();
                 safe.Close(true);
                 SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
             }
