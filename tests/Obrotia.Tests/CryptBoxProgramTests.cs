@@ -204,7 +204,8 @@ namespace Obrotia.Tests
             ClickInList(safe, "lblUnlockSafe_Click", TypeKey);
             Assert.True(safe.IsOpen);
             Assert.Equal("note", File.ReadAllText(Path.Combine(DriveLetter.GetPath('M'), "note.txt")));
-            ClickInList(safe, "lblUnlockSafe_Click", TypeKey);
+            // Closing asks for no key: an OK pressed on the closing dialog would open the safe again.
+            ClickInList(safe, "lblUnlockSafe_Click", form => { });
             Assert.False(safe.IsOpen || Directory.Exists(DriveLetter.GetPath('M')));
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
         }

@@ -94,10 +94,10 @@ namespace Obrotia.Tests
                     Application.DoEvents();
                 Assert.False(safe.IsOpen);
                 Directory.Move(Path.GetDirectoryName(ipod) + "-out", ipod);
-                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !safe.IsOpen; Thread.Sleep(50))
+                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && dialog.Visible; Thread.Sleep(50))
                     Application.DoEvents();
                 Assert.True(safe.IsOpen);
-                dialog.Close();
+                dialog.Dispose();
                 safe.Close(true);
                 SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
             }
