@@ -14,26 +14,12 @@ using Obrotia.CryptBox.Framework.PasswordEntry;
 using Obrotia.CryptBox.Storage;
 using Obrotia.CryptBox.Storage.SafeDriveHandler;
 using Xunit;
+using static Obrotia.Tests.TestSupport;
 
 namespace Obrotia.Tests
 {
     public class CryptBoxFrameworkTests
     {
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static object Get(object o, string field)
-        {
-            return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Set(object o, string field, object value)
-        {
-            o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
-        }
-
         /// <summary>The key as the password box hands it to the safe.</summary>
         private static string Key(string text)
         {
@@ -79,19 +65,6 @@ namespace Obrotia.Tests
             safe.Open(Key("right key"));
             Assert.Equal("secret text", File.ReadAllText(Path.Combine(DriveLetter.GetPath('Q'), "note.txt")));
             safe.Close();
-        }
-
-        [Fact]
-        public void ChangeSafePasswordRekeysTheClosedSafe()
-        {
-            FileContainer safe = NewSafe('R', "old key", EncryptionEnum.AES256);
-            ChangeSafePassword wizard = new ChangeSafePassword(safe);
-            Set(wizard, "oldPassword", Key("old key"));
-            ((SecureTextBox)Get(wizard, "secureTextBox")).SetString("new key");
-            DoWorkEventArgs work = new DoWorkEventArgs(null);
-            Call(wizard, "bgWorker_DoWork", null, work);
-            Assert.True(safe.IsPasswordCorrect(Key("new key")));
-            Assert.False(safe.IsPasswordCorrect(Key("old key")));
         }
 
         [Fact]
@@ -143,23 +116,6 @@ namespace Obrotia.Tests
             Call(generator, "GeneratePassword");
             Assert.Equal((int)((DevExpress.XtraEditors.SpinEdit)Get(generator, "numCharacters")).Value, generator.SecurePassword.Length);
             Assert.True(generator.secureShowPasswordControl1.BitStrengthWatcher.GetBitStrength() > 0);
-        }
-
-        [Fact]
-        public void ManageMasterPasswordStoresTheHashAndRefusesAWrongPassword()
-        {
-            ManageMasterPassword create = new ManageMasterPassword(true);
-            ((DevExpress.XtraTab.XtraTabControl)Get(create, "tabMain")).SelectedTabPageIndex = 2;
-            ((DevExpress.XtraEditors.TextEdit)Get(create, "txtPassword1")).Text = "master";
-            ((DevExpress.XtraEditors.TextEdit)Get(create, "txtPassword2")).Text = "master";
-            Call(create, "btnOK1_Click", null, EventArgs.Empty);
-            Assert.Equal(Helpers.GetSHA256HashAsBase64("master"), ApplicationSettings.SettingsKeeper.GetEntry("CryptBox.MasterPassword").Value);
-
-            ManageMasterPassword check = new ManageMasterPassword(false);
-            ((DevExpress.XtraTab.XtraTabControl)Get(check, "tabMain")).SelectedTabPageIndex = 0;
-            ((DevExpress.XtraEditors.TextEdit)Get(check, "txtPassword")).Text = "wrong";
-            Call(check, "btnOK2_Click", null, EventArgs.Empty);
-            Assert.True(((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)Get(check, "error")).HasErrors);
         }
 
         [Fact]

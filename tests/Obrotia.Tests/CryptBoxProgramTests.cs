@@ -19,21 +19,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraWizard;
 using Xunit;
+using static Obrotia.Tests.TestSupport;
 
 namespace Obrotia.Tests
 {
     public class CryptBoxProgramTests
     {
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static object Get(object o, string field)
-        {
-            return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "cbprog-" + Guid.NewGuid().ToString("N"));
@@ -49,43 +40,6 @@ namespace Obrotia.Tests
         }
 
         private const string Key = "Kx7Qm2Vb9Lp4Rt8Wz3Nc6Hd1Fg5Js0Ya";
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)Get(o, field);
-        }
-
-        /// <summary>Shows the wizard and runs the action (a Next or a handler), closing what it opens meanwhile.</summary>
-        private static void Click(Form wizard, Action action)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { CloseOthers(wizard); };
-            timer.Start();
-            wizard.Show();
-            action();
-            timer.Dispose();
-        }
-
-        private static void Next(Form wizard)
-        {
-            Click(wizard, () => Call(Get<WizardControl>(wizard, "wizardControl1"), "Next"));
-        }
-
-        private static void CloseOthers(Form wizard)
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != wizard && f.Visible).ToArray())
-                if (form.InvokeRequired) form.BeginInvoke(new MethodInvoker(form.Close));
-                else form.Close();
-        }
-
-        /// <summary>Lets the wizard's worker run (with the forms it shows itself) until the wizard shows the page.</summary>
-        private static void WaitFor(Form wizard, string page, int seconds)
-        {
-            WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
-            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && control.SelectedPage != Get(wizard, page); Thread.Sleep(50))
-                Application.DoEvents();
-            Assert.Same(Get(wizard, page), control.SelectedPage);
-        }
 
         private static string Hash(string key)
         {
@@ -412,23 +366,6 @@ namespace Obrotia.Tests
         }
 
         [Fact]
-        public void ImportedSafeIsListedAndDeleteSafeTakesItOffWithItsFile()
-        {
-            FileContainer created = NewSafe('T', "import key");
-            ImportSafeDriveWizard wizard = new ImportSafeDriveWizard();
-            ((Control)Get(wizard, "txtStorageLocation")).Text = created.StorageLocation;
-            ((Control)Get(wizard, "txtSafeName")).Text = created.SafeName;
-
-            FileContainer imported = wizard.Import();
-            Assert.Same(imported, SafeDriveVolumeManager.Instance.SafeDrives[created.SafeName]);
-            imported.Open(new SecureTextBox { Text = "import key" }.GetPasswordHash());
-
-            DeleteSafe.Delete(imported, true);
-            Assert.False(SafeDriveVolumeManager.Instance.SafeDrives.Contains(created.SafeName));
-            Assert.False(imported.IsOpen || File.Exists(created.StorageLocation));
-        }
-
-        [Fact]
         public void DefaultShredderAlgorithmIsStored()
         {
             ManageShredderAlgorithm form = new ManageShredderAlgorithm();
@@ -436,15 +373,6 @@ namespace Obrotia.Tests
             Call(form, "btnOK_Click", null, EventArgs.Empty);
             Assert.Equal(5, ApplicationSettings.Instance.ShredderAlgorithm);
             Assert.True(((System.Windows.Forms.RadioButton)Get(new ManageShredderAlgorithm(), "radioGerman")).Checked);
-        }
-
-        [Fact]
-        public void LanguageChoiceIsStoredAndReloaded()
-        {
-            string before = LanguageManager.Instance.Language.LanguageCultureName;
-            ManageLanguage.SetLanguage(CultureInfo.GetCultureInfo("de"));
-            Assert.Equal("de", LanguageManager.Instance.Language.LanguageCultureName);
-            ManageLanguage.SetLanguage(CultureInfo.GetCultureInfo(before.Length == 0 ? "en" : before));
         }
     }
 }

@@ -15,52 +15,13 @@ using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Storage.SafeDriveHandler;
 using Obrotia.CryptBox.Wizards;
 using Xunit;
+using static Obrotia.Tests.TestSupport;
 
 namespace Obrotia.Tests
 {
     public class DiskEncryptionWizardTests
     {
         private const string Key = "Kx7Qm2Vb9Lp4Rt8Wz3Nc6Hd1Fg5Js0Ya";
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        /// <summary>Clicks Next of the shown wizard, closing the message boxes and forms it opens (on any thread).</summary>
-        private static void Next(Form wizard)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { CloseOthers(wizard); };
-            timer.Start();
-            wizard.Show();
-            Call(Get<WizardControl>(wizard, "wizardControl1"), "Next");
-            timer.Dispose();
-        }
-
-        private static void CloseOthers(Form wizard)
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != wizard).ToArray())
-                if (form.InvokeRequired) form.BeginInvoke(new MethodInvoker(form.Close));
-                else form.Close();
-        }
-
-        /// <summary>Lets the wizard's worker run until the wizard shows the page, answering what it opens meanwhile.</summary>
-        private static void WaitFor(Form wizard, BaseWizardPage page, int seconds)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { CloseOthers(wizard); };
-            timer.Start();
-            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && Get<WizardControl>(wizard, "wizardControl1").SelectedPage != page; Thread.Sleep(50))
-                Application.DoEvents();
-            timer.Dispose();
-            Assert.Same(page, Get<WizardControl>(wizard, "wizardControl1").SelectedPage);
-        }
 
         /// <summary>A system drive whose driver state is new, as after the computer's restart the boot loader asks for.</summary>
         private static Volume FreshSystem(double rate)
@@ -92,7 +53,7 @@ namespace Obrotia.Tests
             Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
             Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
             Next(wizard);
-            WaitFor(wizard, Get<BaseWizardPage>(wizard, "completionWizardPage1"), 20);
+            Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 20));
 
             EncryptedDisk disk = (EncryptedDisk)SafeDriveVolumeManager.Instance.SafeDrives[name];
             Assert.Equal(volume.DeviceString, disk.StorageLocation);
@@ -115,7 +76,7 @@ namespace Obrotia.Tests
             Next(wizard);
             Get<Control>(wizard, "txtPassword").Text = Get<Control>(wizard, "txtRepeatPassword").Text = Key;
             Next(wizard);
-            WaitFor(wizard, Get<BaseWizardPage>(wizard, "completionWizardPage1"), 10);
+            Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 10));
             wizard.Dispose();
             SysSafeDrive drive = SafeDriveVolumeManager.Instance.SafeDrives.GetSysSafeDrive();
             Assert.True(drive.IsBootLoaderInstalled() && drive.IsPasswordCorrect(Key) && File.Exists(DiskEncryptionWizard.rescueISOPath));
@@ -129,7 +90,7 @@ namespace Obrotia.Tests
             wizard = new DiskEncryptionWizard(false, system.DeviceString);
             Next(wizard);
             Call(wizard, "cmdLinkContinueSystemEncryption_Click", null, EventArgs.Empty);
-            WaitFor(wizard, Get<BaseWizardPage>(wizard, "completionWizardPage1"), 40);
+            Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 40));
             Assert.InRange(drive.GetEncryptionProgressPercentage(), 95, 99.9);
             Assert.Equal(TCEncryptionStatus.partially, drive.GetSystemEncryptionStatus());
             wizard.Dispose();
@@ -150,7 +111,7 @@ namespace Obrotia.Tests
             Next(wizard);
             Assert.Same(Get<BaseWizardPage>(wizard, "wizardPageSystemEncryptionWarning"), Get<WizardControl>(wizard, "wizardControl1").SelectedPage);
             Next(wizard);
-            WaitFor(wizard, Get<BaseWizardPage>(wizard, "completionWizardPage1"), 30);
+            Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 30));
             Assert.Equal(0, drive.GetEncryptionProgressPercentage());
             Assert.False(drive.IsBootLoaderInstalled() || File.Exists(DiskEncryptionWizard.rescueISOPath));
             Assert.Null(SafeDriveVolumeManager.Instance.SafeDrives.GetSysSafeDrive());
@@ -169,7 +130,7 @@ namespace Obrotia.Tests
             CreateRescueISO wizard = new CreateRescueISO();
             Get<Control>(wizard, "txtISOFilePath").Text = target;
             Next(wizard);
-            WaitFor(wizard, Get<BaseWizardPage>(wizard, "completionWizardPage1"), 10);
+            Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 10));
             Assert.Equal(File.ReadAllText(DiskEncryptionWizard.rescueISOPath), File.ReadAllText(target));
             wizard.Dispose();
             FreshSystem(10);

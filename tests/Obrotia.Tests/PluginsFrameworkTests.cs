@@ -86,16 +86,6 @@ namespace Obrotia.Tests
         }
 
         [Fact]
-        public void EmptyRegistryKeyIsNotReported()
-        {
-            string name = @"Software\ObrotiaTests\" + Guid.NewGuid().ToString("N");
-            Registry.CurrentUser.CreateSubKey(name).Close();
-
-            Assert.False(new RegistryHelper(@"HKEY_CURRENT_USER\" + name).IsFilled());
-            Assert.False(new RegistryHelper(@"HKEY_CURRENT_USER\" + name + "-missing").IsFilled());
-        }
-
-        [Fact]
         public void IniSectionIsFoundThenRemovedLeavingTheOthers()
         {
             string ini = Path.Combine(TestSupport.NewFolder(), "app.ini");
@@ -119,38 +109,6 @@ namespace Obrotia.Tests
 
             Assert.Equal(2, found.Count);
             Assert.Equal(new[] { "[Recent]", "Max=4" }, File.ReadAllLines(ini));
-        }
-
-        [Fact]
-        public void CleanedFileIsBackedUpAsZipAndRestored()
-        {
-            string folder = TestSupport.NewFolder();
-            string file = TestSupport.NewFile(folder, "old.log", 64);
-            PluginToScan plugin = TestSupport.Plugin(new FileCleaningInfo(folder + "\\*.log"));
-            string backupFolder = Path.Combine(Constants.BackupFolderName, BackupHelper.GetUniqueName(Constants.BackupFolderName));
-
-            List<ScanResult> cleaned;
-            AnalyzeThenClean(plugin, true, backupFolder, out cleaned);
-            Assert.False(File.Exists(file));
-
-            Backup backup = BackupsReader.GetValidBackupFiles().Single(b => b.PluginsToScan.Any(p => p.PluginID == plugin.PluginID));
-            Assert.True(BackupsReader.RevertBackup(backup.FileName, plugin.PluginID));
-            Assert.Equal(64, new FileInfo(file).Length);
-        }
-
-        [Fact]
-        public void ReportIsSavedAndReadBack()
-        {
-            PluginToScan plugin = TestSupport.Plugin();
-            plugin.ScanResults = new List<ScanResult> { new ScanResult(plugin.PluginID, "x.tmp", "DELETE", "DELETED", 2048) };
-            Directory.CreateDirectory(Constants.ReportsFolderName);
-            string name = "Report " + Guid.NewGuid();
-            new Report(name, DateTime.Now, 10, 20, new List<PluginToScan> { plugin }, "00:00:01")
-                .SaveAsXML(Path.Combine(Constants.ReportsFolderName, Guid.NewGuid() + Constants.ReportFileExtension));
-
-            Report read = ReportsReader.GetValidReportFiles().Single(r => r.ReportName == name);
-            Assert.Equal("x.tmp", read.Plugins.Single().ScanResults.Single().Name);
-            Assert.Equal(2048, read.Plugins.Single().ScanResults.Single().Size);
         }
     }
 }

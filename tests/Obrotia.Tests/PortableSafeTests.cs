@@ -14,6 +14,7 @@ using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.PortableApps;
 using Obrotia.CryptBox.Wizards;
 using Xunit;
+using static Obrotia.Tests.TestSupport;
 
 namespace Obrotia.Tests
 {
@@ -22,31 +23,9 @@ namespace Obrotia.Tests
     {
         private const string Key = "Tq7#pL9!vR2$mZ5&kW8@xB";
 
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         private static void Go(Form wizard, string page)
         {
             Get<WizardControl>(wizard, "wizardControl1").SelectedPage = Get<BaseWizardPage>(wizard, page);
-        }
-
-        /// <summary>Pumps the form's messages until its wizard shows the page (the workers end on the UI thread).</summary>
-        private static void WaitFor(Form wizard, string page)
-        {
-            BaseWizardPage target = Get<BaseWizardPage>(wizard, page);
-            for (int i = 0; i < 600 && Get<WizardControl>(wizard, "wizardControl1").SelectedPage != target; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
-            Assert.Equal(page, Get<WizardControl>(wizard, "wizardControl1").SelectedPage.Name);
         }
 
         private static string Hash(string text)
@@ -114,9 +93,9 @@ namespace Obrotia.Tests
                 Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
                 Go(wizard, "wizardPageChooseAlgorithm");
                 Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty);
-                WaitFor(wizard, "wizardPageWriteToDrive");
+                WaitFor(wizard, "wizardPageWriteToDrive", 30);
                 Go(wizard, "wizardPageProgressCopy");
-                WaitFor(wizard, "completionWizardPage1");
+                WaitFor(wizard, "completionWizardPage1", 30);
             }
         }
 
@@ -159,9 +138,9 @@ namespace Obrotia.Tests
                 Call(wizard, "cmdLinkUSB_Click", null, EventArgs.Empty);
                 PickStick(wizard, stick);
                 Go(wizard, "wizardPageProgress");
-                WaitFor(wizard, "wizardPageWriteToDrive");
+                WaitFor(wizard, "wizardPageWriteToDrive", 30);
                 Go(wizard, "wizardPageProgressCopy");
-                WaitFor(wizard, "completionWizardPage1");
+                WaitFor(wizard, "completionWizardPage1", 30);
             }
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(source);
             Assert.True(new FileContainer { StorageLocation = Path.Combine(stick, "Export.safe") }.IsPasswordCorrect(Hash(Key)));
@@ -223,7 +202,7 @@ namespace Obrotia.Tests
                     Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
                     Go(wizard, "wizardPageChooseEncryption");
                     Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty);
-                    WaitFor(wizard, "completionWizardPage1");
+                    WaitFor(wizard, "completionWizardPage1", 30);
                 }
             }
             finally

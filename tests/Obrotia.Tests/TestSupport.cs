@@ -2,14 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraWizard;
 using Obrotia.PluginsFramework;
 using Xunit;
 
 namespace Obrotia.Tests
 {
     /// <summary>
-    /// Folders the tests make, and a Cleaner run waited for.
+    /// Folders the tests make, a Cleaner run waited for, and the reach into forms and wizards the tests share.
     /// </summary>
     public static class TestSupport
     {
@@ -55,6 +59,71 @@ namespace Obrotia.Tests
                 foreach (PluginToScan p in plugins)
                     p.ScanResults = results.FindAll(r => r.PluginID == p.PluginID);
             return results;
+        }
+
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+
+        /// <summary>Calls the object's method (a private one of a base class too).</summary>
+        public static object Call(object o, string method, params object[] args)
+        {
+            Type type = o.GetType();
+            while (type.GetMethod(method, Members) == null)
+                type = type.BaseType;
+            return type.GetMethod(method, Members).Invoke(o, args);
+        }
+
+        /// <summary>The value of the object's field (a private one of a base class too).</summary>
+        public static object Get(object o, string field)
+        {
+            Type type = o.GetType();
+            while (type.GetField(field, Members) == null)
+                type = type.BaseType;
+            return type.GetField(field, Members).GetValue(o);
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)Get(o, field);
+        }
+
+        public static void Set(object o, string field, object value)
+        {
+            Type type = o.GetType();
+            while (type.GetField(field, Members) == null)
+                type = type.BaseType;
+            type.GetField(field, Members).SetValue(o, value);
+        }
+
+        /// <summary>Shows the wizard and runs the action (a Next or a handler), closing the forms it opens meanwhile (on any thread).</summary>
+        public static void Click(Form wizard, System.Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { CloseOthers(wizard); };
+            timer.Start();
+            wizard.Show();
+            action();
+            timer.Dispose();
+        }
+
+        public static void Next(Form wizard)
+        {
+            Click(wizard, () => Call(Get<WizardControl>(wizard, "wizardControl1"), "Next"));
+        }
+
+        public static void CloseOthers(Form wizard)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != wizard && f.Visible).ToArray())
+                if (form.InvokeRequired) form.BeginInvoke(new MethodInvoker(form.Close));
+                else form.Close();
+        }
+
+        /// <summary>Lets the wizard's worker run (with the forms it shows itself) until the wizard shows the page.</summary>
+        public static void WaitFor(Form wizard, string page, int seconds)
+        {
+            WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && control.SelectedPage != Get(wizard, page); Thread.Sleep(50))
+                Application.DoEvents();
+            Assert.Same(Get(wizard, page), control.SelectedPage);
         }
     }
 }

@@ -12,21 +12,12 @@ using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Framework.PasswordEntry;
 using Obrotia.CryptBox.PortableSafeManager;
 using Xunit;
+using static Obrotia.Tests.TestSupport;
 
 namespace Obrotia.Tests
 {
     public class TravelSafeTests
     {
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         private static string Key(string text)
         {
             return new SecureTextBox { Text = text }.GetPasswordHash();

@@ -14,22 +14,13 @@ using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
 using Obrotia.CryptBox.Wizards;
 using Xunit;
+using static Obrotia.Tests.TestSupport;
 
 namespace Obrotia.Tests
 {
     public class UsbKeyTests
     {
         [DllImport("libc")] private static extern int symlink(string target, string link);
-
-        private static object Call(object o, Type type, string method, params object[] args)
-        {
-            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
 
         /// <summary>Plugs in a stand-in stick: a new folder linked as the letter's folder.</summary>
         private static void PlugStick(char letter)
@@ -40,23 +31,6 @@ namespace Obrotia.Tests
             Assert.Equal(0, symlink(stick, DriveLetter.GetPath(letter)));
         }
 
-        /// <summary>Shows the wizard and runs the action, closing what it opens meanwhile.</summary>
-        private static void Click(Form wizard, Action action)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != wizard && f.Visible).ToArray()) f.Close(); };
-            timer.Start();
-            wizard.Show();
-            action();
-            timer.Dispose();
-        }
-
-        private static void Next(Form wizard)
-        {
-            WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
-            Click(wizard, () => Call(control, control.GetType(), "Next"));
-        }
-
         /// <summary>Goes through the new safe wizard's name, place and size pages (10 MB), to its key type page.</summary>
         private static NewSafeDriveWizard WizardAtKeyTypePage(string name)
         {
@@ -65,7 +39,7 @@ namespace Obrotia.Tests
             Get<Control>(wizard, "txtNewFilePath").Text = Path.Combine(Path.GetTempPath(), name + ".safe");
             Next(wizard);
             Next(wizard);
-            Call(wizard, wizard.GetType(), "cmdLinkStoreManually_Click", null, EventArgs.Empty);
+            Call(wizard, "cmdLinkStoreManually_Click", null, EventArgs.Empty);
             Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 10;
             Next(wizard);
             return wizard;
@@ -76,7 +50,7 @@ namespace Obrotia.Tests
         {
             Next(wizard);
             Next(wizard);
-            Click(wizard, () => Call(wizard, wizard.GetType(), "cmdLnkEncrypt128_Click", null, EventArgs.Empty));
+            Click(wizard, () => Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty));
             WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
             for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && control.SelectedPage != Get<object>(wizard, "completionWizardPage1"); Thread.Sleep(50))
                 Application.DoEvents();
@@ -89,12 +63,12 @@ namespace Obrotia.Tests
             PlugStick(letter);
             string name = "Usb" + Guid.NewGuid().ToString("N");
             NewSafeDriveWizard wizard = WizardAtKeyTypePage(name);
-            Click(wizard, () => Call(wizard, wizard.GetType(), "commandLinkUSBPassword_Click", null, EventArgs.Empty));
+            Click(wizard, () => Call(wizard, "commandLinkUSBPassword_Click", null, EventArgs.Empty));
             USBPasswordDriveList list = Get<USBPasswordDriveList>(wizard, "usbPassGeneratorControl1");
             list.RefreshList();
             ListView drives = Get<ListView>(list, "lstUSBDrives");
             drives.Items.Cast<ListViewItem>().Single(i => (string)i.Tag == letter + ":\\").Selected = true;
-            Call(list, typeof(PasswordDriveList), "lstUSBDrives_SelectedIndexChanged", null, EventArgs.Empty);
+            Call(list, "lstUSBDrives_SelectedIndexChanged", null, EventArgs.Empty);
             Encrypt(wizard);
             wizard.Dispose();
 
@@ -130,11 +104,11 @@ namespace Obrotia.Tests
             {
                 string name = "Ipod" + Guid.NewGuid().ToString("N");
                 NewSafeDriveWizard wizard = WizardAtKeyTypePage(name);
-                Click(wizard, () => Call(wizard, wizard.GetType(), "commandLink1_Click", null, EventArgs.Empty));
-                Click(wizard, () => Call(wizard, wizard.GetType(), "btnRefreshIpodPassControl_Click", null, EventArgs.Empty));
+                Click(wizard, () => Call(wizard, "commandLink1_Click", null, EventArgs.Empty));
+                Click(wizard, () => Call(wizard, "btnRefreshIpodPassControl_Click", null, EventArgs.Empty));
                 IpodPasswordDriveList list = Get<IpodPasswordDriveList>(wizard, "ipodPassGeneratorControl");
                 Get<ListView>(list, "lstUSBDrives").Items.Cast<ListViewItem>().Single(i => (string)i.Tag == serial).Selected = true;
-                Call(list, typeof(PasswordDriveList), "lstUSBDrives_SelectedIndexChanged", null, EventArgs.Empty);
+                Call(list, "lstUSBDrives_SelectedIndexChanged", null, EventArgs.Empty);
                 Encrypt(wizard);
                 wizard.Close();
 
