@@ -3,7 +3,7 @@ using Microsoft.Win32;
 namespace Obrotia.PluginsFramework
 {
     /// <summary>
-    /// The CryptBox framework's RegistryHelper (022 Helper/RegistryHelper.cs, compiled in here) under the
+    /// The CryptBox framework's RegistryHelper (022 Helper/RegistryHelper.cs, in Obrotia.CryptBox.Framework) under the
     /// name the cleaner and the plugins use, with the test the cleaner needs before it reports an entry.
     /// </summary>
     public class RegistryHelper : Obrotia.CryptBox.Framework.Helper.RegistryHelper
