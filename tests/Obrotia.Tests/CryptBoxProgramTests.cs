@@ -25,13 +25,6 @@ namespace Obrotia.Tests
 {
     public class CryptBoxProgramTests
     {
-        private static string NewFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "cbprog-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         private static FileContainer NewSafe(char letter, string key)
         {
             FileContainer safe = new FileContainer { DriveLetter = letter, SafeName = "Prog" + letter + Guid.NewGuid().ToString("N"), StorageLocation = Path.Combine(NewFolder(), "Safe.safe"), DiskSpace = 1 << 20, LaunchExplorer = false };
