@@ -936,10 +936,11 @@ namespace Obrotia.CryptBox
                 isAltPressed = true;
 
             // The global hook reports each key on its own, so the Ctrl and Alt state is kept
-            // across calls in the volatile fields set above and cleared in hook_KeyUp.
-            if ((e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z) && isCtrlPressed && !isAltPressed)
+            // across calls in the volatile fields set above and cleared in hook_KeyUp. A safe's
+            // shortcut is CTRL + ALT + its key, as its settings show it.
+            if ((e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z) && isCtrlPressed && isAltPressed)
             {
-                // For A to Z, KeyValue is the uppercase character code, so Ctrl+S gives "S". That
+                // For A to Z, KeyValue is the uppercase character code, so Ctrl+Alt+S gives "S". That
                 // string is compared with the safe's stored shortcut. PortableApp safes never
                 // react to hotkeys.
                 string e_tmp = string.Format("{0}", (char)e.KeyValue);
@@ -956,11 +957,10 @@ namespace Obrotia.CryptBox
                         ToggleDrive(safe);
                 }
             }
-            else if ((e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F12) && isCtrlPressed && !isAltPressed)
+            else if ((e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F12) && isCtrlPressed && isAltPressed)
             {
-                // Builds the stored shortcut text from the Keys name. Example: F5 gives
-                // "Ctrl+Alt+F5".
-                string tmp = string.Format("Ctrl+Alt+{0}", e.KeyCode);
+                // Builds the stored shortcut text from the Keys name. Example: F5 gives "F5".
+                string tmp = string.Format("{0}", e.KeyCode);
 
                 foreach (SafeDrive sd in SafeDriveVolumeManager.Instance.SafeDrives)
                 {

@@ -1,12 +1,19 @@
-/* Stand-in for kernel32.dll's GetVolumeInformation (can't be had on Linux), which gives the USB stick key its
+/* Stand-in for kernel32.dll's GetVolumeInformation and GetModuleHandle (can't be had on Linux).
+ * GetVolumeInformation gives the USB stick key its
  * volume serial number. A drive "X:" / "X:\" is the letter's folder <XDG_DATA_HOME or ~/.local/share>/SolFS/Drives/X
  * (022 Helper/DriveLetter.GetPath), a stand-in stick being a link there to the stick's folder; any other name is
  * taken as a path. The serial is that folder's inode number: like a volume serial it is fixed when the folder is
  * made and stays while the folder is moved or linked elsewhere. The other kernel32 calls are not here: they fail as
- * before (Mono maps kernel32.dll into itself; Obrotia.CryptBox.Framework.dll.config sends only this entry here). */
+ * before (Mono maps kernel32.dll into itself; Obrotia.CryptBox.Framework.dll.config sends only these entries here).
+ * GetModuleHandle, which the keyboard hook hands to SetWindowsHookEx, gives the handle of a module loaded in the
+ * process: NULL or the program's own name (its file, or under Mono the .exe on the command line) the program, else
+ * a loaded library of that name, else NULL. */
 #include <ctype.h>
+#include <dlfcn.h>
 #include <stdio.h>
 #include <stdlib.h>
+#include <string.h>
+#include <strings.h>
 #include <sys/stat.h>
 
 long GetVolumeInformation(const char *path, char *volName, unsigned volNameSize, unsigned *serial,
@@ -29,4 +36,24 @@ long GetVolumeInformation(const char *path, char *volName, unsigned volNameSize,
     if (volName && volNameSize) volName[0] = 0;
     if (fsName && fsNameSize) fsName[0] = 0;
     return 1;
+}
+
+void *GetModuleHandle(const char *name)
+{
+    char line[8192], *arg, *file;
+    size_t n = 0;
+    FILE *cmd;
+    if (name == NULL) return dlopen(NULL, RTLD_LAZY);
+    if ((cmd = fopen("/proc/self/cmdline", "r")) != NULL)
+    {
+        n = fread(line, 1, sizeof line - 1, cmd);
+        fclose(cmd);
+    }
+    line[n] = 0;
+    for (arg = line; arg < line + n; arg += strlen(arg) + 1)
+    {
+        file = strrchr(arg, '/');
+        if (strcasecmp(file ? file + 1 : arg, name) == 0) return dlopen(NULL, RTLD_LAZY);
+    }
+    return dlopen(name, RTLD_LAZY | RTLD_NOLOAD);
 }

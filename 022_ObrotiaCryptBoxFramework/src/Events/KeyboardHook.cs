@@ -7,7 +7,8 @@ namespace Obrotia.CryptBox.Framework.Events
 {
     /// <summary>
     /// System-wide keyboard hook (WH_KEYBOARD_LL): raises KeyDown/KeyUp for every key pressed in any program
-    /// between Start and Stop. Where user32 is missing (Mono on Linux) Start throws and no key is reported.
+    /// between Start and Stop, on the thread that called Start, as Windows calls the hook on that thread's
+    /// message loop (user32's stand-in calls it from a thread of its own).
     /// </summary>
     public class KeyboardHook
     {
@@ -20,6 +21,7 @@ namespace Obrotia.CryptBox.Framework.Events
         private const int WH_KEYBOARD_LL = 13, WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_SYSKEYDOWN = 0x104, WM_SYSKEYUP = 0x105;
         private IntPtr hook = IntPtr.Zero;
         private HookProc proc;
+        private Control thread;
 
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
@@ -28,6 +30,8 @@ namespace Obrotia.CryptBox.Framework.Events
         {
             if (hook != IntPtr.Zero) return;
             proc = HookCallback;
+            thread = new Control();
+            thread.CreateControl();
             hook = SetWindowsHookEx(WH_KEYBOARD_LL, proc, GetModuleHandle(Process.GetCurrentProcess().MainModule.ModuleName), 0);
         }
 
@@ -36,6 +40,7 @@ namespace Obrotia.CryptBox.Framework.Events
             if (hook == IntPtr.Zero) return;
             UnhookWindowsHookEx(hook);
             hook = IntPtr.Zero;
+            thread.Dispose();
         }
 
         private IntPtr HookCallback(int nCode, IntPtr wParam, IntPtr lParam)
@@ -44,10 +49,16 @@ namespace Obrotia.CryptBox.Framework.Events
             {
                 KeyEventArgs e = new KeyEventArgs((Keys)Marshal.ReadInt32(lParam));
                 int msg = wParam.ToInt32();
-                if ((msg == WM_KEYDOWN || msg == WM_SYSKEYDOWN) && KeyDown != null) KeyDown(this, e);
-                if ((msg == WM_KEYUP || msg == WM_SYSKEYUP) && KeyUp != null) KeyUp(this, e);
+                if (thread.InvokeRequired) thread.BeginInvoke(new MethodInvoker(delegate { Raise(msg, e); }));
+                else Raise(msg, e);
             }
             return CallNextHookEx(hook, nCode, wParam, lParam);
+        }
+
+        private void Raise(int msg, KeyEventArgs e)
+        {
+            if ((msg == WM_KEYDOWN || msg == WM_SYSKEYDOWN) && KeyDown != null) KeyDown(this, e);
+            if ((msg == WM_KEYUP || msg == WM_SYSKEYUP) && KeyUp != null) KeyUp(this, e);
         }
     }
 }
