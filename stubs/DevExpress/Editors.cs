@@ -284,9 +284,18 @@ namespace DevExpress.XtraEditors
                 else { SelectedIndex = -1; if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(value); }
             }
         }
+        // A text that is none of the items: a drop-down list would drop it, DevExpress keeps it as the edit value.
+        string other;
+        public override string Text
+        {
+            get { return other ?? base.Text; }
+            set { base.Text = value; other = SelectedIndex < 0 && DropDownStyle == ComboBoxStyle.DropDownList && !string.IsNullOrEmpty(value) ? value : null; }
+        }
+        public new object SelectedItem { get { return base.SelectedItem ?? (Text.Length > 0 ? Text : null); } set { base.SelectedItem = value; } }
         public event EventHandler EditValueChanged;
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (SelectedIndex >= 0) other = null;
             base.OnSelectedIndexChanged(e);
             EditValueChanged?.Invoke(this, e);
             Properties.RaiseEditValueChanged(this, e);
