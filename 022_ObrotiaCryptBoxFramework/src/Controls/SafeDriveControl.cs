@@ -365,6 +365,17 @@ namespace Obrotia.CryptBox.Framework.Controls
 			return !bounds.Contains(Proxyparent.PointToClient(PointToScreen(location)));
 		}
 
+		/// <summary>
+		/// The tile's fixed size (its minimum and maximum) is scaled with the font as its controls are, as
+		/// Windows does; Mono scales the controls only, and the fixed size then cut them off.
+		/// </summary>
+		protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+		{
+			Size size = new Size((int)Math.Round(Width * factor.Width), (int)Math.Round(Height * factor.Height));
+			base.ScaleControl(factor, specified);
+			MinimumSize = MaximumSize = Size = size;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
