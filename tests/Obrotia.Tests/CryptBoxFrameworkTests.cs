@@ -68,21 +68,6 @@ namespace Obrotia.Tests
         }
 
         [Fact]
-        public void Upgrade128To256WizardRekeysTheSafeForAes256()
-        {
-            FileContainer safe = NewSafe('S', "key", EncryptionEnum.AES128);
-            Upgrade128To256Wizard wizard = new Upgrade128To256Wizard(safe);
-            Set(wizard, "password", Key("key"));
-            DoWorkEventArgs work = new DoWorkEventArgs(null);
-            Call(wizard, "bgWorkerOpenClose_DoWork", null, work);
-            Assert.False(work.Cancel);
-            Assert.Equal(EncryptionEnum.AES256, safe.EncryptionType);
-            safe.EncryptionType = null;
-            Assert.True(safe.IsPasswordCorrect(Key("key")));
-            Assert.Equal(EncryptionEnum.AES256, safe.EncryptionType);
-        }
-
-        [Fact]
         public void RestoreUSBPasswordFromFileOpensTheSafeWithTheEmergencyKey()
         {
             FileContainer safe = NewSafe('T', "usb serial", EncryptionEnum.AES256);

@@ -178,6 +178,17 @@ namespace Obrotia.Tests
             });
             Assert.Same(safe, SafeDriveVolumeManager.Instance.SafeDrives[name]);
             Assert.True(safe.OpenAutomatically);
+            // An open safe's letter is none of the free ones the letter list offers; OK keeps it.
+            safe.Open(Hash(Key));
+            ClickInList(safe, "lblOptions_Click", form =>
+            {
+                if (!(form is SafeDriveSettings)) return;
+                Get<CheckBox>(form, "chkEditCloseAutomaticallyOnTime").Checked = true;
+                Get<Button>(form, "btnOK").PerformClick();
+            });
+            Assert.True(safe.CloseAutomaticallyOnTime);
+            Assert.Equal('M', safe.DriveLetter);
+            safe.Close(true);
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
         }
 

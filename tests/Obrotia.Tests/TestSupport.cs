@@ -117,6 +117,35 @@ namespace Obrotia.Tests
                 else form.Close();
         }
 
+        /// <summary>
+        /// Runs the action, then lets the program run (its timers, hooks and the dialogs it shows) until done or the
+        /// seconds are up, while a timer hands each shown form to answer; tells whether it is done.
+        /// </summary>
+        public static bool Until(System.Action action, Func<bool> done, int seconds, Action<Form> answer)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += delegate { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray()) answer(form); };
+                timer.Start();
+                action();
+                for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !done(); Thread.Sleep(50))
+                    Application.DoEvents();
+            }
+            return done();
+        }
+
+        /// <summary>An answer (for Until) that types the key into an open/close dialog and presses its OK, once per dialog.</summary>
+        public static Action<Form> AnswerWithKey(string key)
+        {
+            return form =>
+            {
+                if (!(form is Obrotia.CryptBox.Framework.PasswordEntry.OpenCloseDriveDialog) || form.Tag != null) return;
+                form.Tag = "answered";
+                Get<AbSecurePassword.SecureTextBox>(form, "txtPassword").SetString(key);
+                form.BeginInvoke(new MethodInvoker(Get<Button>(form, "btnOKTextPassword").PerformClick));
+            };
+        }
+
         /// <summary>Lets the wizard's worker run (with the forms it shows itself) until the wizard shows the page.</summary>
         public static void WaitFor(Form wizard, string page, int seconds)
         {
