@@ -1,5 +1,6 @@
 // Stand-in for the maker's AbScheduler library (can't be had). The Windows Task Scheduler is not here:
-// jobs are kept under HKCU\Software\AbScheduler\Jobs (name -> command line); autostart is the Run key.
+// jobs are kept under HKCU\Software\AbScheduler\Jobs (name -> command line); autostart is the Run key, whose entry
+// starts the program in its autostart state (/state:auto), as the program's LoadArgs reads it.
 using System;
 using Microsoft.Win32;
 
@@ -43,7 +44,7 @@ namespace AbScheduler
         {
             using (RegistryKey k = Registry.CurrentUser.CreateSubKey(RunKey))
             {
-                if (register) k.SetValue(Name, "\"" + exePath + "\""); else k.DeleteValue(Name, false);
+                if (register) k.SetValue(Name, "\"" + exePath + "\" /state:auto"); else k.DeleteValue(Name, false);
             }
         }
     }
