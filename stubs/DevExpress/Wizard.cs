@@ -1,7 +1,8 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraWizard), written from the project's callers.
 // WizardControl shows one page at a time with Back/Next/Finish/Cancel buttons and raises
 // NextClick/PrevClick, SelectedPageChanging (which may cancel or redirect), SelectedPageChanged,
-// FinishClick and CancelClick as DevExpress does; Finish/Cancel close the form unless cancelled.
+// FinishClick and CancelClick as DevExpress does; Finish/Cancel close the form unless cancelled (Cancel only with
+// UseCancelButton). It fills its form unless the designer code docks it otherwise.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -109,12 +110,13 @@ namespace DevExpress.XtraWizard
         readonly Panel footer = new Panel();
         readonly Button btnBack = new Button(), btnNext = new Button(), btnFinish = new Button(), btnCancel = new Button();
         BaseWizardPage selected, redirect;
-        bool changing, initializing;
+        bool changing, initializing, useCancelButton = true;
         string nextText = "&Next >", prevText = "< &Back", finishText = "&Finish", cancelText = "Cancel";
 
         public WizardControl()
         {
             Pages = new WizardPageCollection(this);
+            Dock = DockStyle.Fill;
             header.BackColor = SystemColors.Window;
             titleLabel.Font = new Font(Font.FontFamily, 12f, FontStyle.Regular);
             titleLabel.ForeColor = Color.FromArgb(0, 51, 153);
@@ -134,7 +136,8 @@ namespace DevExpress.XtraWizard
         public WizardStyle WizardStyle { get; set; } = WizardStyle.Wizard97;
         public NavigationMode NavigationMode { get; set; }
         public bool AllowPagePadding { get; set; } = true;
-        public bool UseCancelButton { get { return btnCancel.Visible; } set { btnCancel.Visible = value; } }
+        /// <summary>False keeps Cancel from closing the form; the button stays and raises CancelClick.</summary>
+        public bool UseCancelButton { get { return useCancelButton; } set { useCancelButton = value; } }
         public bool CancelButtonCausesValidation { get { return btnCancel.CausesValidation; } set { btnCancel.CausesValidation = value; } }
         public string NextText { get { return nextText; } set { nextText = value; UpdateButtons(); } }
         public string PreviousText { get { return prevText; } set { prevText = value; UpdateButtons(); } }
@@ -262,7 +265,7 @@ namespace DevExpress.XtraWizard
         {
             var e = new CancelEventArgs();
             CancelClick?.Invoke(this, e);
-            if (!e.Cancel) CloseForm(DialogResult.Cancel);
+            if (!e.Cancel && useCancelButton) CloseForm(DialogResult.Cancel);
         }
 
         void CloseForm(DialogResult result)
