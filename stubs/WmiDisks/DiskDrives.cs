@@ -3,7 +3,10 @@
 // partition's Win32_LogicalDisk - answered from this machine's block devices (/sys/block) and mounts (/proc/mounts).
 // Linux has no drive letters: a logical disk's DeviceID is its mount point, e.g. "/". A disk without a partition table
 // (a file system on the whole disk) is its own one partition. Referenced under the alias WmiDisks, so that the real
-// System.Management stays as it is; its own assembly name keeps it unshadowed in bin/.
+// System.Management stays as it is; its own assembly name keeps it unshadowed in bin/. A machine without a second
+// volume gets more disks from the folder the environment variable WMIDISKS_DISKS names: laid out as /sys/block (a disk
+// a subfolder with the files size and removable, its partitions subfolders with the files partition and size), with a
+// file mounts (lines as in /proc/mounts) for their file systems; they follow this machine's disks.
 // Also answers the iPod key's queries (IpodHook): Win32_USBControllerDevice lists one object per USB device of this
 // machine, its Dependent the WMI path of the device; ManagementObject(Dependent).Get() gives its Name
 // ("<manufacturer> <product>") and PNPDEVICEID (USB\VID_xxxx&PID_yyyy\<serial>), read from the device folders in
@@ -184,8 +187,11 @@ namespace System.Management
                 found.AddRange(UsbDevices.All().Select(d => UsbDevices.Link((string)d["PNPDEVICEID"])));
                 return found;
             }
-            string[] disks = Directory.GetDirectories("/sys/block").Where(d => Bytes(d) > 0).OrderBy(d => d).ToArray();
-            string[][] mounts = File.ReadAllLines("/proc/mounts").Select(l => l.Split(' ')).ToArray();
+            string more = Environment.GetEnvironmentVariable("WMIDISKS_DISKS");
+            string[] disks = Directory.GetDirectories("/sys/block").OrderBy(d => d).Concat(more != null ? Directory.GetDirectories(more).OrderBy(d => d) : Enumerable.Empty<string>())
+                .Where(d => Bytes(d) > 0).ToArray();
+            string[][] mounts = File.ReadAllLines("/proc/mounts").Concat(more != null ? File.ReadAllLines(Path.Combine(more, "mounts")) : Enumerable.Empty<string>())
+                .Select(l => l.Split(' ')).ToArray();
             Match disk = Regex.Match(query, @"PHYSICALDRIVE(\d+)|Disk #(\d+), Partition (\d+)");
             int index = disk.Success ? int.Parse(disk.Groups[1].Success ? disk.Groups[1].Value : disk.Groups[2].Value) : 0;
             string[] partitions = disk.Success ? Directory.GetDirectories(disks[index]).Where(p => File.Exists(Path.Combine(p, "partition")))
