@@ -110,6 +110,15 @@ namespace Obrotia.Tests
             Click(wizard, () => Call(Get<WizardControl>(wizard, "wizardControl1"), "Next"));
         }
 
+        /// <summary>Clicks the control at the point (its client coordinates) with the left mouse button, as the window system reports it.</summary>
+        public static void ClickAt(Control control, System.Drawing.Point point)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            IntPtr at = (IntPtr)((point.Y << 16) | point.X);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x201, (IntPtr)1, at) }); // WM_LBUTTONDOWN
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x202, IntPtr.Zero, at) }); // WM_LBUTTONUP
+        }
+
         public static void CloseOthers(Form wizard)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != wizard && f.Visible).ToArray())
