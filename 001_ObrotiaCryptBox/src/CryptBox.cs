@@ -1144,7 +1144,16 @@ namespace Obrotia.CryptBox
             if (CheckInitAuto.checkInitAuto == AbInfo.CryptBoxCrypto)
             {
                 if (!ProgramManager.IsRegistered())
-                    new Enable30DaysVersion().ShowDialog();
+                {
+                    // With no day of the test version left, closing the form ends the program.
+                    Enable30DaysVersion trial = new Enable30DaysVersion();
+                    trial.ShowDialog();
+                    if (trial.DaysLeft == 0)
+                    {
+                        CloseProgram();
+                        return;
+                    }
+                }
                 else
                 {
                     //Einmal pro Tag warnen

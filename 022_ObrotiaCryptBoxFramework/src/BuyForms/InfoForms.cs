@@ -21,7 +21,8 @@ namespace Obrotia.CryptBox.Framework.BuyForms
 
     /// <summary>
     /// The unregistered copy runs as a 30-day test version: tells how many of the 30 days since the first start
-    /// (ProgramManager.ProgramIsInstalledFor) are left and offers the full version.
+    /// (ProgramManager.ProgramIsInstalledFor) are left and offers the full version. With no day left the test
+    /// version has ended: only the full version is offered, and closing the form ends the program (CryptBox_Shown).
     /// </summary>
     public class Enable30DaysVersion : DevExpress.XtraEditors.XtraForm
     {
@@ -35,7 +36,8 @@ namespace Obrotia.CryptBox.Framework.BuyForms
             buy.Click += delegate { new BuyFullVersionForm().ShowDialog(); };
             Button test = new Button { Dock = DockStyle.Bottom, Text = LanguageManager.Instance.Language.GetEntry("SharewareStartForm.UseTestversion"), DialogResult = DialogResult.OK };
             Controls.Add(buy);
-            Controls.Add(test);
+            if (DaysLeft > 0)
+                Controls.Add(test);
         }
 
         public int DaysLeft { get; private set; }
