@@ -46,20 +46,6 @@ namespace Obrotia.Tests
             return new SecureTextBox { Text = key }.GetPasswordHash();
         }
 
-        /// <summary>Goes through the new safe wizard's name, place and size pages (10 MB), to its key type page.</summary>
-        private static NewSafeDriveWizard NewSafeWizard(string name)
-        {
-            NewSafeDriveWizard wizard = new NewSafeDriveWizard();
-            Get<Control>(wizard, "txtSafeName").Text = name;
-            Get<Control>(wizard, "txtNewFilePath").Text = Path.Combine(NewFolder(), name + ".safe");
-            Next(wizard);
-            Next(wizard);
-            Call(wizard, "cmdLinkStoreManually_Click", null, EventArgs.Empty);
-            Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 10;
-            Next(wizard);
-            return wizard;
-        }
-
         private static void AssertSafeOpensWith(string name, string hash)
         {
             FileContainer safe = (FileContainer)SafeDriveVolumeManager.Instance.SafeDrives[name];
@@ -105,16 +91,6 @@ namespace Obrotia.Tests
             wizard.Dispose();
             Assert.Equal(18, password.Length);
             AssertSafeOpensWith(name, Hash(password));
-        }
-
-        /// <summary>Runs the action while a timer hands every shown form (dialogs opened meanwhile) to answer.</summary>
-        private static void Answer(Action action, Action<Form> answer)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray()) answer(form); };
-            timer.Start();
-            action();
-            timer.Dispose();
         }
 
         /// <summary>Types the key into the open/close dialog and presses its OK.</summary>

@@ -125,5 +125,29 @@ namespace Obrotia.Tests
                 Application.DoEvents();
             Assert.Same(Get(wizard, page), control.SelectedPage);
         }
+
+        /// <summary>Runs the action while a timer hands every shown form (dialogs opened meanwhile) to answer.</summary>
+        public static void Answer(System.Action action, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray()) answer(form); };
+            timer.Start();
+            action();
+            timer.Dispose();
+        }
+
+        /// <summary>Goes through the new safe wizard's name, place and size pages (10 MB), to its key type page.</summary>
+        public static Obrotia.CryptBox.Wizards.NewSafeDriveWizard NewSafeWizard(string name)
+        {
+            Obrotia.CryptBox.Wizards.NewSafeDriveWizard wizard = new Obrotia.CryptBox.Wizards.NewSafeDriveWizard();
+            Get<Control>(wizard, "txtSafeName").Text = name;
+            Get<Control>(wizard, "txtNewFilePath").Text = Path.Combine(NewFolder(), name + ".safe");
+            Next(wizard);
+            Next(wizard);
+            Call(wizard, "cmdLinkStoreManually_Click", null, EventArgs.Empty);
+            Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 10;
+            Next(wizard);
+            return wizard;
+        }
     }
 }
