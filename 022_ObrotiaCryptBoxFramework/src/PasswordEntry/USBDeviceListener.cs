@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
+using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.Logging;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
@@ -423,14 +423,13 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
             {
                 try
                 {
-                    foreach (string drive in Environment.GetLogicalDrives())
+                    foreach (string drive in DriveLetter.GetLogicalDrives())
                     {
                         // Per-drive try, so one unreadable drive does not end the scan.
                         try
                         {
                             // For each drive in this system.
-                            DriveInfo drive2 = new DriveInfo(drive);
-                            if (drive2.DriveType == DriveType.Removable)
+                            if (DriveLetter.IsRemovable(drive[0]))
                             {
                                 // the drive is a removable drive. exclude it,
                                 // when the drive is mounted by cryptbox.
@@ -444,7 +443,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
                                         NonSysSafeDrive nonSysSafeDrive = (NonSysSafeDrive)safeDrive;
                                         if (nonSysSafeDrive.IsOpen)
                                         {
-                                            if (Char.ToUpper(nonSysSafeDrive.DriveLetter) == Char.ToUpper(drive2.Name[0]))
+                                            if (Char.ToUpper(nonSysSafeDrive.DriveLetter) == Char.ToUpper(drive[0]))
                                             {
                                                 // the drive is a mounted cryptbox drive -> exclude it
                                                 exclude = true;
@@ -453,11 +452,11 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
                                     }
                                 }
                                 if (exclude) continue;
-                                if (md5USBDiskSerial == null || (md5USBDiskSerial != null && md5USBDiskSerial == Helpers.GetEncodedUSBSerialNumber(drive2.Name)) || md5USBDiskSerial == null)
+                                if (md5USBDiskSerial == null || (md5USBDiskSerial != null && md5USBDiskSerial == Helpers.GetEncodedUSBSerialNumber(drive)) || md5USBDiskSerial == null)
                                 {
                                     // Name has the form "E:\"; its first character is the drive
                                     // letter.
-                                    usbHook_DeviceArrived(char.Parse(drive2.Name.Substring(0, 1)), false);
+                                    usbHook_DeviceArrived(char.Parse(drive.Substring(0, 1)), false);
                                 }
                             }
                         }

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using Obrotia.CryptBox.Framework.Helper;
 
 namespace Obrotia.CryptBox.Framework.PasswordEntry
 {
@@ -7,7 +9,8 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 
     /// <summary>
     /// Reports volumes that arrive or go (WM_DEVICECHANGE with a DBT_DEVTYP_VOLUME header) by their drive
-    /// letter, through a hidden message window.
+    /// letter, through a hidden message window. Where the system has no drive letters (and sends no
+    /// WM_DEVICECHANGE), it looks at the removable letters (DriveLetter) every 3 seconds instead.
     /// </summary>
     public class USBHook : NativeWindow, IDisposable
     {
@@ -16,9 +19,33 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
         public event USBDetectorEventHandler DeviceArrived;
         public event USBDetectorEventHandler DeviceRemoved;
 
+        private Timer poll;
+        private string removable = "";
+
         public USBHook()
         {
             CreateHandle(new CreateParams { Caption = "" });
+            if (System.IO.Path.DirectorySeparatorChar == '\\')
+                return;
+            removable = Removable();
+            poll = new Timer { Interval = 3000 };
+            poll.Tick += delegate
+            {
+                // The letters are taken before the handlers run: a handler's dialog lets the next tick in.
+                string before = removable, now = removable = Removable();
+                foreach (char letter in before + now)
+                {
+                    USBDetectorEventHandler handler = before.IndexOf(letter) < 0 ? DeviceArrived : now.IndexOf(letter) < 0 ? DeviceRemoved : null;
+                    if (handler != null)
+                        handler(letter);
+                }
+            };
+            poll.Start();
+        }
+
+        private static string Removable()
+        {
+            return new string(Array.ConvertAll(DriveLetter.GetLogicalDrives(), d => d[0]).Where(DriveLetter.IsRemovable).ToArray());
         }
 
         protected override void WndProc(ref Message m)
@@ -43,6 +70,8 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 
         public void Dispose()
         {
+            if (poll != null)
+                poll.Dispose();
             DestroyHandle();
         }
     }
