@@ -119,8 +119,9 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
         private void btnOpenSafe_Click(object sender, EventArgs e)
         {
             // The parent dialog is closed before the worker runs; the outcome reaches callers only
-            // through this form's DialogResult.
-            this.openCloseDriveDialog.Close();
+            // through this form's DialogResult. It is closed as Close closes a modal dialog, by its
+            // DialogResult (Mono's Close leaves a dialog alone while this one is shown above it).
+            this.openCloseDriveDialog.DialogResult = DialogResult.Cancel;
             this.RunWorker();
         }
 
