@@ -65,6 +65,9 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 
 			USBDeviceListener.Instance.slaveUSBDeviceArrived += new USBDetectorEventHandler(USBHookHandler);
             USBDeviceListener.Instance.slaveUSBDeviceRemoved += new USBDetectorEventHandler(USBHookHandler);
+            // They go when the wizard closes, as the other wizards' go: while they are attached, the main window
+            // hears of no stick coming or going.
+            FormClosed += delegate { USBDeviceListener.Instance.ClearSlaveEvents(); };
 
 			// The handlers are subscribed first so that they also receive the events raised here
 			// for sticks already plugged in.
