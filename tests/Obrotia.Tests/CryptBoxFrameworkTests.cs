@@ -83,18 +83,6 @@ namespace Obrotia.Tests
         }
 
         [Fact]
-        public void RestoreUSBPasswordFromFileOpensTheSafeWithTheEmergencyKey()
-        {
-            FileContainer safe = NewSafe('T', "usb serial", EncryptionEnum.AES256);
-            RestoreUSBPasswordFromFile restore = new RestoreUSBPasswordFromFile(new OpenCloseDriveDialog(safe), safe);
-            Set(restore, "usbKey", Key("usb serial"));
-            Call(restore, "bgWorker_DoWork", null, new DoWorkEventArgs(null));
-            Assert.True(safe.IsOpen);
-            Assert.Equal(PasswordTypeEnum.USBPassword, safe.PasswordType);
-            safe.Close();
-        }
-
-        [Fact]
         public void SafeListIsSavedAndReadBack()
         {
             FileContainer safe = NewSafe('U', "key", EncryptionEnum.AES256);
@@ -118,16 +106,6 @@ namespace Obrotia.Tests
             Assert.True(generator.secureShowPasswordControl1.BitStrengthWatcher.GetBitStrength() > 0);
         }
 
-        [Fact]
-        public void BackupUSBKeyRefusesADestinationWithAnotherSerial()
-        {
-            BackupUSBKey backup = new BackupUSBKey();
-            Set(backup, "readUsbKey", "1234");
-            DoWorkEventArgs work = new DoWorkEventArgs(null);
-            Call(backup, "bgWorkerWrite_DoWork", null, work);
-            Assert.True(work.Cancel);
-        }
-    
 
         /// <summary>Runs one of the programs beside the tests (as root, so they need no elevation) and gives its exit code.</summary>
         private static int RunProgram(string exe)

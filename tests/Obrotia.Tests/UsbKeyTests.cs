@@ -12,6 +12,7 @@ using Obrotia.CryptBox.Framework.Controls;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Management;
 using Obrotia.CryptBox.Framework.Management.SafeDrives;
+using Obrotia.CryptBox.Framework.PasswordEntry;
 using Obrotia.CryptBox.Wizards;
 using Xunit;
 using static Obrotia.Tests.TestSupport;
@@ -22,13 +23,73 @@ namespace Obrotia.Tests
     {
         [DllImport("libc")] private static extern int symlink(string target, string link);
 
-        /// <summary>Plugs in a stand-in stick: a new folder linked as the letter's folder.</summary>
-        private static void PlugStick(char letter)
+        /// <summary>Plugs in a stand-in stick: a new folder linked as the letter's folder. Gives the stick's folder.</summary>
+        private static string PlugStick(char letter)
         {
             string stick = Path.Combine(Path.GetTempPath(), "stick-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(stick);
+            PlugStick(stick, letter);
+            return stick;
+        }
+
+        private static void PlugStick(string stick, char letter)
+        {
             Directory.CreateDirectory(Path.GetDirectoryName(DriveLetter.GetPath(letter)));
             Assert.Equal(0, symlink(stick, DriveLetter.GetPath(letter)));
+        }
+
+        private static void UnplugStick(char letter)
+        {
+            File.Delete(DriveLetter.GetPath(letter));
+        }
+
+        private static char FreeLetter()
+        {
+            return "UVWXYZ".First(l => !DriveLetter.DriveLetterExists(l));
+        }
+
+        /// <summary>The key the stick at the letter gives, as the password box hands it to the safe.</summary>
+        private static string StickKey(char letter)
+        {
+            return new SecureTextBox { Text = Helpers.GetDiskSerialNumber(letter + ":\\") }.GetPasswordHash();
+        }
+
+        /// <summary>A closed 1 MB safe at R: whose key is the stick at the letter, as the new safe wizard makes it.</summary>
+        private static FileContainer StickSafe(char letter)
+        {
+            FileContainer safe = new FileContainer { DriveLetter = 'R', SafeName = "Stick" + Guid.NewGuid().ToString("N"), StorageLocation = Path.Combine(NewFolder(), "Safe.safe"), DiskSpace = 1 << 20, LaunchExplorer = false };
+            safe.Create(StickKey(letter), EncryptionEnum.AES128);
+            safe.PasswordType = PasswordTypeEnum.USBStick;
+            safe.HashOfPasswordHash = Helpers.GetEncodedUSBSerialNumber(letter + ":\\");
+            return safe;
+        }
+
+        /// <summary>
+        /// Shows the safe's open dialog as the safe list's unlock does, while a timer hands every shown form to answer;
+        /// gives whether the dialog closed itself within the seconds (else the timer closes it).
+        /// </summary>
+        private static bool ShowOpenDialog(FileContainer safe, int seconds, Action<Form> answer)
+        {
+            OpenCloseDriveDialog dialog = new OpenCloseDriveDialog(safe);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                    if (DateTime.Now > end) form.Close();
+                    else answer(form);
+            };
+            timer.Start();
+            dialog.ShowDialog();
+            timer.Dispose();
+            return DateTime.Now <= end;
+        }
+
+        /// <summary>Lets the program run until the condition holds (at most the seconds).</summary>
+        private static void RunUntil(Func<bool> condition, int seconds)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !condition(); Thread.Sleep(50))
+                Application.DoEvents();
         }
 
         /// <summary>Goes through the new safe wizard's name, place and size pages (10 MB), to its key type page.</summary>
@@ -59,7 +120,7 @@ namespace Obrotia.Tests
         [Fact]
         public void NewSafeWizardCreatesASafeThatOpensOnlyWithItsUsbStick()
         {
-            char letter = "UVWXYZ".First(l => !DriveLetter.DriveLetterExists(l));
+            char letter = FreeLetter();
             PlugStick(letter);
             string name = "Usb" + Guid.NewGuid().ToString("N");
             NewSafeDriveWizard wizard = WizardAtKeyTypePage(name);
@@ -76,18 +137,158 @@ namespace Obrotia.Tests
             safe.LaunchExplorer = false;
             Assert.Equal(PasswordTypeEnum.USBStick, safe.PasswordType);
             Assert.Equal(Helpers.GetEncodedUSBSerialNumber(letter + ":\\"), safe.HashOfPasswordHash);
-            safe.Open(new SecureTextBox { Text = Helpers.GetDiskSerialNumber(letter + ":\\") }.GetPasswordHash());
+
+            // The open dialog finds the stick that is plugged in and opens the safe with it.
+            Assert.True(ShowOpenDialog(safe, 20, form => { }));
             Assert.True(safe.IsOpen);
             safe.Close(true);
 
-            // Another stick at the same letter is not the key.
-            File.Delete(DriveLetter.GetPath(letter));
+            // Another stick at the same letter is not the key: the dialog keeps waiting for its own.
+            UnplugStick(letter);
             PlugStick(letter);
-            Assert.NotEqual(Helpers.GetEncodedUSBSerialNumber(letter + ":\\"), safe.HashOfPasswordHash);
-            Assert.ThrowsAny<Exception>(() => safe.Open(new SecureTextBox { Text = Helpers.GetDiskSerialNumber(letter + ":\\") }.GetPasswordHash()));
+            Assert.False(ShowOpenDialog(safe, 4, form => { }));
             Assert.False(safe.IsOpen);
-            File.Delete(DriveLetter.GetPath(letter));
+            UnplugStick(letter);
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+        }
+
+        [Fact]
+        public void OpenDialogOpensTheSafeWhenItsStickIsPluggedIn()
+        {
+            char letter = FreeLetter();
+            string stick = PlugStick(letter);
+            FileContainer safe = StickSafe(letter);
+            UnplugStick(letter);
+            // The program listens for sticks from its main window's start on.
+            USBDeviceListener.Instance.StartListening();
+            try
+            {
+                Assert.True(ShowOpenDialog(safe, 20, form =>
+                {
+                    if (form is OpenCloseDriveDialog && !Directory.Exists(DriveLetter.GetPath(letter)))
+                        PlugStick(stick, letter);
+                }));
+                Assert.True(safe.IsOpen);
+                safe.Close(true);
+            }
+            finally
+            {
+                USBDeviceListener.Instance.Dispose();
+                UnplugStick(letter);
+            }
+        }
+
+        [Fact]
+        public void MainWindowOpensTheSafeWhenItsStickComesAndClosesItWhenItGoes()
+        {
+            char letter = FreeLetter();
+            string stick = PlugStick(letter);
+            FileContainer safe = StickSafe(letter);
+            // As the new safe wizard's completion page ticks them.
+            safe.OpenOnUSB = safe.CloseOnUSB = true;
+            SafeDriveVolumeManager.Instance.SafeDrives.Add(safe);
+            UnplugStick(letter);
+            Obrotia.CryptBox.CryptBox main = new Obrotia.CryptBox.CryptBox(new string[0]);
+            // The start's trial notice and start center are closed; the open dialog the main window shows answers
+            // itself (else it is closed after 45 s).
+            DateTime end = DateTime.Now.AddSeconds(45);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != main && (!(f is OpenCloseDriveDialog) || DateTime.Now > end)).ToArray())
+                    form.Close();
+            };
+            timer.Start();
+            try
+            {
+                main.Show();
+                RunUntil(() => false, 2);
+                Assert.False(safe.IsOpen);
+                PlugStick(stick, letter);
+                RunUntil(() => safe.IsOpen, 20);
+                Assert.True(safe.IsOpen);
+                UnplugStick(letter);
+                RunUntil(() => !safe.IsOpen, 20);
+                Assert.False(safe.IsOpen);
+            }
+            finally
+            {
+                safe.Close(true);
+                UnplugStick(letter);
+                Get<ToolStripMenuItem>(main, "mnuExit").PerformClick();
+                timer.Dispose();
+                main.Dispose();
+                SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
+            }
+        }
+
+        [Fact]
+        public void EmergencyKeyFileOpensTheSafeFromTheOpenDialogWhichThenCloses()
+        {
+            char letter = FreeLetter();
+            PlugStick(letter);
+            FileContainer safe = StickSafe(letter);
+            // The key file as the new safe wizard writes it; then the stick is lost.
+            string keyFile = Path.Combine(NewFolder(), safe.SafeName + ".cbkey");
+            File.WriteAllText(keyFile, StickKey(letter) + Environment.NewLine);
+            UnplugStick(letter);
+            Assert.True(ShowOpenDialog(safe, 20, form =>
+            {
+                if (form.Tag != null) return;
+                if (form is OpenCloseDriveDialog)
+                {
+                    form.Tag = "answered";
+                    LinkLabel link = Get<LinkLabel>(form, "lblLinkUSBDamageLost");
+                    form.BeginInvoke(new MethodInvoker(() => Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]))));
+                }
+                else if (form is RestoreUSBPasswordFromFile)
+                {
+                    form.Tag = "answered";
+                    Get<Control>(form, "txtNewFilePath").Text = keyFile;
+                    Call(Get<WizardControl>(form, "wizardSelectEmergencyControl"), "Next");
+                    Get<Button>(form, "btnOpenSafe").PerformClick();
+                }
+            }));
+            Assert.True(safe.IsOpen);
+            safe.Close(true);
+        }
+
+        [Fact]
+        public void BackupUSBKeyAcceptsOnlyTheKeysOwnSerialAsDestination()
+        {
+            char key = FreeLetter();
+            PlugStick(key);
+            char other = FreeLetter();
+            PlugStick(other);
+            try
+            {
+                foreach (char destination in new[] { key, other })
+                {
+                    BackupUSBKey backup = new BackupUSBKey();
+                    Click(backup, () => Get<Button>(backup, "cmdLinkChooseUSBStick").PerformClick());
+                    SelectStick(Get<USBPasswordDriveList>(backup, "usbPasswordDriveListRead"), key);
+                    Next(backup);
+                    WaitFor(backup, "wizardPagePlugInDestination", 20);
+                    Next(backup);
+                    Get<Button>(backup, "btnRefreshUSBListDest").PerformClick();
+                    SelectStick(Get<USBPasswordDriveList>(backup, "usbPasswordDriveListWrite"), destination);
+                    Next(backup);
+                    WaitFor(backup, "completionWizardPage1", 20);
+                    Assert.Same(Get(backup, destination == key ? "finishSuccessTabPage" : "finishErrorTabPage"), Get<DevExpress.XtraTab.XtraTabControl>(backup, "finishTabControl").SelectedTabPage);
+                    Call(Get<WizardControl>(backup, "wizardControl1"), "Finish");
+                    Assert.True(backup.IsDisposed);
+                }
+            }
+            finally
+            {
+                UnplugStick(key);
+                UnplugStick(other);
+            }
+        }
+
+        private static void SelectStick(USBPasswordDriveList list, char letter)
+        {
+            Get<ListView>(list, "lstUSBDrives").Items.Cast<ListViewItem>().Single(i => (string)i.Tag == letter + ":\\").Selected = true;
         }
 
         [Fact]
