@@ -45,13 +45,19 @@ namespace Obrotia.Tests
             }
         }
 
+        /// <summary>
+        /// A shortcut that can't be read (two bytes) is not judged, and hides none of the dead ones beside and below it.
+        /// </summary>
         [Fact]
         public void ShortcutsWhoseTargetIsGoneAreFoundThenDeleted()
         {
             string desktop = TestSupport.NewFolder();
             string target = TestSupport.NewFile(TestSupport.NewFolder(), "app.exe", 10);
+            string below = Directory.CreateDirectory(Path.Combine(desktop, "Programs")).FullName;
             WriteLink(Path.Combine(desktop, "valid.lnk"), target);
             WriteLink(Path.Combine(desktop, "gone.lnk"), target + ".gone");
+            WriteLink(Path.Combine(below, "gone too.lnk"), target + ".gone");
+            TestSupport.NewFile(desktop, "broken.lnk", 2);
             string oldDesktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
             try
@@ -67,10 +73,10 @@ namespace Obrotia.Tests
                 List<ScanResult> found = TestSupport.Run(cleaner, plugins, Action.Analyze);
                 List<ScanResult> cleaned = TestSupport.Run(cleaner, plugins, Action.Clean);
 
-                Assert.Equal(new[] { Path.Combine(desktop, "gone.lnk") }, found.Select(r => r.Name));
-                Assert.Equal(target + ".gone", found[0].Description);
-                Assert.Equal("DELETED", cleaned.Single().Status);
-                Assert.Equal(new[] { Path.Combine(desktop, "valid.lnk") }, Directory.GetFiles(desktop));
+                Assert.Equal(new[] { Path.Combine(desktop, "gone.lnk"), Path.Combine(below, "gone too.lnk") }, found.Select(r => r.Name).OrderBy(n => n.Length));
+                Assert.All(found, r => Assert.Equal(target + ".gone", r.Description));
+                Assert.Equal(new[] { "DELETED", "DELETED" }, cleaned.Select(r => r.Status));
+                Assert.Equal(new[] { "broken.lnk", "valid.lnk" }, Directory.GetFiles(desktop, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n));
             }
             finally
             {

@@ -41,7 +41,9 @@ namespace Obrotia.Plugins.RegistryAndLinksCleaner.Processors
                         if (worker.CancellationPending)
                             return ret;
                         // A link that can't be read, or names no local path, is not judged.
-                        string target = new ShellLink(link).Target;
+                        string target;
+                        try { target = new ShellLink(link).Target; }
+                        catch (Exception) { continue; }
                         if (target == "" || File.Exists(target) || Directory.Exists(target))
                             continue;
                         ScanResult r = new ScanResult(pluginID, link, "DELETE", "SKIPPED", new FileInfo(link).Length, true);
