@@ -7,10 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using log4net.Appender;
-using log4net.Config;
 using Microsoft.Win32;
-using Obrotia.Logging;
 using Obrotia.Plugins.FileUnlocker;
 using Obrotia.Plugins.RegistryAndLinksCleaner;
 using Obrotia.Plugins.Uninstaller;
@@ -143,17 +140,24 @@ namespace Obrotia.Tests
             }
         }
 
+        /// <summary>
+        /// Each button starts its Windows tool with the tool's arguments (here the tools are the test's scripts,
+        /// which note how they were started); the recycle bin button empties the trash.
+        /// </summary>
         [Fact]
-        public void WindowsToolsButtonsRunTheirStandIns()
+        public void WindowsToolsButtonsStartTheirPrograms()
         {
             string data = TestSupport.NewFolder();
             TestSupport.NewFile(Directory.CreateDirectory(Path.Combine(data, "Trash", "files")).FullName, "old.txt", 10);
+            string tools = TestSupport.NewFolder(), started = Path.Combine(tools, "started.txt");
+            string[] names = { "sfc", "msinfo32.exe", "chkdsk", "dfrgui.exe" };
+            foreach (string name in names)
+                File.WriteAllText(Path.Combine(tools, name), "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> \"" + started + "\"\n");
+            Process.Start("chmod", "+x " + string.Join(" ", names.Select(n => Path.Combine(tools, n)))).WaitForExit();
             string oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME"), oldDirectory = Environment.CurrentDirectory;
-            MemoryAppender log = new MemoryAppender();
-            BasicConfigurator.Configure(log4net.LogManager.GetRepository(typeof(Logger).Assembly), log);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
-            // The program runs in bin/, where the stand-ins of the Windows tools lie.
-            Environment.CurrentDirectory = Bin;
+            // The program starts the tools from the folder it runs in.
+            Environment.CurrentDirectory = tools;
             try
             {
                 using (Form form = new Form())
@@ -163,15 +167,16 @@ namespace Obrotia.Tests
                     foreach (string button in new[] { "btnRecyclebin", "btnScanDisk", "btnDefrag", "btnSystemInfo", "btnCheckDrive" })
                         ((Button)form.Controls.Find(button, true).Single()).PerformClick();
                 }
+                for (int i = 0; i < 200 && (!File.Exists(started) || File.ReadAllLines(started).Length < names.Length); i++)
+                    Thread.Sleep(100);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldData);
                 Environment.CurrentDirectory = oldDirectory;
-                log4net.LogManager.GetRepository(typeof(Logger).Assembly).ResetConfiguration();
             }
             Assert.Empty(Directory.GetFileSystemEntries(data));
-            Assert.Empty(log.GetEvents().Where(e => e.Level >= log4net.Core.Level.Error).Select(e => e.RenderedMessage));
+            Assert.Equal(new[] { "chkdsk", "dfrgui.exe", "msinfo32.exe", "sfc /scannow" }, File.ReadAllLines(started).Select(l => l.Trim()).OrderBy(l => l, StringComparer.Ordinal));
         }
     }
 }
