@@ -10,7 +10,6 @@ using AbScheduler;
 using DevExpress.XtraEditors;
 using Obrotia.Logging;
 using Obrotia.PluginsFramework;
-using Obrotia.PluginsFramework.UI;
 using Action = Obrotia.PluginsFramework.Action;
 
 namespace Obrotia.WashAndGo
@@ -150,21 +149,10 @@ namespace Obrotia.WashAndGo
                     applicationCenter.RefreshData();
                     break;
                 case 2:
-                    SuggestionEnum? suggestion = EasyCleanSetupForm.ChooseSuggestion(this);
-                    if (suggestion.HasValue)
-                        ConfigureEasyClean(suggestion.Value);
+                    if (EasyCleanSetupForm.Configure(this, pluginDescriptions.FindAll(d => d.IsEasyClean)))
+                        ApplicationSettings.Instance.EasyWizardConfigured = true;
                     break;
             }
-        }
-
-        public void ConfigureEasyClean(SuggestionEnum suggestion)
-        {
-            foreach (IPluginDescription description in pluginDescriptions.FindAll(d => d.IsEasyClean))
-            {
-                if (description.PluginControl != null)
-                    description.PluginControl.SaveEasyCleanSettings(suggestion);
-            }
-            ApplicationSettings.Instance.EasyWizardConfigured = true;
         }
 
         private void PluginCleanerInvoked(string pluginID)

@@ -125,5 +125,65 @@ namespace Obrotia.Tests
                 Application.DoEvents();
             Assert.Same(Get(wizard, page), control.SelectedPage);
         }
+
+        /// <summary>Lets the program run (its workers and the forms it shows) until the condition holds.</summary>
+        public static void PumpUntil(Func<bool> condition, int seconds)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !condition(); Thread.Sleep(20))
+                Application.DoEvents();
+            Assert.True(condition(), "the program did not get there in " + seconds + " s");
+        }
+
+        /// <summary>
+        /// A timer that answers each form of type T once as it shows, as a user would; dispose it when done.
+        /// A failing answer, or an error the program's windows raise meanwhile, closes the form and is thrown on Dispose.
+        /// </summary>
+        public static IDisposable Answer<T>(Action<T> answer) where T : Form
+        {
+            return new Answerer<T>(answer);
+        }
+
+        private class Answerer<T> : IDisposable where T : Form
+        {
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            private readonly List<Form> answered = new List<Form>();
+            private Exception error;
+
+            public Answerer(Action<T> answer)
+            {
+                timer.Tick += delegate
+                {
+                    foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && (error != null || !answered.Contains(f))).ToArray())
+                    {
+                        answered.Add(form);
+                        try { if (error == null) answer(form); }
+                        catch (Exception e) { error = e; }
+                        if (error != null)
+                            form.DialogResult = DialogResult.Abort;
+                    }
+                };
+                timer.Start();
+                Application.ThreadException += OnThreadException;
+            }
+
+            private void OnThreadException(object sender, ThreadExceptionEventArgs e)
+            {
+                error = error ?? e.Exception;
+            }
+
+            public void Dispose()
+            {
+                Application.ThreadException -= OnThreadException;
+                timer.Dispose();
+                if (error != null)
+                    throw new Exception("answering " + typeof(T).Name + " failed", error);
+            }
+        }
+
+        /// <summary>The controls in the control, at any depth.</summary>
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
     }
 }
