@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AbFlexTrans;
@@ -20,7 +21,9 @@ namespace Obrotia.WashAndGo
             TabControl tabPages = new TabControl { Dock = DockStyle.Fill };
             foreach (IPluginDescription description in pluginDescriptions)
             {
-                OptionsControl page = description.OptionsControl;
+                // Each opening builds its own page, of the type the description gives: it shows the stored
+                // values and is disposed with the form, while the page the description keeps is left alone.
+                OptionsControl page = description.OptionsControl == null ? null : (OptionsControl)Activator.CreateInstance(description.OptionsControl.GetType());
                 if (page == null)
                     continue;
                 pages.Add(page);
@@ -37,11 +40,6 @@ namespace Obrotia.WashAndGo
             pnlButtons.Controls.Add(btnOK);
             Controls.Add(tabPages);
             Controls.Add(pnlButtons);
-        }
-
-        public List<OptionsControl> Pages
-        {
-            get { return pages; }
         }
 
         public void SaveSettings()
