@@ -30,16 +30,6 @@ namespace Obrotia.WashAndGo
         private string lastScannedKey;
         private DateTime runStarted;
 
-        /// <summary>
-        /// Shows the results of an analysis and answers whether to clean the ones left selected.
-        /// </summary>
-        public Func<List<PluginToScan>, bool> ReviewScanResults = ScanResultsForm.Review;
-
-        /// <summary>
-        /// Raised when a cleaning run has ended (cleaned, nothing to clean, or not confirmed).
-        /// </summary>
-        public event MethodInvoker CleaningRunFinished;
-
         public MainForm()
         {
             Text = StringConstants.ApplicationTitle;
@@ -60,11 +50,6 @@ namespace Obrotia.WashAndGo
             applicationCenter.InvokeTask += InvokeTask;
             applicationCenter.InvokeEasyClean += delegate { InvokeTask(0); };
             ShowStartPage();
-        }
-
-        public List<IPluginDescription> PluginDescriptions
-        {
-            get { return pluginDescriptions; }
         }
 
         /// <summary>
@@ -117,11 +102,6 @@ namespace Obrotia.WashAndGo
         {
             applicationCenter.RefreshData();
             ShowPage(applicationCenter);
-        }
-
-        public Control CurrentPage
-        {
-            get { return pnlContent.Controls.Count > 0 ? pnlContent.Controls[0] : null; }
         }
 
         public void DisplayPlugin(string pluginID)
@@ -193,7 +173,7 @@ namespace Obrotia.WashAndGo
             List<ScanResult> results = e.Result as List<ScanResult> ?? new List<ScanResult>();
             foreach (PluginToScan plugin in pluginsToScan)
                 plugin.ScanResults = results.FindAll(r => r.PluginID == plugin.PluginID);
-            if (results.Count == 0 || !ReviewScanResults(pluginsToScan))
+            if (results.Count == 0 || !ScanResultsForm.Review(pluginsToScan))
             {
                 EndRun();
                 return;
@@ -234,8 +214,6 @@ namespace Obrotia.WashAndGo
             cleaner = null;
             lblStatus.Text = string.Empty;
             applicationCenter.RefreshData();
-            if (CleaningRunFinished != null)
-                CleaningRunFinished();
         }
 
         public void ShowOptions()
