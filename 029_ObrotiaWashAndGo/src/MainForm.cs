@@ -10,7 +10,6 @@ using AbScheduler;
 using DevExpress.XtraEditors;
 using Obrotia.Logging;
 using Obrotia.PluginsFramework;
-using Obrotia.PluginsFramework.UI;
 using Action = Obrotia.PluginsFramework.Action;
 
 namespace Obrotia.WashAndGo
@@ -30,16 +29,6 @@ namespace Obrotia.WashAndGo
         private string reportName;
         private string lastScannedKey;
         private DateTime runStarted;
-
-        /// <summary>
-        /// Shows the results of an analysis and answers whether to clean the ones left selected.
-        /// </summary>
-        public Func<List<PluginToScan>, bool> ReviewScanResults = ScanResultsForm.Review;
-
-        /// <summary>
-        /// Raised when a cleaning run has ended (cleaned, nothing to clean, or not confirmed).
-        /// </summary>
-        public event MethodInvoker CleaningRunFinished;
 
         public MainForm()
         {
@@ -61,11 +50,6 @@ namespace Obrotia.WashAndGo
             applicationCenter.InvokeTask += InvokeTask;
             applicationCenter.InvokeEasyClean += delegate { InvokeTask(0); };
             ShowStartPage();
-        }
-
-        public List<IPluginDescription> PluginDescriptions
-        {
-            get { return pluginDescriptions; }
         }
 
         /// <summary>
@@ -120,11 +104,6 @@ namespace Obrotia.WashAndGo
             ShowPage(applicationCenter);
         }
 
-        public Control CurrentPage
-        {
-            get { return pnlContent.Controls.Count > 0 ? pnlContent.Controls[0] : null; }
-        }
-
         public void DisplayPlugin(string pluginID)
         {
             IPluginDescription description = pluginDescriptions.Find(d => d.PluginID == pluginID);
@@ -150,21 +129,10 @@ namespace Obrotia.WashAndGo
                     applicationCenter.RefreshData();
                     break;
                 case 2:
-                    SuggestionEnum? suggestion = EasyCleanSetupForm.ChooseSuggestion(this);
-                    if (suggestion.HasValue)
-                        ConfigureEasyClean(suggestion.Value);
+                    if (EasyCleanSetupForm.Configure(this, pluginDescriptions.FindAll(d => d.IsEasyClean)))
+                        ApplicationSettings.Instance.EasyWizardConfigured = true;
                     break;
             }
-        }
-
-        public void ConfigureEasyClean(SuggestionEnum suggestion)
-        {
-            foreach (IPluginDescription description in pluginDescriptions.FindAll(d => d.IsEasyClean))
-            {
-                if (description.PluginControl != null)
-                    description.PluginControl.SaveEasyCleanSettings(suggestion);
-            }
-            ApplicationSettings.Instance.EasyWizardConfigured = true;
         }
 
         private void PluginCleanerInvoked(string pluginID)
@@ -205,7 +173,7 @@ namespace Obrotia.WashAndGo
             List<ScanResult> results = e.Result as List<ScanResult> ?? new List<ScanResult>();
             foreach (PluginToScan plugin in pluginsToScan)
                 plugin.ScanResults = results.FindAll(r => r.PluginID == plugin.PluginID);
-            if (results.Count == 0 || !ReviewScanResults(pluginsToScan))
+            if (results.Count == 0 || !ScanResultsForm.Review(pluginsToScan))
             {
                 EndRun();
                 return;
@@ -246,8 +214,6 @@ namespace Obrotia.WashAndGo
             cleaner = null;
             lblStatus.Text = string.Empty;
             applicationCenter.RefreshData();
-            if (CleaningRunFinished != null)
-                CleaningRunFinished();
         }
 
         public void ShowOptions()
