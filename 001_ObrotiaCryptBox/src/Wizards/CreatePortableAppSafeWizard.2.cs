@@ -669,10 +669,10 @@ namespace Obrotia.CryptBox.Wizards
 
             try
             {
-                foreach (string logicalDrive in Environment.GetLogicalDrives())
+                foreach (string logicalDrive in DriveLetter.GetLogicalDrives())
                 {
-                    DriveInfo info = new DriveInfo(logicalDrive);
-                    if (info.DriveType == DriveType.Removable && !logicalDrive.ToUpper().Contains("A"))
+                    DriveInfo info = new DriveInfo(DriveLetter.GetPath(logicalDrive[0]));
+                    if (DriveLetter.IsRemovable(logicalDrive[0]) && !logicalDrive.ToUpper().Contains("A"))
                     {
                         Logger.LogInfo("Creating DriveInfo from " + logicalDrive);
                         //Check whether drive is opened safedrive
@@ -687,7 +687,7 @@ namespace Obrotia.CryptBox.Wizards
                                 continue;
                             try
                             {
-                                if ((drive.IsOpen) && char.ToUpper(drive.DriveLetter) == char.ToUpper(info.Name[0]))
+                                if ((drive.IsOpen) && char.ToUpper(drive.DriveLetter) == char.ToUpper(logicalDrive[0]))
                                     skipThisDrive = true;
                             }
                             catch
@@ -708,7 +708,7 @@ namespace Obrotia.CryptBox.Wizards
                         }
 
 
-                        ListViewItem lvi = new ListViewItem(string.Format("{0} {1}", driveLabel, info.Name));
+                        ListViewItem lvi = new ListViewItem(string.Format("{0} {1}", driveLabel, logicalDrive));
                         lvi.SubItems.Add(LanguageManager.Instance.GetTranslation(@"Commons.RemovableDisk", "Removable Disk"));
                         try
                         {
@@ -724,7 +724,7 @@ namespace Obrotia.CryptBox.Wizards
                         catch
                         {
                         }
-                        lvi.Tag = info.Name;
+                        lvi.Tag = DriveLetter.GetPath(logicalDrive[0]);
                         this.lstUSBDrives.Items.Add(lvi);
 
                     }

@@ -468,12 +468,12 @@ namespace Obrotia.CryptBox.Wizards
         private void RefreshUSBList()
         {
             lstUSBDrives.Items.Clear();
-            foreach (string logicalDriveStr in Environment.GetLogicalDrives())
+            foreach (string logicalDriveStr in DriveLetter.GetLogicalDrives())
             {
                 try
                 {
-                    var driveInfo = new DriveInfo(logicalDriveStr);
-                    if (driveInfo.DriveType == DriveType.Removable)
+                    var driveInfo = new DriveInfo(DriveLetter.GetPath(logicalDriveStr[0]));
+                    if (DriveLetter.IsRemovable(logicalDriveStr[0]))
                     {
                         // Drive roots look like "E:\", so this only skips drive A.
                         if (logicalDriveStr.ToUpper().Contains("A"))
@@ -494,7 +494,7 @@ namespace Obrotia.CryptBox.Wizards
                             try
                             {
                                 if (nonSysDrive.IsOpen &&
-                                    Char.ToUpper(nonSysDrive.DriveLetter) == Char.ToUpper(driveInfo.Name[0]))
+                                    Char.ToUpper(nonSysDrive.DriveLetter) == Char.ToUpper(logicalDriveStr[0]))
                                     alreadyInUse = true;
                             }
                             catch {}
@@ -511,7 +511,7 @@ namespace Obrotia.CryptBox.Wizards
                             volLabel = driveInfo.VolumeLabel;
                         }
                         catch {}
-                        var item = new ListViewItem(string.Format("{0} {1}", volLabel, driveInfo.Name));
+                        var item = new ListViewItem(string.Format("{0} {1}", volLabel, logicalDriveStr));
                         item.SubItems.Add(AbFlexTransLanguageManager.Instance.GetTranslation("Commons.RemovableDisk",
                                                                                              "Removable Disk"));
                         try
@@ -525,9 +525,9 @@ namespace Obrotia.CryptBox.Wizards
                             item.SubItems.Add(DirectoryHelper.GetSizeAsString(driveInfo.AvailableFreeSpace));
                         }
                         catch {}
-                        // The Tag holds the root path, for example "E:\". Validation and the copy
-                        // step build DriveInfo and target paths from it.
-                        item.Tag = driveInfo.Name;
+                        // The Tag holds the letter's root (DriveLetter.GetPath), for example "E:\".
+                        // Validation and the copy step build DriveInfo and target paths from it.
+                        item.Tag = DriveLetter.GetPath(logicalDriveStr[0]);
                         lstUSBDrives.Items.Add(item);
                     }
                 }

@@ -693,11 +693,11 @@ namespace Obrotia.CryptBox.Wizards
             lstUSBDrives.Items.Clear();
             try
             {
-                foreach (string drive in Environment.GetLogicalDrives())
+                foreach (string drive in DriveLetter.GetLogicalDrives())
                 {
-                    IO.DriveInfo driveInfo = new IO.DriveInfo(drive);
+                    IO.DriveInfo driveInfo = new IO.DriveInfo(DriveLetter.GetPath(drive[0]));
                     // Logical drive names look like "X:\", so the "A" test only excludes drive A.
-                    if (driveInfo.DriveType == IO.DriveType.Removable
+                    if (DriveLetter.IsRemovable(drive[0])
                         && !drive.ToUpper().Contains("A"))
                     {
 
@@ -719,7 +719,7 @@ namespace Obrotia.CryptBox.Wizards
 
                             try
                             {
-                                if (mountedDrive.IsOpen && Char.ToUpper(mountedDrive.DriveLetter) == Char.ToUpper(driveInfo.Name[0]))
+                                if (mountedDrive.IsOpen && Char.ToUpper(mountedDrive.DriveLetter) == Char.ToUpper(drive[0]))
                                     safeIsAllreadyMounted = true;
                             }
                             catch { }
@@ -738,7 +738,7 @@ namespace Obrotia.CryptBox.Wizards
                         catch
                         {}
 
-                        ListViewItem item = new ListViewItem(string.Format("{0} {1}", volumeLabel, driveInfo.Name));
+                        ListViewItem item = new ListViewItem(string.Format("{0} {1}", volumeLabel, drive));
                         item.SubItems.Add(LanguageManager.Instance.GetTranslation("Commons.RemovableDisk", "Removable Disk"));
                         try
                         {
@@ -750,9 +750,9 @@ namespace Obrotia.CryptBox.Wizards
                             item.SubItems.Add(Framework.Helper.DirectoryHelper.GetSizeAsString(driveInfo.AvailableFreeSpace));
                         }
                         catch{}
-                            // The root name stored here is what validation reads back and what
-                            // becomes path.
-                            item.Tag = driveInfo.Name;
+                            // The root of the letter (DriveLetter.GetPath) stored here is what
+                            // validation reads back and what becomes path.
+                            item.Tag = DriveLetter.GetPath(drive[0]);
                         lstUSBDrives.Items.Add(item);
                     }
 
