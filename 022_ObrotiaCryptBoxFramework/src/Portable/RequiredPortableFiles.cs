@@ -59,6 +59,8 @@ namespace Obrotia.CryptBox.Framework.Portable
             "DevExpress.XtraWizard.v11.1.dll",
             // This build's stand-ins for the DevExpress, SolFS, driver, WMI, Shredder.dll and Explorer files above
             "DevExpress.dll", "SolFS.dll", "CryptBoxDriver.dll", "WmiDisks.dll", "libShredder.so", "explorer.exe",
+            // and for user32.dll and kernel32.dll, with the map that sends the framework's kernel32 calls to the latter
+            "libuser32.so", "libkernel32.so", "Obrotia.CryptBox.Framework.dll.config",
             "System.Resources.Extensions.dll", "System.Memory.dll", "System.Buffers.dll", "System.Numerics.Vectors.dll",
             "System.Runtime.CompilerServices.Unsafe.dll"
         };
