@@ -40,6 +40,7 @@ namespace Obrotia.CryptBox.PortableSafeManager
 			this.btnExit = new System.Windows.Forms.Button();
 			this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
 			this.btnOpenSafe = new System.Windows.Forms.Button();
+			this.btnChangePassword = new System.Windows.Forms.Button();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.labelControl15 = new DevExpress.XtraEditors.LabelControl();
 			this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
@@ -228,6 +229,7 @@ namespace Obrotia.CryptBox.PortableSafeManager
 			this.panel2.Controls.Add(this.btnExit);
 			this.panel2.Controls.Add(this.labelControl2);
 			this.panel2.Controls.Add(this.btnOpenSafe);
+			this.panel2.Controls.Add(this.btnChangePassword);
 			this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panel2.Location = new System.Drawing.Point(0, 0);
 			this.panel2.Name = "panel2";
@@ -311,6 +313,16 @@ namespace Obrotia.CryptBox.PortableSafeManager
 			this.btnOpenSafe.Text = "Open Portable Safe drive >";
 			this.btnOpenSafe.UseVisualStyleBackColor = true;
 			this.btnOpenSafe.Click += new System.EventHandler(this.btnOpenSafe_Click);
+			// 
+			// btnChangePassword
+			// 
+			this.btnChangePassword.Location = new System.Drawing.Point(150, 213);
+			this.btnChangePassword.Name = "btnChangePassword";
+			this.btnChangePassword.Size = new System.Drawing.Size(250, 28);
+			this.btnChangePassword.TabIndex = 4;
+			this.btnChangePassword.Text = "Change Password";
+			this.btnChangePassword.UseVisualStyleBackColor = true;
+			this.btnChangePassword.Click += new System.EventHandler(this.btnChangePassword_Click);
 			// 
 			// panel3
 			// 
@@ -731,6 +743,7 @@ namespace Obrotia.CryptBox.PortableSafeManager
 		private System.Windows.Forms.Label lblInstallDrivers;
 		private System.Windows.Forms.Button btnInstallDrivers;
 		private System.Windows.Forms.Button btnOpenSafe;
+		private System.Windows.Forms.Button btnChangePassword;
 		private System.Windows.Forms.Label lblMain;
 		private System.Windows.Forms.Button btnExit;
 		private System.Windows.Forms.ComboBox cboDriveLetter;
