@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using AbFlexTrans;
 using AbSecurePassword;
-using DevExpress.XtraWizard;
 using Obrotia.CryptBox.Framework;
 using Obrotia.CryptBox.Framework.Helper;
 using Obrotia.CryptBox.Framework.Management;
@@ -22,11 +21,6 @@ namespace Obrotia.Tests
     public class PortableSafeTests
     {
         private const string Key = "Tq7#pL9!vR2$mZ5&kW8@xB";
-
-        private static void Go(Form wizard, string page)
-        {
-            Get<WizardControl>(wizard, "wizardControl1").SelectedPage = Get<BaseWizardPage>(wizard, page);
-        }
 
         private static string Hash(string text)
         {
@@ -51,12 +45,12 @@ namespace Obrotia.Tests
                 foreach (Form top in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
                 {
                     if (top is Obrotia.CryptBox.Framework.PasswordEntry.PasswordTypeDialog)
-                        Call(top, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+                        Press(top, "commandLinkTextPassword");
                     else if (top is Obrotia.CryptBox.Framework.PasswordEntry.OpenCloseDriveDialog && !Get<System.ComponentModel.BackgroundWorker>(top, "bgWorker").IsBusy && top.Tag == null)
                     {
                         top.Tag = "answered";
                         Get<SecureTextBox>(top, "txtPassword").SetString(Key);
-                        Call(top, "btnOKTextPassword_Click", null, EventArgs.Empty);
+                        Press(top, "btnOKTextPassword");
                     }
                 }
             };
@@ -64,58 +58,83 @@ namespace Obrotia.Tests
             return timer;
         }
 
-        /// <summary>Picks a stick (a folder) in the wizard's list of removable drives.</summary>
-        private static void PickStick(Form wizard, string stick)
+        private static void Press(Form form, string button)
         {
-            ListView list = Get<ListView>(wizard, "lstUSBDrives");
-            list.Items.Clear();
-            list.Items.Add(new ListViewItem(stick) { Tag = stick });
-            list.Items[0].Selected = true;
+            Get<Button>(form, button).PerformClick();
         }
 
-        /// <summary>Runs NewPortableSafeWizard through its pages as the user would; usb picks the stick, else the ISO.</summary>
-        private static void NewPortableSafe(string target, bool usb)
+        /// <summary>A letter for a stand-in stick that no drive uses.</summary>
+        private static char FreeLetter()
         {
-            using (NewPortableSafeWizard wizard = new NewPortableSafeWizard())
+            return "STUVW".First(l => !DriveLetter.DriveLetterExists(l));
+        }
+
+        /// <summary>Picks the stick at the letter in the wizard's own list of removable drives.</summary>
+        private static void PickStick(Form wizard, char letter)
+        {
+            Get<ListView>(wizard, "lstUSBDrives").Items.Cast<ListViewItem>().Single(i => i.Text.EndsWith(letter + ":\\")).Selected = true;
+        }
+
+        /// <summary>Runs NewPortableSafeWizard from CryptBox in bin/ through its pages as the user would: onto the stick at the letter, or into the ISO.</summary>
+        private static void NewPortableSafe(char stick, string iso)
+        {
+            string[] commandLine = StartedAs(Path.Combine(Path.GetDirectoryName(typeof(NewPortableSafeWizard).Assembly.Location), "Obrotia.CryptBox.exe"));
+            try
             {
-                wizard.Show();
-                Call(wizard, usb ? "cmdLinkUSB_Click" : "cmdLinkMediumCD_Click", null, EventArgs.Empty);
-                if (usb)
-                    PickStick(wizard, target);
-                else
-                    Get<DevExpress.XtraEditors.TextEdit>(wizard, "txtISOFilePath").Text = target;
-                Go(wizard, "wizardPageChooseSize");
-                Call(wizard, "cmdLinkStoreManually_Click", null, EventArgs.Empty);
-                Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 2;
-                Go(wizard, "wizardPagePasswordType");
-                Call(wizard, "commandLinkTextPassword_Click", null, EventArgs.Empty);
-                Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
-                Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
-                Go(wizard, "wizardPageChooseAlgorithm");
-                Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty);
-                WaitFor(wizard, "wizardPageWriteToDrive", 30);
-                Go(wizard, "wizardPageProgressCopy");
-                WaitFor(wizard, "completionWizardPage1", 30);
+                using (NewPortableSafeWizard wizard = new NewPortableSafeWizard())
+                {
+                    wizard.Show();
+                    Press(wizard, iso == null ? "cmdLinkMediumUSB" : "cmdLinkMediumCD");
+                    if (iso == null)
+                        PickStick(wizard, stick);
+                    else
+                        Get<DevExpress.XtraEditors.TextEdit>(wizard, "txtISOFilePath").Text = iso;
+                    Next(wizard);
+                    Press(wizard, iso == null ? "cmdLinkStoreManually" : "cmdLinkStoreManually2");
+                    Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 2;
+                    Next(wizard);
+                    Press(wizard, "commandLinkTextPassword");
+                    Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
+                    Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
+                    Next(wizard);
+                    Press(wizard, "cmdLnkEncrypt128");
+                    WaitFor(wizard, "wizardPageWriteToDrive", 30);
+                    Next(wizard);
+                    WaitFor(wizard, "completionWizardPage1", 30);
+                }
+            }
+            finally
+            {
+                StartedAs(commandLine);
             }
         }
 
         [Fact]
         public void PortableSafeIsWrittenOntoAStick()
         {
-            string stick = TestSupport.NewFolder();
-            NewPortableSafe(stick, true);
+            char letter = FreeLetter();
+            string stick = PlugStick(letter);
+            try
+            {
+                NewPortableSafe(letter, null);
+            }
+            finally
+            {
+                File.Delete(DriveLetter.GetPath(letter));
+            }
             FileContainer safe = new FileContainer { StorageLocation = Path.Combine(stick, "CryptBox.safe") };
             Assert.True(safe.IsPasswordCorrect(Hash(Key)));
+            Assert.True(File.Exists(Path.Combine(stick, "CryptBox", "Obrotia.CryptBox.TravelSafe.exe")));
             Assert.Contains("Obrotia.CryptBox.TravelSafe.exe", File.ReadAllText(Path.Combine(stick, "Autorun.inf")));
             // The start link written as Windows writes one: the reader of 010 finds its target.
-            Assert.Equal(stick + "\\CryptBox\\Obrotia.CryptBox.TravelSafe.exe", new Obrotia.Plugins.RegistryAndLinksCleaner.ShellLink(Path.Combine(stick, "Start TravelSafe.lnk")).Target);
+            Assert.Equal(DriveLetter.GetPath(letter) + "\\CryptBox\\Obrotia.CryptBox.TravelSafe.exe", new Obrotia.Plugins.RegistryAndLinksCleaner.ShellLink(Path.Combine(stick, "Start TravelSafe.lnk")).Target);
         }
 
         [Fact]
         public void PortableSafeIsWrittenIntoAnIsoImage()
         {
             string iso = Path.Combine(TestSupport.NewFolder(), "safe.iso");
-            NewPortableSafe(iso, false);
+            NewPortableSafe(' ', iso);
             using (FileStream stream = File.OpenRead(iso))
             {
                 DiscUtils.Iso9660.CDReader reader = new DiscUtils.Iso9660.CDReader(stream, true);
@@ -127,20 +146,28 @@ namespace Obrotia.Tests
         [Fact]
         public void ListedSafeIsExportedOntoAStick()
         {
-            string stick = TestSupport.NewFolder();
+            char letter = FreeLetter();
+            string stick = PlugStick(letter);
             FileContainer source = NewListedSafe(TestSupport.NewFolder());
-            using (Timer answers = AnswerPasswordDialogs())
-            using (ExportSafeDriveWizard wizard = new ExportSafeDriveWizard())
+            try
             {
-                wizard.Show();
-                Get<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSafeDrives").SelectedItem = source.SafeName;
-                Go(wizard, "wizardPageSelectMediaType");
-                Call(wizard, "cmdLinkUSB_Click", null, EventArgs.Empty);
-                PickStick(wizard, stick);
-                Go(wizard, "wizardPageProgress");
-                WaitFor(wizard, "wizardPageWriteToDrive", 30);
-                Go(wizard, "wizardPageProgressCopy");
-                WaitFor(wizard, "completionWizardPage1", 30);
+                using (Timer answers = AnswerPasswordDialogs())
+                using (ExportSafeDriveWizard wizard = new ExportSafeDriveWizard())
+                {
+                    wizard.Show();
+                    Get<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSafeDrives").SelectedItem = source.SafeName;
+                    Next(wizard);
+                    Press(wizard, "cmdLinkUSB");
+                    PickStick(wizard, letter);
+                    Next(wizard);
+                    WaitFor(wizard, "wizardPageWriteToDrive", 30);
+                    Next(wizard);
+                    WaitFor(wizard, "completionWizardPage1", 30);
+                }
+            }
+            finally
+            {
+                File.Delete(DriveLetter.GetPath(letter));
             }
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(source);
             Assert.True(new FileContainer { StorageLocation = Path.Combine(stick, "Export.safe") }.IsPasswordCorrect(Hash(Key)));
@@ -172,7 +199,9 @@ namespace Obrotia.Tests
         public void PortableAppsFromTheListLandInATravelSafe()
         {
             // The list and the package lie in a folder of this machine; the translation "PortableAppsList" points there.
-            string server = TestSupport.NewFolder(), app = TestSupport.NewFolder(), stick = TestSupport.NewFolder();
+            string server = TestSupport.NewFolder(), app = TestSupport.NewFolder();
+            char letter = FreeLetter();
+            string stick = PlugStick(letter);
             File.WriteAllText(Path.Combine(app, "Notes.exe"), "app");
             new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(Path.Combine(server, "notes.zip"), app, true, "");
             PortableAppListEntry entry = new PortableAppListEntry { Name = "Notes", Size = 1 << 20, PathToIcon = "", PathToPackage = new Uri(Path.Combine(server, "notes.zip")).AbsoluteUri, InstalledFolderName = "Notes", InstalledStartFilename = "Notes.exe", InstalledIconPath = "Notes.exe" };
@@ -185,29 +214,34 @@ namespace Obrotia.Tests
                 using (CreatePortableAppSafeWizard wizard = new CreatePortableAppSafeWizard())
                 {
                     wizard.Show();
-                    for (int i = 0; i < 200 && Get<List<PortableAppListEntry>>(wizard, "portableAppList") == null; i++)
+                    DataGridView grid = Get<DataGridView>(wizard, "gridControlPortableApps");
+                    for (int i = 0; i < 200 && grid.Rows.Count == 0; i++)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(50);
                     }
-                    Get<List<PortableAppListEntry>>(wizard, "portableAppList")[0].Check = true;
-                    Go(wizard, "wizardPageSafeOrPortable");
-                    Call(wizard, "cmdLinkCreateTravelSafe_Click", null, EventArgs.Empty);
-                    PickStick(wizard, stick);
-                    Go(wizard, "wizardPageChooseSize");
+                    // The user clicks the program's check box in the list.
+                    DataGridViewCell check = grid.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "Check");
+                    grid.CurrentCell = check;
+                    Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(check.ColumnIndex, 0));
+                    Next(wizard);
+                    Press(wizard, "cmdLinkCreateTravelSafe");
+                    PickStick(wizard, letter);
+                    Next(wizard);
                     Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 40;
-                    Go(wizard, "wizardPagePasswordType");
-                    Call(wizard, "commandLinkTextPassword_Click", null, EventArgs.Empty);
+                    Next(wizard);
+                    Press(wizard, "commandLinkTextPassword");
                     Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
                     Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
-                    Go(wizard, "wizardPageChooseEncryption");
-                    Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty);
+                    Next(wizard);
+                    Press(wizard, "cmdLnkEncrypt128");
                     WaitFor(wizard, "completionWizardPage1", 30);
                 }
             }
             finally
             {
                 translations.Remove("PortableAppsList");
+                File.Delete(DriveLetter.GetPath(letter));
             }
             FileContainer safe = new FileContainer { SafeName = "CryptBox", DriveLetter = 'N', StorageLocation = Path.Combine(stick, "CryptBox.safe"), LaunchExplorer = false };
             safe.Open(Hash(Key));

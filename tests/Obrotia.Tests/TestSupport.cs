@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraWizard;
@@ -29,6 +30,30 @@ namespace Obrotia.Tests
             string file = Path.Combine(folder, name);
             File.WriteAllBytes(file, new byte[size]);
             return file;
+        }
+
+        [DllImport("libc")] private static extern int symlink(string target, string link);
+
+        /// <summary>Plugs in a stand-in stick: a new folder linked as the letter's folder (README); gives the folder.</summary>
+        public static string PlugStick(char letter)
+        {
+            string stick = NewFolder(), root = Obrotia.CryptBox.Framework.Helper.DriveLetter.GetPath(letter);
+            Directory.CreateDirectory(Path.GetDirectoryName(root));
+            Assert.Equal(0, symlink(stick, root));
+            return stick;
+        }
+
+        [DllImport("__Internal")] private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        /// <summary>
+        /// Makes this process's command line begin with the program, as if it had been started (Mono's
+        /// Application.StartupPath is the folder of the command line's first word); gives the command line it had.
+        /// </summary>
+        public static string[] StartedAs(params string[] commandLine)
+        {
+            string[] was = Environment.GetCommandLineArgs();
+            mono_runtime_set_main_args(commandLine.Length, commandLine);
+            return was;
         }
 
         public static PluginToScan Plugin(params ICleaningInfo[] infos)
