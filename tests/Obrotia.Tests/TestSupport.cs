@@ -37,10 +37,17 @@ namespace Obrotia.Tests
         /// <summary>Plugs in a stand-in stick: a new folder linked as the letter's folder (README); gives the folder.</summary>
         public static string PlugStick(char letter)
         {
-            string stick = NewFolder(), root = Obrotia.CryptBox.Framework.Helper.DriveLetter.GetPath(letter);
+            string stick = NewFolder();
+            PlugStick(stick, letter);
+            return stick;
+        }
+
+        /// <summary>Plugs the stick's folder in (again) as the letter.</summary>
+        public static void PlugStick(string stick, char letter)
+        {
+            string root = Obrotia.CryptBox.Framework.Helper.DriveLetter.GetPath(letter);
             Directory.CreateDirectory(Path.GetDirectoryName(root));
             Assert.Equal(0, symlink(stick, root));
-            return stick;
         }
 
         [DllImport("__Internal")] private static extern int mono_runtime_set_main_args(int argc, string[] argv);

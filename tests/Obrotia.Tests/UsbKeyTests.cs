@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using AbSecurePassword;
@@ -21,23 +20,6 @@ namespace Obrotia.Tests
 {
     public class UsbKeyTests
     {
-        [DllImport("libc")] private static extern int symlink(string target, string link);
-
-        /// <summary>Plugs in a stand-in stick: a new folder linked as the letter's folder. Gives the stick's folder.</summary>
-        private static string PlugStick(char letter)
-        {
-            string stick = Path.Combine(Path.GetTempPath(), "stick-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(stick);
-            PlugStick(stick, letter);
-            return stick;
-        }
-
-        private static void PlugStick(string stick, char letter)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(DriveLetter.GetPath(letter)));
-            Assert.Equal(0, symlink(stick, DriveLetter.GetPath(letter)));
-        }
-
         private static void UnplugStick(char letter)
         {
             File.Delete(DriveLetter.GetPath(letter));
