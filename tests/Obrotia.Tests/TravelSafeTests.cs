@@ -32,12 +32,12 @@ namespace Obrotia.Tests
                 get { return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "PortableSafeDialog"); }
             }
 
-            public bool Started()
+            public bool Started(int seconds)
             {
-                for (DateTime end = DateTime.Now.AddSeconds(60); DateTime.Now < end; Thread.Sleep(100))
-                    if (Dialog != null)
-                        return true;
-                return false;
+                for (DateTime end = DateTime.Now.AddSeconds(seconds); Dialog == null; Thread.Sleep(100))
+                    if (DateTime.Now >= end)
+                        return false;
+                return true;
             }
 
             /// <summary>Picks the safe in a list of the safes the program found.</summary>
@@ -174,18 +174,22 @@ namespace Obrotia.Tests
             Environment.SetEnvironmentVariable("PATH", opener + ":" + path);
             commandLine = StartedAs(exe);
             AppDomain program = AppDomain.CreateDomain("TravelSafe", null, new AppDomainSetup { ApplicationBase = folder });
+            // The user's side loads what it needs into the program's domain before the program starts: under Mono two
+            // threads loading one assembly at once may get two copies of it, and the program's calls then miss.
+            User user = (User)program.CreateInstanceFromAndUnwrap(typeof(User).Assembly.Location, typeof(User).FullName);
+            user.Started(0);
+            Exception failure = null;
             Thread main = new Thread(() =>
             {
                 try { program.ExecuteAssembly(exe); }
-                catch (AppDomainUnloadedException) { }  // given up by a failed test
+                catch (Exception e) { failure = e; }  // the program's failure, or given up by a failed test
             });
             main.SetApartmentState(ApartmentState.STA);
             main.IsBackground = true;
             main.Start();
             try
             {
-                User user = (User)program.CreateInstanceFromAndUnwrap(typeof(User).Assembly.Location, typeof(User).FullName);
-                Assert.True(user.Started(), "TravelSafe shows no window");
+                Assert.True(user.Started(60), "TravelSafe shows no window " + failure);
                 for (int i = 0; i < 2; i++)
                 {
                     user.Click("btnOpenSafe", null, null);
