@@ -5,7 +5,7 @@
  * GetLastInputInfo answers from the X server's idle time (MIT-SCREEN-SAVER extension), on the clock of
  * Mono's Environment.TickCount. SetWindowsHookEx(WH_KEYBOARD_LL) records the X server's key presses and
  * releases (RECORD extension) on a thread of its own and hands each to the hook as Windows does: the
- * virtual-key code in a KBDLLHOOKSTRUCT, WM_KEYDOWN/WM_KEYUP (WM_SYS... while Alt is held without Ctrl);
+ * virtual-key code in a KBDLLHOOKSTRUCT, with WM_KEYDOWN or WM_KEYUP;
  * CallNextHookEx has no other hook to call, UnhookWindowsHookEx ends the recording. */
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
@@ -57,26 +57,17 @@ struct hook
     XRecordContext context;
     pthread_t thread;
     KeySym *keys;
-    int minCode, perCode, maxCode, ctrl, alt;
+    int minCode, perCode, maxCode;
 };
 
-/* The Windows virtual-key code of a key (0: none that is reported). */
+/* The Windows virtual-key code of a key that the hook's callers read: A to Z, F1 to F24, Ctrl and Alt (0: none). */
 static unsigned VirtualKey(KeySym key)
 {
-    static const struct { KeySym key; unsigned vk; } other[] = {
-        { XK_BackSpace, 0x08 }, { XK_Tab, 0x09 }, { XK_Return, 0x0D }, { XK_Pause, 0x13 }, { XK_Caps_Lock, 0x14 },
-        { XK_Escape, 0x1B }, { XK_space, 0x20 }, { XK_Prior, 0x21 }, { XK_Next, 0x22 }, { XK_End, 0x23 },
-        { XK_Home, 0x24 }, { XK_Left, 0x25 }, { XK_Up, 0x26 }, { XK_Right, 0x27 }, { XK_Down, 0x28 },
-        { XK_Print, 0x2C }, { XK_Insert, 0x2D }, { XK_Delete, 0x2E }, { XK_Super_L, 0x5B }, { XK_Super_R, 0x5C },
-        { XK_Menu, 0x5D }, { XK_Num_Lock, 0x90 }, { XK_Scroll_Lock, 0x91 }, { XK_Shift_L, 0xA0 }, { XK_Shift_R, 0xA1 },
-        { XK_Control_L, 0xA2 }, { XK_Control_R, 0xA3 }, { XK_Alt_L, 0xA4 }, { XK_Alt_R, 0xA5 }, { XK_ISO_Level3_Shift, 0xA5 } };
-    unsigned i;
     if (key >= XK_a && key <= XK_z) return 'A' + (unsigned)(key - XK_a);
-    if ((key >= XK_A && key <= XK_Z) || (key >= XK_0 && key <= XK_9)) return (unsigned)key;
+    if (key >= XK_A && key <= XK_Z) return (unsigned)key;
     if (key >= XK_F1 && key <= XK_F24) return 0x70 + (unsigned)(key - XK_F1);
-    if (key >= XK_KP_0 && key <= XK_KP_9) return 0x60 + (unsigned)(key - XK_KP_0);
-    for (i = 0; i < sizeof other / sizeof other[0]; i++)
-        if (other[i].key == key) return other[i].vk;
+    if (key == XK_Control_L || key == XK_Control_R) return key == XK_Control_L ? 0xA2 : 0xA3;
+    if (key == XK_Alt_L || key == XK_Alt_R || key == XK_ISO_Level3_Shift) return key == XK_Alt_L ? 0xA4 : 0xA5;
     return 0;
 }
 
@@ -103,14 +94,9 @@ static void Intercept(XPointer closure, XRecordInterceptData *recorded)
         code = recorded->data[1];
         up = recorded->data[0] == KeyRelease;
         key.vkCode = code >= h->minCode && code <= h->maxCode ? VirtualKey(h->keys[(code - h->minCode) * h->perCode]) : 0;
-        if (key.vkCode == 0xA2 || key.vkCode == 0xA3) h->ctrl = !up;
-        if (key.vkCode == 0xA4 || key.vkCode == 0xA5) h->alt = !up;
-        key.scanCode = code - 8;
-        key.flags = (up ? 0x80 : 0) | (h->alt ? 0x20 : 0);
-        key.time = (unsigned)recorded->server_time;
         if (key.vkCode != 0)
         {
-            struct call c = { h, (up ? 0x101 : 0x100) + (h->alt && !h->ctrl ? 4 : 0), &key };
+            struct call c = { h, up ? 0x101 : 0x100, &key };
             if (pthread_create(&caller, NULL, Call, &c) == 0) pthread_join(caller, NULL);
         }
     }

@@ -55,11 +55,8 @@ namespace Obrotia.Tests
         {
             string name = "New" + Guid.NewGuid().ToString("N");
             NewSafeDriveWizard wizard = NewSafeWizard(name);
-            Call(wizard, "commandLinkTextPassword_Click", null, EventArgs.Empty);
-            Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
-            Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
-            Next(wizard);
-            Click(wizard, () => Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty));
+            EnterTextKey(wizard, Key);
+            Click(wizard, () => Press(wizard, "cmdLnkEncrypt128"));
             WaitFor(wizard, "completionWizardPage1", 20);
             wizard.Dispose();
             AssertSafeOpensWith(name, Hash(Key));
@@ -70,7 +67,7 @@ namespace Obrotia.Tests
         {
             string name = "Pic" + Guid.NewGuid().ToString("N");
             NewSafeDriveWizard wizard = NewSafeWizard(name);
-            Click(wizard, () => Call(wizard, "commandLinkPicPassword_Click", null, EventArgs.Empty));
+            Click(wizard, () => Press(wizard, "commandLinkPicPassword"));
             object selector = Get(wizard, "picPassSelectorControl1");
             foreach (string grid in new[] { "picPassControl", "picPassControlRepeat" })
             {
@@ -236,12 +233,9 @@ namespace Obrotia.Tests
             Next(wizard);
             WaitFor(wizard, "wizardPageSize", 10);
             Next(wizard);
-            Call(wizard, "commandLinkTextPassword_Click", null, EventArgs.Empty);
-            Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
-            Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
-            Next(wizard);
-            Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty);
-            Call(wizard, "cmdLinkDeleteSrcYes_Click", null, EventArgs.Empty);
+            EnterTextKey(wizard, Key);
+            Press(wizard, "cmdLnkEncrypt128");
+            Press(wizard, "cmdLinkDeleteSrcYes");
             WaitFor(wizard, "completionWizardPage1", 30);
             wizard.Dispose();
 

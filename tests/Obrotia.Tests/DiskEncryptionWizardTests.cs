@@ -107,10 +107,7 @@ namespace Obrotia.Tests
                 string name = "Data " + Path.GetFileName(mount).Substring(0, 8);
                 Get<Control>(wizard, "txtSafeName").Text = name;
                 Next(wizard);
-                Get<CommandLink>(wizard, "commandLinkTextPassword").PerformClick();
-                Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
-                Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
-                Next(wizard);
+                EnterTextKey(wizard, Key);
                 Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 20));
                 wizard.Dispose();
 

@@ -69,12 +69,9 @@ namespace Obrotia.Tests
         public void Aes256InTheNewSafeWizardIsOnlyInTheProVersion()
         {
             NewSafeDriveWizard wizard = NewSafeWizard("Aes" + Guid.NewGuid().ToString("N"));
-            Get<Button>(wizard, "commandLinkTextPassword").PerformClick();
-            Get<SecureTextBox>(wizard, "secureTextBox").SetString("Kx7Qm2Vb9Lp4Rt8Wz3Nc6Hd1Fg5Js0Ya");
-            Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString("Kx7Qm2Vb9Lp4Rt8Wz3Nc6Hd1Fg5Js0Ya");
-            Next(wizard);
+            EnterTextKey(wizard, "Kx7Qm2Vb9Lp4Rt8Wz3Nc6Hd1Fg5Js0Ya");
             bool proOnly = false;
-            Answer(() => Get<Button>(wizard, "cmdLnkEncrypt256").PerformClick(), form =>
+            Answer(() => Press(wizard, "cmdLnkEncrypt256"), form =>
             {
                 if (form == wizard) return;
                 proOnly |= form is OnlyInProVersionForm;

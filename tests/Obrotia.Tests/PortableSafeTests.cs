@@ -58,11 +58,6 @@ namespace Obrotia.Tests
             return timer;
         }
 
-        private static void Press(Form form, string button)
-        {
-            Get<Button>(form, button).PerformClick();
-        }
-
         /// <summary>A letter for a stand-in stick that no drive uses.</summary>
         private static char FreeLetter()
         {
@@ -93,10 +88,7 @@ namespace Obrotia.Tests
                     Press(wizard, iso == null ? "cmdLinkStoreManually" : "cmdLinkStoreManually2");
                     Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 2;
                     Next(wizard);
-                    Press(wizard, "commandLinkTextPassword");
-                    Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
-                    Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
-                    Next(wizard);
+                    EnterTextKey(wizard, Key);
                     Press(wizard, "cmdLnkEncrypt128");
                     WaitFor(wizard, "wizardPageWriteToDrive", 30);
                     Next(wizard);
@@ -230,10 +222,7 @@ namespace Obrotia.Tests
                     Next(wizard);
                     Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 40;
                     Next(wizard);
-                    Press(wizard, "commandLinkTextPassword");
-                    Get<SecureTextBox>(wizard, "secureTextBox").SetString(Key);
-                    Get<SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(Key);
-                    Next(wizard);
+                    EnterTextKey(wizard, Key);
                     Press(wizard, "cmdLnkEncrypt128");
                     WaitFor(wizard, "completionWizardPage1", 30);
                 }

@@ -142,6 +142,21 @@ namespace Obrotia.Tests
             Click(wizard, () => Call(Get<WizardControl>(wizard, "wizardControl1"), "Next"));
         }
 
+        /// <summary>Clicks the form's button (a shown one, as a user can).</summary>
+        public static void Press(Form form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>On a wizard's key type page: chooses the text key, types it twice and goes on.</summary>
+        public static void EnterTextKey(Form wizard, string key)
+        {
+            Press(wizard, "commandLinkTextPassword");
+            Get<AbSecurePassword.SecureTextBox>(wizard, "secureTextBox").SetString(key);
+            Get<AbSecurePassword.SecureTextBox>(wizard, "secureTextBoxRepeat").SetString(key);
+            Next(wizard);
+        }
+
         /// <summary>Clicks the control at the point (its client coordinates) with the left mouse button, as the window system reports it.</summary>
         public static void ClickAt(Control control, System.Drawing.Point point)
         {
@@ -214,7 +229,7 @@ namespace Obrotia.Tests
             Get<Control>(wizard, "txtNewFilePath").Text = Path.Combine(NewFolder(), name + ".safe");
             Next(wizard);
             Next(wizard);
-            Call(wizard, "cmdLinkStoreManually_Click", null, EventArgs.Empty);
+            Press(wizard, "cmdLinkStoreManually");
             Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(wizard, "safeSizeControl1").SizeChoosen = 10;
             Next(wizard);
             return wizard;

@@ -79,7 +79,7 @@ namespace Obrotia.Tests
         {
             Next(wizard);
             Next(wizard);
-            Click(wizard, () => Call(wizard, "cmdLnkEncrypt128_Click", null, EventArgs.Empty));
+            Click(wizard, () => Press(wizard, "cmdLnkEncrypt128"));
             WizardControl control = Get<WizardControl>(wizard, "wizardControl1");
             for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && control.SelectedPage != Get<object>(wizard, "completionWizardPage1"); Thread.Sleep(50))
                 Application.DoEvents();
@@ -92,7 +92,7 @@ namespace Obrotia.Tests
             PlugStick(letter);
             string name = "Usb" + Guid.NewGuid().ToString("N");
             NewSafeDriveWizard wizard = NewSafeWizard(name);
-            Click(wizard, () => Call(wizard, "commandLinkUSBPassword_Click", null, EventArgs.Empty));
+            Click(wizard, () => Press(wizard, "commandLinkUSBPassword"));
             USBPasswordDriveList list = Get<USBPasswordDriveList>(wizard, "usbPassGeneratorControl1");
             list.RefreshList();
             ListView drives = Get<ListView>(list, "lstUSBDrives");
@@ -273,8 +273,8 @@ namespace Obrotia.Tests
             {
                 string name = "Ipod" + Guid.NewGuid().ToString("N");
                 NewSafeDriveWizard wizard = NewSafeWizard(name);
-                Click(wizard, () => Call(wizard, "commandLink1_Click", null, EventArgs.Empty));
-                Click(wizard, () => Call(wizard, "btnRefreshIpodPassControl_Click", null, EventArgs.Empty));
+                Click(wizard, () => Press(wizard, "commandLink1"));
+                Click(wizard, () => Press(wizard, "btnRefreshIpodPassControl"));
                 IpodPasswordDriveList list = Get<IpodPasswordDriveList>(wizard, "ipodPassGeneratorControl");
                 Get<ListView>(list, "lstUSBDrives").Items.Cast<ListViewItem>().Single(i => (string)i.Tag == serial).Selected = true;
                 Call(list, "lstUSBDrives_SelectedIndexChanged", null, EventArgs.Empty);
