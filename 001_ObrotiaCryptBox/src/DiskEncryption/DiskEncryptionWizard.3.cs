@@ -494,10 +494,13 @@ namespace Obrotia.CryptBox.DiskEncryption
 
                     cmdLinkLiveEncrypt.Enabled = false;
                 }
-                System.IO.DriveInfo drive = new System.IO.DriveInfo(diskEncryptionStatusControl1.SelectedVolume.DriveLetter);
-                if (drive.DriveType == System.IO.DriveType.Removable)
+                if (!string.IsNullOrEmpty(diskEncryptionStatusControl1.SelectedVolume.DriveLetter))
                 {
-                    cmdLinkLiveEncrypt.Enabled = false;
+                    System.IO.DriveInfo drive = new System.IO.DriveInfo(diskEncryptionStatusControl1.SelectedVolume.DriveLetter);
+                    if (drive.DriveType == System.IO.DriveType.Removable)
+                    {
+                        cmdLinkLiveEncrypt.Enabled = false;
+                    }
                 }
                 
             }
@@ -555,8 +558,9 @@ namespace Obrotia.CryptBox.DiskEncryption
             if (e.PrevPage == wizardPageUSBPassword && e.Direction == Direction.Forward)
             {
                 Logger.LogDebug("USBDevice:" + usbDriveLetter);
-                Logger.LogDebug("Drive:" + this.diskEncryptionStatusControl1.SelectedVolume.DriveLetter.Substring(0, 1));
-                if (usbDriveLetter.ToString() == this.diskEncryptionStatusControl1.SelectedVolume.DriveLetter.Substring(0, 1))
+                string volumeLetter = this.diskEncryptionStatusControl1.SelectedVolume.DriveLetter;
+                Logger.LogDebug("Drive:" + volumeLetter);
+                if (!string.IsNullOrEmpty(volumeLetter) && usbDriveLetter.ToString() == volumeLetter.Substring(0, 1))
                 {
 
                     XtraMessageBox.Show(AbFlexTrans.LanguageManager.Instance.GetTranslation(
