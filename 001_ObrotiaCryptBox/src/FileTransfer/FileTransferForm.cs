@@ -394,7 +394,7 @@ namespace Obrotia.CryptBox.FileTransfer
                         lblWindowsFileType.Text = Helpers.GetDescription(item.Tag.ToString());
                         FileInfo info = new FileInfo(item.Tag.ToString());
                         try{
-                        var files = string.Format(creationTimeString, info.LastWriteTime, DirectoryHelper.GetSizeAsString(info.Length), info.CreationTime).Split(';');
+                        var files = string.Format(creationTimeString, info.LastWriteTime, DirectoryHelper.GetSizeAsString(info.Length), info.CreationTime).Split(new char[] { ';', '\n' });
                         string newString = files[0]+"\n";
                         newString += files[1]+"\n";
                         newString += files[2];
