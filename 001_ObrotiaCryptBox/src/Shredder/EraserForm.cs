@@ -211,8 +211,16 @@ namespace Obrotia.CryptBox.Shredder
                 if ((bool)row["isDirectory"])
                 {
                     emptyFoldersToDelete.Add((string)row["path"]);
-                    foreach (string filePath in Directory.GetFiles((string)row["path"], "*.*", SearchOption.AllDirectories))
-                        ShredderUtil.AddFile(filePath);
+                    try
+                    {
+                        foreach (string filePath in Directory.GetFiles((string)row["path"], "*.*", SearchOption.AllDirectories))
+                            ShredderUtil.AddFile(filePath);
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        OnCompleted(false);
+                        return;
+                    }
                 }
                 string path = (string)row["path"];
                 ShredderUtil.AddFile(path);
@@ -265,6 +273,7 @@ namespace Obrotia.CryptBox.Shredder
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             bool completed = ShredderUtil.StartShredder(Deleted, UpdProgress);
+            e.Result = completed;
         }
 
         private void radioCustom_CheckedChanged(object sender, EventArgs e)
@@ -284,24 +293,26 @@ namespace Obrotia.CryptBox.Shredder
         }
 
         /// <summary>
-        /// Runs on the UI thread once shredding ends. Each queued folder is deleted recursively,
-        /// and a failure on one folder is ignored so the rest are still tried.
+        /// Runs on the UI thread once shredding ends. If shredding completed, each queued folder is
+        /// deleted recursively, and a failure on one folder is ignored so the rest are still tried.
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DirectoryInfo di;
-            foreach (string path in emptyFoldersToDelete)
-            {
-                try
+            bool completed = e.Error == null && !e.Cancelled && !stopAsked && e.Result is bool && (bool)e.Result;
+            if (completed)
+                foreach (string path in emptyFoldersToDelete)
                 {
-                    di = new DirectoryInfo(path);
-                    di.Delete(true);
+                    try
+                    {
+                        di = new DirectoryInfo(path);
+                        di.Delete(true);
+                    }
+                    catch
+                    {
+                    }
                 }
-                catch
-                {
-                }
-            }
-            OnCompleted(true);
+            OnCompleted(completed);
         }
 
         private void OnCompleted(bool success)
@@ -320,7 +331,7 @@ namespace Obrotia.CryptBox.Shredder
             timer_Tick(this, EventArgs.Empty);
             if (success)
                 XtraMessageBox.Show(LanguageManager.Instance.GetTranslation("EraserForm.OnComplete", "All files have been shredded successfully!"), LanguageManager.Instance.GetTranslation("EraserForm.OnCompleteTitle", "Shred complete!"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            else
+            else if (!stopAsked)
                 XtraMessageBox.Show(LanguageManager.Instance.GetTranslation("ErrorProvider.NoReadAccess", "You have no read access to this path. Please choose another path or restart CryptBox with administrative rights."), StringConstants.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
         }
