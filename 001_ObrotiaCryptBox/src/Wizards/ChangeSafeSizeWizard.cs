@@ -141,6 +141,8 @@ namespace Obrotia.CryptBox.Wizards
             {
                 // Passes the drive letter of the container's location to the size control.
                 safeSizeControl1.SetMaxFilesizeFor(safeDrive.StorageLocation.Substring(0, 1));
+                // One MiB above the used whole MiBs, for the dropped fraction and the safe's own data.
+                safeSizeControl1.SizeMin = Math.Max(safeSizeControl1.SizeMin, (minimumSize + 1) * 1048576);
 
             }
 
@@ -183,12 +185,11 @@ namespace Obrotia.CryptBox.Wizards
                     safeDrive.DriveLetter = newletter[0];
                     SafeDrive.fireOpenCloseEvent = false;
                     safeDrive.OpenHidden(password);
-                    DriveInfo drive = new DriveInfo(Framework.Helper.DriveLetter.GetPath(safeDrive.DriveLetter));
 
                     // Used space is total minus free, in bytes, then integer-divided to whole MiB:
                     // 2,147,483,648 − 1,610,612,736 = 536,870,912 bytes gives 512; 1,572,864 bytes
                     // gives 1, because the fraction is dropped.
-                    minimumSize = drive.TotalSize - drive.AvailableFreeSpace;
+                    minimumSize = Framework.Helper.DriveLetter.GetUsedSpace(safeDrive.DriveLetter);
                     minimumSize /= 1048576;
 
                     safeDrive.Close(true);

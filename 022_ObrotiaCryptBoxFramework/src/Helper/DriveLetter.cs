@@ -38,6 +38,23 @@ namespace Obrotia.CryptBox.Framework.Helper
         }
 
         /// <summary>
+        /// The bytes in use on a drive letter. Where the system has no drive letters, the letter's folder lies on the
+        /// host's disk, so the files in it are counted.
+        /// </summary>
+        public static long GetUsedSpace(Char driveLetter)
+        {
+            if (Path.DirectorySeparatorChar == '\\')
+            {
+                DriveInfo drive = new DriveInfo(GetPath(driveLetter));
+                return drive.TotalSize - drive.AvailableFreeSpace;
+            }
+            long used = 0;
+            foreach (string file in Directory.GetFiles(GetPath(driveLetter), "*", SearchOption.AllDirectories))
+                used += new FileInfo(file).Length;
+            return used;
+        }
+
+        /// <summary>
         /// The roots ("X:\") of the letters in use. Where the system has no drive letters: the letters whose folder (GetPath) exists.
         /// </summary>
         public static string[] GetLogicalDrives()
