@@ -241,7 +241,7 @@ namespace Obrotia.CryptBox.Wizards.Controls
                     sizeFreeMax = maxCdSize;
             if (IsPortableSafe)
                 sizeFreeMax -= 96;
-            if (info != null)
+            if (info != null && info.IsReady)
             {
                 if (info.DriveFormat == "FAT" && sizeFreeMax > defaultMax)
                     sizeFreeMax = defaultMax;
