@@ -42,6 +42,9 @@ namespace Obrotia.CryptBox.Wizards
         //indicates successful copy of all source files to the safe
         private bool copySuccess = false;
 
+        // the drive created by bgWorkerCreateSafe_DoWork
+        private FileContainer createdDrive = null;
+
         /// <summary>
         /// constructor
         /// </summary>
@@ -208,6 +211,8 @@ namespace Obrotia.CryptBox.Wizards
             picPassSelectorControl1.categoryChanged += new PicPassSelectorControl.SimpleDelegate(picPassSelectorControl1_categoryChanged);
 
             this.usbPassGeneratorControl1.driveChoosen += new PasswordDriveList.DriveChoosenDelegate(usbPassGeneratorControl1_driveChoosen);
+
+            wizardControl1.FinishClick += new CancelEventHandler(wizardControl1_FinishClick);
 
             USBDeviceListener.Instance.slaveUSBDeviceArrived += new USBDetectorEventHandler(USBHookHandler);
             USBDeviceListener.Instance.slaveUSBDeviceRemoved += new USBDetectorEventHandler(USBHookHandler);
@@ -403,11 +408,11 @@ namespace Obrotia.CryptBox.Wizards
                 if (!hasError)
                 {
                     // check whether user has write access to the destination folder
-                    string srcRootPath = Path.GetDirectoryName(txtNewFilePath.Text);
                     // Write access is tested on the parent folder of the target file. Any
                     // exception here counts as no write access.
                     try
                     {
+                        string srcRootPath = Path.GetDirectoryName(txtNewFilePath.Text);
                         UserFileAccessRights accessRights = new UserFileAccessRights(srcRootPath);
 
                         if (!accessRights.canCreateFiles() ||
@@ -972,6 +977,7 @@ namespace Obrotia.CryptBox.Wizards
                 newDrive.LaunchExplorer = true;
                 SafeDriveVolumeManager.Instance.SafeDrives.Add(newDrive);
                 SafeDriveVolumeManager.Instance.SaveDriveList();
+                createdDrive = newDrive;
             }
             catch (StorageException ex)
             {
@@ -1133,6 +1139,18 @@ namespace Obrotia.CryptBox.Wizards
         private void btnRefreshIpodPassControl_Click(object sender, EventArgs e)
         {
             this.ipodPassGeneratorControl.RefreshList();
+        }
+
+        private void wizardControl1_FinishClick(object sender, CancelEventArgs e)
+        {
+            // The USB options are chosen on the completion page, after creation.
+            if (createdDrive != null &&
+                ((passwordType == PasswordTypeEnum.USBPassword) || (passwordType == PasswordTypeEnum.IpodPassword)))
+            {
+                createdDrive.OpenOnUSB = this.chkOpenOnUSB.Checked;
+                createdDrive.CloseOnUSB = this.chkCloseOnUSB.Checked;
+                SafeDriveVolumeManager.Instance.SaveDriveList();
+            }
         }
 
         /// <summary>
