@@ -123,7 +123,7 @@ namespace Obrotia.CryptBox.Wizards
             if (this.bgWorkerCreateSafe.CancellationPending)
                 e.Cancel = this.userCancelled = true;
 
-            if (this.safeType == SafeType.Portable)
+            if (this.safeType == SafeType.Portable && !e.Cancel)
             {
                 try
                 {
