@@ -229,13 +229,18 @@ namespace Obrotia.CryptBox.Wizards
             Thread.Sleep(500);
             // ShowDialog blocks the worker thread until the copy form closes, so
             // RunWorkerCompleted fires only after that form is gone.
-            new FileOperationForm(FileOperationEnum.Copy, DiskEncryptionWizard.rescueISOPath, txtISOFilePath.Text, false).ShowDialog();
+            FileOperationForm copy = new FileOperationForm(FileOperationEnum.Copy, DiskEncryptionWizard.rescueISOPath, txtISOFilePath.Text, false);
+            copy.ShowDialog();
+            if (copy.ErrorsOcurred)
+                throw new IOException(LanguageManager.Instance.GetTranslation("NewPortableSafe.WriteToDiskFailed", "Couldnot write files to the selected Media."));
         }
 
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Back and Cancel are disabled on the completion page, so Finish is the only way out
             // after the copy.
+            if (e.Error != null)
+                lblFinishDesc.Text = e.Error.Message;
             wizardControl1.SelectedPage = completionWizardPage1;
         }
     }
