@@ -755,13 +755,13 @@ namespace Obrotia.CryptBox.Wizards
                                     MessageBoxIcon.Error);
                 Logger.LogError("Obrotia.CryptBox.Wizards.ExportSafeDriveWizard.bgWorker_DoWork",
                                 Helpers.ErrorMessage(exception) + " - " + exception.Message, exception.StackTrace);
-                Close();
+                e.Cancel = true;
             }
             catch (Exception exception)
             {
                 XtraMessageBox.Show(exception.Message, "CryptBox", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Logger.LogError("Obrotia.CryptBox.Wizards.ExportSafeDriveWizard.bgWorker_DoWork", exception.Message, exception.StackTrace);
-                Close();
+                e.Cancel = true;
             }
         }
 
@@ -773,7 +773,7 @@ namespace Obrotia.CryptBox.Wizards
 
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The worker is cancelled only by the missing-portable-file paths in bgWorker_DoWork.
+            // The worker is cancelled by the missing-portable-file paths and the error handlers in bgWorker_DoWork.
             if (e.Cancelled)
             {
                 Cancel();
