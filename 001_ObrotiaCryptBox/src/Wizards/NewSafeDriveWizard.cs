@@ -29,6 +29,10 @@ namespace Obrotia.CryptBox.Wizards
         /// </summary>
         private EncryptionEnum encryptionType;
         private Size originalSize;
+        /// <summary>
+        /// The container created by DoWork, so the completion page options can be stored on close.
+        /// </summary>
+        private FileContainer createdContainer;
 
         public NewSafeDriveWizard()
         {
@@ -740,6 +744,7 @@ namespace Obrotia.CryptBox.Wizards
 
                 SafeDriveVolumeManager.Instance.SafeDrives.Add(fileContainer);
                 SafeDriveVolumeManager.Instance.SaveDriveList();
+                createdContainer = fileContainer;
             }
 
             catch (Obrotia.CryptBox.Storage.StorageException storageException)
@@ -821,6 +826,13 @@ namespace Obrotia.CryptBox.Wizards
         {
             USBDeviceListener.Instance.ClearSlaveEvents();
             IpodDeviceListener.Instance.ClearSlaveEvents();
+
+            if (createdContainer != null && (passwordType == PasswordTypeEnum.USBStick || passwordType == PasswordTypeEnum.Ipod))
+            {
+                createdContainer.OpenOnUSB = chkOpenOnUSB.Checked;
+                createdContainer.CloseOnUSB = chkCloseOnUSB.Checked;
+                SafeDriveVolumeManager.Instance.SaveDriveList();
+            }
         }
 
         /// <summary>
