@@ -176,6 +176,7 @@ namespace Obrotia.CryptBox.PortableSafeManager
 						if (MessageBox.Show(AbFlexTrans.LanguageManager.Instance.GetTranslation("TravelSafe.InstallDriverReboot", "Do you really want to Reboot?"), AbFlexTrans.LanguageManager.Instance.GetTranslation("TravelSafe.InstallDriverReboot.Title", "Restart Windows"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 						{
 							// Flag value 2 is EWX_REBOOT.
+							Framework.Helper.WindowsShutdown.EnableShutdownPrivilege();
 							ExitWindowsEx(2, 0); //Reboot
 						}
 						// Execution continues below after Close returns, so the cursor, page and
