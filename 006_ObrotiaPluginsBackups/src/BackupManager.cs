@@ -228,6 +228,8 @@ namespace Obrotia.Plugins.Backups
                                                // returns false on failure rather than rethrowing.
                                                bool success = revertCallback.EndInvoke(syncResult);
                                                WaitForm.CloseWaitForm(1);
+                                               Invoke(new MethodInvoker(delegate
+                                               {
                                                this.Cursor = Cursors.Default;
                                                if (!success)
                                                {
@@ -244,6 +246,7 @@ namespace Obrotia.Plugins.Backups
                                                // restore cannot start while one is running.
                                                RefreshData();
                                                UnlockControls();
+                                               }));
 
                                            },
                                        null);
@@ -257,17 +260,21 @@ namespace Obrotia.Plugins.Backups
             {
                 // Level 0 is a whole backup. For a plugin node, the plugin ID comes from the node
                 // itself and the file name from its parent.
-                TreeListNode node = trvBackups.Selection[0];
+                TreeListNode node = null;
                 // An empty plugin ID asks BackupsReader to restore the whole backup, the same
                 // convention used when reading restore times in UpdateTree.
                 string pluginId = "";
+                string backupFileName = "";
+                Invoke(new MethodInvoker(delegate
+                {
+                node = trvBackups.Selection[0];
                 if (node.Level != 0)
                     pluginId = node.Tag.ToString();
-                string backupFileName = "";
                 if (node.Level != 0)
                     node = node.ParentNode;
                 backupFileName = node.Tag.ToString();
                 Cursor = Cursors.WaitCursor;
+                }));
                 return BackupsReader.RevertBackup(backupFileName, pluginId, revertToFolder);
             }
             catch (Exception ex)
@@ -305,7 +312,10 @@ namespace Obrotia.Plugins.Backups
             {
                 try
                 {
-                    BackupsReader.DeleteBackup(trvBackups.Selection[0].Tag.ToString());
+                    TreeListNode node = trvBackups.Selection[0];
+                    if (node.Level != 0)
+                        node = node.ParentNode;
+                    BackupsReader.DeleteBackup(node.Tag.ToString());
                     RefreshData();
                 }
                 catch (Exception ex)
