@@ -273,7 +273,7 @@ namespace Obrotia.Plugins.TempFolderCleaner
 
                 // The delegate's BeginInvoke runs ScanForTempFolders on a thread-pool thread. The
                 // lambda runs after it returns, whether it finished or was stopped.
-                parameterizedThreadStart.BeginInvoke(drivesToScan, a =>
+                parameterizedThreadStart.BeginInvoke(drivesToScan, a => BeginInvoke((MethodInvoker)delegate
                 {
                     scanning = false;
                     grpDrive.Enabled = true;
@@ -289,7 +289,7 @@ namespace Obrotia.Plugins.TempFolderCleaner
                     }
 
                     settingsKeeper.SetEntry("TempFoldersCleaner.SelectedFolders", paths);
-                }, null);
+                }), null);
             }
             else
             {
