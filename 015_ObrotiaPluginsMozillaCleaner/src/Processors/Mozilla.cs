@@ -57,7 +57,7 @@ namespace Obrotia.Plugins.MozillaCleaner.Processors
                     else if (m.Groups[1].Value == "0")
                     {
                         // This is a absolute profile reference so we can assign the path directly
-                        profilePath = m.Groups[2].Value;
+                        profilePath = m.Groups[2].Value.TrimEnd('\r');
                         lsProfiles.Add(Regex.Replace(profilePath, "/", @"\", RegexOptions.IgnoreCase | RegexOptions.Compiled));
                     }
                     m = m.NextMatch(); // Find Next Match 
