@@ -58,6 +58,10 @@ namespace Obrotia.Plugins.SystemRestore
         /// List of the Restore Points
         /// </summary>
         private List<RestorePoint> restorePoints = new List<RestorePoint>();
+        /// <summary>
+        /// Result of the last restore, 0 on success
+        /// </summary>
+        private int restoreResult = 1;
         #endregion
         #region Public methods and properties
 
@@ -119,23 +123,26 @@ namespace Obrotia.Plugins.SystemRestore
                                         {
                                             int retVal = restoreCallback.EndInvoke(result);
                                             WaitForm.CloseWaitForm(TimeSpan.FromSeconds(2));
-                                            tabControl.SelectedTabPageIndex = 0;
-                                            // Rescans so a new point shows up. The list page is
-                                            // shown again only when that scan finishes.
-                                            RefreshData();
-                                            Cursor = Cursors.Default;
+                                            Invoke(new MethodInvoker(delegate
+                                            {
+                                                tabControl.SelectedTabPageIndex = 0;
+                                                // Rescans so a new point shows up. The list page is
+                                                // shown again only when that scan finishes.
+                                                RefreshData();
+                                                Cursor = Cursors.Default;
 
-                                            // Only 0 counts as success. Any other value, including
-                                            // the -1 that CreateRestorePoint returns after an
-                                            // exception, is reported as the service not running.
-                                            if (retVal == 0)
-                                            {
-                                                XtraMessageBox.Show(CreateRestorePointSuccess, StringConstants.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                            }
-                                            else
-                                            {
-                                                XtraMessageBox.Show(LanguageManager.Instance.GetTranslation("RestorePointsManager.SystemRestoreNotAvailable", "SystemRestore Service is not running!"), LanguageManager.Instance.GetTranslation("RestorePointsManager.SystemRestoreNotAvailableTitle", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                            }
+                                                // Only 0 counts as success. Any other value, including
+                                                // the -1 that CreateRestorePoint returns after an
+                                                // exception, is reported as the service not running.
+                                                if (retVal == 0)
+                                                {
+                                                    XtraMessageBox.Show(CreateRestorePointSuccess, StringConstants.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                }
+                                                else
+                                                {
+                                                    XtraMessageBox.Show(LanguageManager.Instance.GetTranslation("RestorePointsManager.SystemRestoreNotAvailable", "SystemRestore Service is not running!"), LanguageManager.Instance.GetTranslation("RestorePointsManager.SystemRestoreNotAvailableTitle", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                }
+                                            }));
 
                                         }, null);
         }
@@ -163,6 +170,11 @@ namespace Obrotia.Plugins.SystemRestore
                 call.BeginInvoke(restorePoints[sequenceIndex].SequenceNumber, delegate(IAsyncResult result)
                                                                               {
                                                                                   WaitForm.CloseWaitForm(TimeSpan.FromSeconds(2));
+                                                                                  if (restoreResult != 0)
+                                                                                  {
+                                                                                      XtraMessageBox.Show(LanguageManager.Instance.GetTranslation("RestorePointsManager.SystemRestoreNotAvailable", "SystemRestore Service is not running!"), LanguageManager.Instance.GetTranslation("RestorePointsManager.SystemRestoreNotAvailableTitle", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                                                      return;
+                                                                                  }
                                                                                   if (XtraMessageBox.Show(RestoreSuccessRestart, StringConstants.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                                                                                   {
                                                                                       WindowsShutdown.Shutdown();
@@ -175,6 +187,7 @@ namespace Obrotia.Plugins.SystemRestore
         {
             // Only a boxed long goes on to Restore. Any other type, such as a boxed int, returns
             // without restoring.
+            restoreResult = 1;
             if (sequenceNumber.GetType() != typeof(long))
             {
                 return;
@@ -182,7 +195,7 @@ namespace Obrotia.Plugins.SystemRestore
 
             Thread.Sleep(500);
 
-            Restore((long)sequenceNumber);
+            restoreResult = Restore((long)sequenceNumber);
         }
 
         #endregion
@@ -194,9 +207,9 @@ namespace Obrotia.Plugins.SystemRestore
         /// <param name="nullObject"></param>
         private void ScanRestorePoints(object nullObject)
         {
-            // This runs on a thread-pool thread queued by RefreshData. The list is also the grid's
-            // data source.
-            restorePoints.Clear();
+            // This runs on a thread-pool thread queued by RefreshData. Points are gathered in a
+            // local list, and the grid's data source is only changed on the control's thread.
+            List<RestorePoint> found = new List<RestorePoint>();
 
             try
             {
@@ -221,9 +234,7 @@ namespace Obrotia.Plugins.SystemRestore
                     long seqNum = Convert.ToInt64(sysRestoreObject["SequenceNumber"]);
 
                     //Generate an object, add to list
-                    restorePoints.Add(new RestorePoint(desc, creationTime, seqNum));
-                    // The button is enabled here only, when at least one point has been read.
-                    btnRestore.Enabled = true;
+                    found.Add(new RestorePoint(desc, creationTime, seqNum));
                 }
             }
             catch (Exception ex)
@@ -235,7 +246,17 @@ namespace Obrotia.Plugins.SystemRestore
 
             // The scan runs off the UI thread, so the grid is rebound through Invoke on the
             // control's thread.
-            Invoke(new MethodInvoker(RebindGrid));
+            Invoke(new MethodInvoker(delegate
+            {
+                restorePoints.Clear();
+                restorePoints.AddRange(found);
+                // The button is enabled here only, when at least one point has been read.
+                if (found.Count > 0)
+                {
+                    btnRestore.Enabled = true;
+                }
+                RebindGrid();
+            }));
         }
 
         /// <summary>
