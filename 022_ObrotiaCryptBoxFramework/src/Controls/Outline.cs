@@ -49,6 +49,7 @@ namespace Obrotia.CryptBox.Framework.Controls
             if (outline != null)
             {
                 ((Control)outline).Hide();
+                outline.Dispose();
                 // The reference is dropped, so the next Show creates a new window with the bitmap
                 // passed then.
                 outline = null;
