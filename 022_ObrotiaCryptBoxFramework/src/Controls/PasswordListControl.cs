@@ -171,9 +171,22 @@ namespace Obrotia.CryptBox.Framework.Controls
 
         void control_RowDeleted(Control sender, string ID)
         {
-            // Assumes exactly one row with this ID exists in the current category table.
-            DataRow row = Data.Tables[Category].Select(string.Format("ID='{0}'", ID))[0];
-            Data.Tables[Category].Rows.Remove(row);
+            // Assumes exactly one row with this ID exists in the current category table, or in
+            // one of the tables when Category is "*".
+            DataTable table = Data.Tables[Category];
+            if (Category == "*")
+            {
+                foreach (DataTable t in Data.Tables)
+                {
+                    if (t.Select(string.Format("ID='{0}'", ID)).Length > 0)
+                    {
+                        table = t;
+                        break;
+                    }
+                }
+            }
+            DataRow row = table.Select(string.Format("ID='{0}'", ID))[0];
+            table.Rows.Remove(row);
             pnlMain.Controls.Remove(sender);
         }
 
