@@ -174,6 +174,7 @@ namespace Obrotia.CryptBox.Framework.Helper
                         dirDest.Create();
                     }
 
+                    bool keepSource = false;
                     // Copy all files to destination Directory
                     foreach (FileInfo fileInfo in dirSource.GetFiles())
                     {
@@ -189,6 +190,10 @@ namespace Obrotia.CryptBox.Framework.Helper
                                 fileInfo.CopyTo(fileInfoPath);
                             }
                         }
+                        else
+                        {
+                            keepSource = true;
+                        }
                     }
                     // copy Directories
                     foreach (DirectoryInfo dirInfo in dirSource.GetDirectories())
@@ -196,11 +201,14 @@ namespace Obrotia.CryptBox.Framework.Helper
                         if ((dirInfo.Attributes & FileAttributes.ReparsePoint) != FileAttributes.ReparsePoint)
                         {
                             MoveDirectory(dirInfo.FullName, Path.Combine(dirDest.FullName, dirInfo.Name));
+                            if (Directory.Exists(dirInfo.FullName))
+                                keepSource = true;
                         }
                     }
                     try
                     {
-                        dirSource.Delete(true);
+                        if (!keepSource)
+                            dirSource.Delete(true);
                     }
                     catch
                     {
