@@ -104,17 +104,25 @@ namespace Obrotia.CryptBox.Framework.Helper
         {
             string path = null;
 
-            // Reads a copy, temp.db in the working directory, instead of the config file itself.
+            // Reads a temporary copy in the user's temp folder instead of the config file itself.
             // The value starts 29 characters after the start of the marker and ends at character
             // 30. Errors here are not caught.
             string googleDriveConfigDbFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"Google\Drive\sync_config.db");
             if (File.Exists(googleDriveConfigDbFile))
             {
-                File.Copy(googleDriveConfigDbFile, "temp.db", true);
-                string allLines = File.ReadAllText("temp.db", System.Text.Encoding.ASCII);
-                string firstpath = allLines.Substring(allLines.IndexOf("local_sync_root_pathvalue") + 29);
-                path = firstpath.Substring(0, firstpath.IndexOf(char.ConvertFromUtf32(30)));
-                return path;
+                string tempDbFile = Path.GetTempFileName();
+                try
+                {
+                    File.Copy(googleDriveConfigDbFile, tempDbFile, true);
+                    string allLines = File.ReadAllText(tempDbFile, System.Text.Encoding.ASCII);
+                    string firstpath = allLines.Substring(allLines.IndexOf("local_sync_root_pathvalue") + 29);
+                    path = firstpath.Substring(0, firstpath.IndexOf(char.ConvertFromUtf32(30)));
+                    return path;
+                }
+                finally
+                {
+                    File.Delete(tempDbFile);
+                }
             }
 
             return path;
