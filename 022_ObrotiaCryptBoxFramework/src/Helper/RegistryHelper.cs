@@ -131,7 +131,7 @@ namespace Obrotia.CryptBox.Framework.Helper
         /// <returns>empty string if not found</returns>
         public string GetValue()
         {
-            RegistryKey rKey = GetRootKey(_Path).OpenSubKey(GetPath(_Path), true);
+            RegistryKey rKey = GetRootKey(_Path).OpenSubKey(GetPath(_Path), false);
             if (rKey == null)
                 throw new ArgumentException("Key not found '" + FriendlyPath + "'");
             // A missing value yields the empty default. Other value kinds are turned into text by
