@@ -122,8 +122,8 @@ namespace Obrotia.CryptBox.Framework.Helper {
         public static WindowsVersion SystemVersion {
             get {
                 // WinXP is the fallback for anything not matched below. That includes platforms
-                // other than Win32Windows and Win32NT, NT major versions above 6, and 6.x minors
-                // above 3.
+                // other than Win32Windows and Win32NT, NT major versions above 6 other than 10,
+                // and 6.x minors above 3. NT major version 10 maps to Win81, the newest value known.
                 WindowsVersion rVersion = WindowsVersion.WinXP;
                 // Windows reports 6.2 to a process whose manifest does not declare newer releases,
                 // so Windows 8.1 and later can be read as Win8.
@@ -190,6 +190,10 @@ namespace Obrotia.CryptBox.Framework.Helper {
                                                     break;
                                                 }
                                         }
+                                        break;
+                                    }
+                                case 10: {
+                                        rVersion = WindowsVersion.Win81;
                                         break;
                                     }
                                 default: {
