@@ -169,7 +169,7 @@ namespace Obrotia.CryptBox.Framework.Management
                     SysSafeDrive sysDrive = new SysSafeDrive();
                     // A system-drive entry is created only while the boot loader is present. The
                     // else branch drops an existing entry once the boot loader is gone.
-                    if (sysDrive.IsBootLoaderInstalled())
+                    if (sysDrive.IsBootLoaderInstalled() && VolumeList.GetSystemVolume() != null)
                     {
                         Volume sysVolume = VolumeList.GetSystemVolume();
                         sysDrive.StorageLocation = sysVolume.DeviceString;
@@ -334,9 +334,10 @@ namespace Obrotia.CryptBox.Framework.Management
                                         Logger.LogInfo(@"Partition found");
                                         partitionFound = true;
 
-                                        // These flags are per partition; hasBeenUpdated and
-                                        // partitionFound are per disk.
+                                        // These flags are per partition, and hasBeenUpdated is
+                                        // reset per partition; partitionFound is per disk.
                                         bool volumefound = false, addedVolume = false;
+                                        hasBeenUpdated = false;
                                         int partitionIndex;
                                         bool bootable;
 
@@ -572,10 +573,10 @@ namespace Obrotia.CryptBox.Framework.Management
                                                 // offset used, so it is stepped back. With three
                                                 // logical disks it ends at 2 and tmp grows by 2, so
                                                 // WMI Index 2 of the next partition maps to
-                                                // Partition5. With fewer than three, tmp does not
-                                                // change.
+                                                // Partition5. With one logical disk or none, tmp
+                                                // does not change.
                                                 logicalDrivesUsed--;
-                                                if (logicalDrivesUsed > 1)
+                                                if (logicalDrivesUsed > 0)
                                                 {
                                                     tmp += logicalDrivesUsed;
                                                 }
