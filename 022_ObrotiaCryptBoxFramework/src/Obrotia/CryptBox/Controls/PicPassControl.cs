@@ -76,7 +76,15 @@ namespace Obrotia.CryptBox.Controls
             if (imagesLoaded)
             {
                 counter = 0;
+                Control[] oldBoxes = new Control[Controls.Count];
+                Controls.CopyTo(oldBoxes, 0);
                 Controls.Clear();
+                foreach (Control oldBox in oldBoxes)
+                {
+                    Font oldFont = oldBox.Font;
+                    oldBox.Dispose();
+                    oldFont.Dispose();
+                }
                 int width = this.Width / 9;
                 int height = this.Height / 4;
                 for (int i = 0; i < 36; i++)
