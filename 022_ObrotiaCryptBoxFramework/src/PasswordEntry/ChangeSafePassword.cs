@@ -787,7 +787,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 		private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			// The completion page is always shown and starts on the success tab. Any non-SUCCESS
-			// code switches to the error tab.
+			// code or a cancelled run switches to the error tab.
 			this.wizardControl1.SelectedPage = this.completionWizardPage1;
 			this.finishTabControl.SelectedTabPage = this.finishSuccessTabPage;
 			if (safeDrive is SysSafeDrive)
@@ -803,10 +803,11 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 				catch
 				{ }
 
-				if (returnCode != SafeDriveHandler.ChangeSysPasswordReturnCodes.SUCCESS)
+				if (e.Cancelled || returnCode != SafeDriveHandler.ChangeSysPasswordReturnCodes.SUCCESS)
 				{
 					this.finishTabControl.SelectedTabPage = this.finishErrorTabPage;
 					this.completionWizardPage1.Text = LanguageManager.Instance.GetTranslation("ChangeSafePassword.ErrorOcurred", "Error ocurred while changing password");
+					this.lblError.Text = LanguageManager.Instance.GetTranslation("ChangeSafePassword.Unknown_Error", "Unknown error.");
 				}
 
 				// All four known codes share the same "not fully encrypted" text.
@@ -842,7 +843,12 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 					returnCode = (SafeDriveHandler.ChangePasswordReturnCodes)e.Result;
 				}
 				catch
-				{ }
+				{
+					if (e.Cancelled)
+					{
+						returnCode = SafeDriveHandler.ChangePasswordReturnCodes.UNKNOWN_ERROR;
+					}
+				}
 
 				if (returnCode != SafeDriveHandler.ChangePasswordReturnCodes.SUCCESS)
 				{
