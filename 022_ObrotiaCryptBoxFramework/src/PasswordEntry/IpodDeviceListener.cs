@@ -207,7 +207,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 				else
 				{
 					InsertCachedRemovedEventToList(serial);
-					slaveIpodRemovedHandler(serial);
+					if (slaveIpodRemovedHandler != null) slaveIpodRemovedHandler(serial);
 				}
 			}
 			finally
@@ -224,6 +224,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
 				// Each serial is cached at most once, so repeated arrivals of one device replay as
 				// a single event.
 				if (!this.cacheMasterIpodArrived.Contains(serial)) this.cacheMasterIpodArrived.Add(serial);
+				this.cacheMasterIpodRemoved.Remove(serial);
 			}
 			finally
 			{
