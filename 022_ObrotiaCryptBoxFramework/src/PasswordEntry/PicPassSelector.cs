@@ -47,7 +47,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
             picPassSelectorControl1.SetConfirmationMode(doConfirm);
             btnRepeat.Visible = doConfirm;
 
-            // This handler only ever enables OK. Nothing in this form disables it again.
+            // This handler only ever enables OK. Reset disables it again.
             picPassSelectorControl1.hasPassword += new Controls.PicPassSelectorControl.SimpleDelegate(picPassSelectorControl1_hasPassword);
         }
 
@@ -93,6 +93,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
         private void btnReset_Click(object sender, System.EventArgs e)
         {
             picPassSelectorControl1.Reset();
+            btnOK.Enabled = false;
             btnRepeat.Visible = true;
         }
 
