@@ -143,10 +143,9 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
             }
             catch (StorageException se)
             {
-                // These three codes are not shown or logged here; the completion handler reports
+                // These two codes are not shown or logged here; the completion handler reports
                 // invalid key and missing file.
-                if (se.ErrorCode != ErrorCode.ERROR_ACCESS_DENIED &&
-                    se.ErrorCode != ErrorCode.ERROR_INVALID_PASSWORD &&
+                if (se.ErrorCode != ErrorCode.ERROR_INVALID_PASSWORD &&
                     se.ErrorCode != ErrorCode.ERROR_FILE_NOT_FOUND)
                 {
                     XtraMessageBox.Show(Helpers.ErrorMessage(se), "CryptBox", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -199,9 +198,12 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
                     this.Close();
                     return;
                 }
+                // Any other failure was already reported by the worker.
+                this.DialogResult = DialogResult.Cancel;
+                this.Close();
+                return;
             }
-            // Reached on success and on every failure code other than invalid key and missing
-            // file.
+            // Reached only on success.
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
