@@ -133,6 +133,7 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
             catch (Exception ex)
             {
                 Logger.LogError("PasswordEntry.Upgrade128To256Wizard.bgWorkerOpenClose_DoWork()", ex.Message, ex.StackTrace);
+                throw;
             }
         }
 
@@ -148,6 +149,11 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry
                 // another attempt.
                 wizardControl1.SelectedPage = welcomeWizardPage1;
                 lblWrongPasswordForOpen.Visible = true;
+            }
+            else if (e.Error != null)
+            {
+                wizardControl1.SelectedPage = welcomeWizardPage1;
+                XtraMessageBox.Show(this, e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
