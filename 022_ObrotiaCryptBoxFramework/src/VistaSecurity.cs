@@ -37,7 +37,7 @@ namespace Obrotia.CryptBox.Framework
 		/// <returns></returns>
 		public static bool IsVistaOrHigher()
 		{
-            return System.Environment.OSVersion.Version.Major < 6;
+            return System.Environment.OSVersion.Version.Major >= 6;
 		}
 		/// <summary>
 		/// Determine if the current user has 
