@@ -39,7 +39,7 @@ namespace Obrotia.PluginsFramework
                 }
 
 
-                List<string> list = new List<string>(Directory.GetFileSystemEntries(folderName));
+                List<string> list = new List<string>(Directory.GetFileSystemEntries(folderName).Select(e => Path.GetFileName(e)));
 
                 num = list.Count;
                 while (list.Contains(num.ToString()) == true)
@@ -110,8 +110,7 @@ namespace Obrotia.PluginsFramework
                     // whatever its registry type.
                     string text = string.Format("[{0}] {1} \"{2}\"=\"{3}\"", reg.SubKey.Name, Environment.NewLine, reg.ValueName, reg.GetValue());
 
-                    SaveAsReg(filePath, text);
-                    return true;
+                    return SaveAsReg(filePath, text);
                 }
                 return false;
             }
