@@ -418,6 +418,12 @@ namespace Obrotia.PluginsFramework
                                 continue;
                             }
 
+                            if (entry.IsDirectory)
+                            {
+                                Directory.CreateDirectory(path);
+                                continue;
+                            }
+
                             string directoryName = Path.GetDirectoryName(path);
 
                             if (directoryName.Length > 0)
