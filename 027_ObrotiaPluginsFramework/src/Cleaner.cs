@@ -309,10 +309,10 @@ namespace Obrotia.PluginsFramework
 			}
 			catch (Exception ex)
 			{
-				// The exception is only logged. Completion then carries no Error and a null
-				// Result.
+				// The exception is logged and rethrown, so completion carries it as Error.
 				Logger.LogError("Cleaner.DoWork", ex.Message, ex.StackTrace);
 				worker.CancelAsync();
+				throw;
 			}
 		}
 
@@ -329,6 +329,7 @@ namespace Obrotia.PluginsFramework
 			// A requested cancel replaces the worker's args, so any results are dropped.
 			if (cancelRequested)
 			{
+				cancelRequested = false;
 				var canceledResult = new RunWorkerCompletedEventArgs(null, null, true);
 				if (RunCleanerCompleted != null)
 				{

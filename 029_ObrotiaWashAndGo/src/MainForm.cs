@@ -170,7 +170,7 @@ namespace Obrotia.WashAndGo
         private void AnalyzeCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             cleaner.RunCleanerCompleted -= AnalyzeCompleted;
-            List<ScanResult> results = e.Result as List<ScanResult> ?? new List<ScanResult>();
+            List<ScanResult> results = (e.Error == null && !e.Cancelled ? e.Result as List<ScanResult> : null) ?? new List<ScanResult>();
             foreach (PluginToScan plugin in pluginsToScan)
                 plugin.ScanResults = results.FindAll(r => r.PluginID == plugin.PluginID);
             if (results.Count == 0 || !ScanResultsForm.Review(pluginsToScan))
