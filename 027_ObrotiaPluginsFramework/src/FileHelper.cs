@@ -231,7 +231,7 @@ namespace Obrotia.PluginsFramework
             {
                 // Only a missing file or folder returns false; other errors, such as access
                 // denied, propagate.
-                File.OpenRead(EnvironmentHelper.ExpandEnvironmentVariables(Path));
+                File.OpenRead(EnvironmentHelper.ExpandEnvironmentVariables(Path)).Close();
             }
             catch (DirectoryNotFoundException)
             {
