@@ -327,6 +327,11 @@ namespace Obrotia.PluginsFramework
                         rr.Status = "ACCESS DENIED";
                     }
                 }
+                catch (IOException e)
+                {
+                    Logger.LogError("FileProcessor", e.Message, e.StackTrace);
+                    rr.Status = "IN USE. CAN'T BE DELETED";
+                }
 
                 ret.Add(rr);
             }
