@@ -110,6 +110,20 @@ namespace Obrotia.PluginsFramework
 			return false;
 		}
 		/// <summary>
+		/// GetHashCode
+		/// </summary>
+		public override int GetHashCode()
+		{
+			unchecked
+			{
+				return (HashPart(IniFilePath) * 397 ^ HashPart(IniSection)) * 397 ^ HashPart(IniParameter);
+			}
+		}
+		private static int HashPart(string value)
+		{
+			return value == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(value);
+		}
+		/// <summary>
 		/// CleaningInfoID
 		/// </summary>
 		public string CleaningInfoID
