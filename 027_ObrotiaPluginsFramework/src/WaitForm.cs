@@ -287,10 +287,20 @@ namespace Obrotia.PluginsFramework
         static AsyncCallback closeCallback = new AsyncCallback(
             delegate(IAsyncResult asyncResult)
             {
-                if (WaitForm.waitForm != null)
-                {
-                    WaitForm.waitForm.Close();
+                WaitForm form = WaitForm.waitForm;
+                // A form the user closed is disposed and takes no more calls.
+                if (form != null && form.IsDisposed)
                     WaitForm.waitForm = null;
+                else if (form != null)
+                {
+                    form.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        if (WaitForm.waitForm == form)
+                        {
+                            form.Close();
+                            WaitForm.waitForm = null;
+                        }
+                    }));
                 }
             }
         );
