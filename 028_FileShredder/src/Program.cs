@@ -33,6 +33,10 @@ namespace FileShredder
                     {
                         Delete(Path);
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -47,6 +51,10 @@ namespace FileShredder
                         // Every file has already been overwritten, so the recursive delete only
                         // removes the emptied folder tree.
                         Directory.Delete(Path, true);
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
                 MessageBox.Show(Path + " Shreded", StringConstants.ApplicationTitle);
