@@ -161,12 +161,16 @@ namespace Obrotia.CryptBox.Wizards
             string from = Path.Combine(TempStorageLocation, this.portableSafeFileName);
             string to = Path.Combine(this.usbDrivePath, this.portableSafeFileName);
             string autorun = Path.Combine(TempStorageLocation, "Autorun.inf");
-            new FileOperationForm(FileOperationEnum.MOVE, from, to, false).ShowDialog();
+            FileOperationForm safeMove = new FileOperationForm(FileOperationEnum.MOVE, from, to, false);
+            safeMove.ShowDialog();
 
             bgWorkerCreateSafe.ReportProgress(60);
 
             DirectoryHelper.CopyFile(autorun, Path.Combine(this.usbDrivePath, "Autorun.inf"), true, false);
-            new FileOperationForm(FileOperationEnum.COPY, TempStorageLocation + @"\CryptBox", this.usbDrivePath + @"\CryptBox", false).ShowDialog();
+            FileOperationForm folderCopy = new FileOperationForm(FileOperationEnum.COPY, TempStorageLocation + @"\CryptBox", this.usbDrivePath + @"\CryptBox", false);
+            folderCopy.ShowDialog();
+            if (safeMove.ErrorsOcurred || folderCopy.ErrorsOcurred)
+                throw new IOException(this.usbDrivePath);
         }
 
         private FileContainer CreatePortableSafe(DoWorkEventArgs e)

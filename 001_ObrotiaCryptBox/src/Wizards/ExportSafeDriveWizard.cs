@@ -600,6 +600,8 @@ namespace Obrotia.CryptBox.Wizards
                     var foldCopy = new FileOperationForm(FileOperationEnum.CREATE_DIRECTORY, TempStorageLocation + "\\CryptBox",
                                                          path + "\\CryptBox", false);
                     foldCopy.ShowDialog();
+                    if (op.ErrorsOcurred || foldCopy.ErrorsOcurred)
+                        throw new IOException(path);
                     CreateShellLink(path);
                 }
                 catch (Exception ex)

@@ -612,18 +612,22 @@ namespace Obrotia.CryptBox.Wizards
 
                         // Perform the copy and display the file operations
                         // progress form
-                        new FileOperationForm(FileOperationEnum.Copy, oldFilePath, newFilePath, false).ShowDialog();
+                        FileOperationForm safeCopy = new FileOperationForm(FileOperationEnum.Copy, oldFilePath, newFilePath, false);
+                        safeCopy.ShowDialog();
 
                         // Now copy the autorun.inf
                         DirectoryHelper.CopyFile(oldAutoRunFilePath, IO.Path.Combine(path, "Autorun.inf"), true, false);
 
                         // Now to copy the TravelSafe Exe across
-                        new FileOperationForm(
+                        FileOperationForm folderCopy = new FileOperationForm(
                             FileOperationEnum.DirectoryCopy, 
                             TempStorageLocation + @"\CryptBox",
                             path + @"\CryptBox",
                             false
-                            ).ShowDialog();
+                            );
+                        folderCopy.ShowDialog();
+                        if (safeCopy.ErrorsOcurred || folderCopy.ErrorsOcurred)
+                            throw new IO.IOException(path);
 
                         
                         // Create the shell Link
