@@ -649,6 +649,13 @@ namespace Obrotia.CryptBox.Wizards
             //Remove events from usb and ipod
             USBDeviceListener.Instance.ClearSlaveEvents();
             IpodDeviceListener.Instance.ClearSlaveEvents();
+
+            if (createdDrive != null && (passwordType == PasswordTypeEnum.UsbStick || passwordType == PasswordTypeEnum.Password))
+            {
+                createdDrive.OpenOnUSB = chkOpenOnUSB.Checked;
+                createdDrive.CloseOnUSB = chkCloseOnUSB.Checked;
+                SafeDriveVolumeManager.Instance.SaveDriveList();
+            }
         }
 
         private void wizardControl1_CancelClick(object sender, CancelEventArgs e)

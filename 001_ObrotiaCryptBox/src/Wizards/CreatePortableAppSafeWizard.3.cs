@@ -24,6 +24,11 @@ namespace Obrotia.CryptBox.Wizards
 {
     public partial class CreatePortableAppSafeWizard : DevExpress.XtraEditors.XtraForm
     {
+        /// <summary>
+        /// The safe made by CreateSafe, so the completion page's USB options can be stored on close.
+        /// </summary>
+        private FileContainer createdDrive;
+
         private string TempStorageLocation
         {
             get 
@@ -292,6 +297,7 @@ namespace Obrotia.CryptBox.Wizards
 
             SafeDriveVolumeManager.Instance.SafeDrives.Add(newDrive);
             SafeDriveVolumeManager.Instance.SaveDriveList();
+            createdDrive = newDrive;
 
             return newDrive;
         }
