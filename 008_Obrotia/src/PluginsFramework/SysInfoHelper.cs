@@ -28,8 +28,7 @@ namespace Obrotia.PluginsFramework
         {
             get
             {
-                // WinXP is returned whenever nothing below matches, e.g. NT major version 10 or a
-                // non-Windows platform.
+                // WinXP is returned whenever nothing below matches, e.g. a non-Windows platform.
                 SysInfoHelper.WindowsVersion systemVersion = WindowsVersion.WinXP;
                 OperatingSystem OSInfo = System.Environment.OSVersion;
 
@@ -67,6 +66,10 @@ namespace Obrotia.PluginsFramework
                                     break;
                                 case 6:
                                     // Every 6.x version maps to WinVista.
+                                    systemVersion = WindowsVersion.WinVista;
+                                    break;
+                                case 10:
+                                    // Windows 10 and 11 map to WinVista, the newest value known.
                                     systemVersion = WindowsVersion.WinVista;
                                     break;
                             }
