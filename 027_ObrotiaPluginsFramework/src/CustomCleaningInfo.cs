@@ -161,6 +161,13 @@ namespace Obrotia.PluginsFramework
 			}
 			return false;
 		}
+		/// <summary>
+		/// GetHashCode
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return (assemblyPath == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(assemblyPath)) ^ (className == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(className));
+		}
 
 		#endregion
 	}

@@ -70,6 +70,13 @@ namespace Obrotia.PluginsFramework
 			return false;
 		}
 		/// <summary>
+		/// GetHashCode
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return FilePath == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(FilePath);
+		}
+		/// <summary>
 		/// CleaningInfoID
 		/// </summary>
 		public string CleaningInfoID

@@ -73,6 +73,13 @@ namespace Obrotia.PluginsFramework
 			}
 			return false;
 		}
+		/// <summary>
+		/// GetHashCode
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return regPath == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(regPath);
+		}
 		#endregion
 	}
 }
