@@ -189,10 +189,9 @@ namespace Obrotia.Tests
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
         }
 
-        [Fact]
-        public void ChangeSizeFromSafeSettingsResizesTheSafeWithItsFiles()
+        /// <summary>Resizes the safe through its settings' Change Size button, asking for megabytes.</summary>
+        private static void ChangeSize(FileContainer safe, int megabytes)
         {
-            FileContainer safe = ListedSafe();
             bool opened = false, sized = false;
             Answer(() => Call(new SafeDriveSettings(safe), "btnChangeSize_Click", null, EventArgs.Empty), form =>
             {
@@ -207,15 +206,31 @@ namespace Obrotia.Tests
                 else if (wizard.SelectedPage == Get(form, "wizardPageChooseSize") && !sized)
                 {
                     sized = true;
-                    Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(form, "safeSizeControl1").SizeChoosen = 20;
+                    Get<Obrotia.CryptBox.Wizards.Controls.SafeSizeControl>(form, "safeSizeControl1").SizeChoosen = megabytes;
                     Call(wizard, "Next");
                 }
                 else if (wizard.SelectedPage == Get(form, "completionWizardPage1"))
                     form.Close();
             });
+        }
+
+        [Fact]
+        public void ChangeSizeFromSafeSettingsResizesTheSafeWithItsFiles()
+        {
+            FileContainer safe = ListedSafe();
+            ChangeSize(safe, 20);
             Assert.Equal(20L << 20, new FileInfo(safe.StorageLocation).Length);
             safe.Open(Hash(Key));
             Assert.Equal("note", File.ReadAllText(Path.Combine(DriveLetter.GetPath('M'), "note.txt")));
+
+            // With more in the safe than the size asked for, the wizard keeps room for what it holds.
+            string big = Path.Combine(DriveLetter.GetPath('M'), "big.bin");
+            File.WriteAllBytes(big, new byte[14 << 20]);
+            safe.Close(true);
+            ChangeSize(safe, 10);
+            Assert.True(new FileInfo(safe.StorageLocation).Length >= 14L << 20);
+            safe.Open(Hash(Key));
+            Assert.Equal(14L << 20, new FileInfo(big).Length);
             safe.Close(true);
             SafeDriveVolumeManager.Instance.SafeDrives.Remove(safe);
         }

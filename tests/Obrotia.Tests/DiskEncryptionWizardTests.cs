@@ -218,6 +218,16 @@ namespace Obrotia.Tests
             Next(wizard);
             Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 10));
             Assert.Equal(File.ReadAllText(DiskEncryptionWizard.rescueISOPath), File.ReadAllText(target));
+            string created = Get<Control>(wizard, "lblFinishDesc").Text;
+            wizard.Dispose();
+
+            // The image is there already and is not overwritten: the last page does not say it was created.
+            wizard = new CreateRescueISO();
+            wizard.Show();
+            Get<Control>(wizard, "txtISOFilePath").Text = target;
+            Next(wizard);
+            Click(wizard, () => WaitFor(wizard, "completionWizardPage1", 10));
+            Assert.NotEqual(created, Get<Control>(wizard, "lblFinishDesc").Text);
             wizard.Dispose();
             UntouchedDisks();
         }

@@ -172,6 +172,23 @@ namespace Obrotia.Tests
         }
 
         [Fact]
+        public void DeleteWithAPluginsRowChosenDeletesItsBackup()
+        {
+            CleanWithBackup(2);
+            BackupManager manager = new BackupManager();
+            TreeListNode pluginRow = Refresh(manager).First(n => n.Level == 1);
+            string backup = (string)pluginRow.ParentNode.Tag;
+            ((TreeList)pluginRow.TreeView).SetFocusedNode(pluginRow);
+            using (Form window = new Form())
+            {
+                window.Controls.Add(manager);
+                window.Show();
+                TestSupport.Answer(() => ((Button)manager.Controls.Find("btnDeleteBackup", true)[0]).PerformClick(), form => { if (form != window) form.DialogResult = DialogResult.Yes; });
+            }
+            Assert.False(File.Exists(backup));
+        }
+
+        [Fact]
         public void BackupOptionsAreSaved()
         {
             BackupsOptionsControl options = new BackupsOptionsControl();

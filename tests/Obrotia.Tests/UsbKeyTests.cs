@@ -99,10 +99,15 @@ namespace Obrotia.Tests
             drives.Items.Cast<ListViewItem>().Single(i => (string)i.Tag == letter + ":\\").Selected = true;
             Call(list, "lstUSBDrives_SelectedIndexChanged", null, EventArgs.Empty);
             Encrypt(wizard);
-            wizard.Dispose();
+            // The last page offers to open the safe when the stick comes: the user takes that off.
+            CheckBox openOnUsb = Get<CheckBox>(wizard, "chkOpenOnUSB");
+            ClickAt(openOnUsb, new System.Drawing.Point(5, openOnUsb.Height / 2));
+            wizard.Close();
 
             FileContainer safe = (FileContainer)SafeDriveVolumeManager.Instance.SafeDrives[name];
             safe.LaunchExplorer = false;
+            Assert.False(safe.OpenOnUSB);
+            Assert.True(safe.CloseOnUSB);
             Assert.Equal(PasswordTypeEnum.USBStick, safe.PasswordType);
             Assert.Equal(Helpers.GetEncodedUSBSerialNumber(letter + ":\\"), safe.HashOfPasswordHash);
 
