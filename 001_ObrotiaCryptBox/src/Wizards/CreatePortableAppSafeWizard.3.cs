@@ -24,6 +24,11 @@ namespace Obrotia.CryptBox.Wizards
 {
     public partial class CreatePortableAppSafeWizard : DevExpress.XtraEditors.XtraForm
     {
+        /// <summary>
+        /// The safe made by CreateSafe, so the completion page's USB options can be stored on close.
+        /// </summary>
+        private FileContainer createdDrive;
+
         private string TempStorageLocation
         {
             get 
@@ -123,7 +128,7 @@ namespace Obrotia.CryptBox.Wizards
             if (this.bgWorkerCreateSafe.CancellationPending)
                 e.Cancel = this.userCancelled = true;
 
-            if (this.safeType == SafeType.Portable)
+            if (this.safeType == SafeType.Portable && !e.Cancel)
             {
                 try
                 {
@@ -161,12 +166,16 @@ namespace Obrotia.CryptBox.Wizards
             string from = Path.Combine(TempStorageLocation, this.portableSafeFileName);
             string to = Path.Combine(this.usbDrivePath, this.portableSafeFileName);
             string autorun = Path.Combine(TempStorageLocation, "Autorun.inf");
-            new FileOperationForm(FileOperationEnum.MOVE, from, to, false).ShowDialog();
+            FileOperationForm safeMove = new FileOperationForm(FileOperationEnum.MOVE, from, to, false);
+            safeMove.ShowDialog();
 
             bgWorkerCreateSafe.ReportProgress(60);
 
             DirectoryHelper.CopyFile(autorun, Path.Combine(this.usbDrivePath, "Autorun.inf"), true, false);
-            new FileOperationForm(FileOperationEnum.COPY, TempStorageLocation + @"\CryptBox", this.usbDrivePath + @"\CryptBox", false).ShowDialog();
+            FileOperationForm folderCopy = new FileOperationForm(FileOperationEnum.COPY, TempStorageLocation + @"\CryptBox", this.usbDrivePath + @"\CryptBox", false);
+            folderCopy.ShowDialog();
+            if (safeMove.ErrorsOcurred || folderCopy.ErrorsOcurred)
+                throw new IOException(this.usbDrivePath);
         }
 
         private FileContainer CreatePortableSafe(DoWorkEventArgs e)
@@ -288,6 +297,7 @@ namespace Obrotia.CryptBox.Wizards
 
             SafeDriveVolumeManager.Instance.SafeDrives.Add(newDrive);
             SafeDriveVolumeManager.Instance.SaveDriveList();
+            createdDrive = newDrive;
 
             return newDrive;
         }
