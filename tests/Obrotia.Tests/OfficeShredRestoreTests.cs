@@ -22,7 +22,7 @@ using Action = Obrotia.PluginsFramework.Action;
 namespace Obrotia.Tests
 {
     /// <summary>
-    /// W15 MS Office, W18 OpenOffice, W19 file shredder, W20 restore points, on keys and files the
+    /// MS Office, OpenOffice, file shredder, restore points, on keys and files the
     /// tests make (the paths are the programs' own; HOME is a fresh folder for each run).
     /// </summary>
     public class OfficeShredRestoreTests

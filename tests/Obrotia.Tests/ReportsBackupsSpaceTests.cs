@@ -19,7 +19,7 @@ using Action = Obrotia.PluginsFramework.Action;
 namespace Obrotia.Tests
 {
     /// <summary>
-    /// W5 Reports, W6 Backups, W7 Space Explorer, on reports, backups and folders the tests make.
+    /// Reports, Backups, Space Explorer, on reports, backups and folders the tests make.
     /// </summary>
     public class ReportsBackupsSpaceTests
     {
