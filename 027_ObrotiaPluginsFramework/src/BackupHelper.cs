@@ -30,12 +30,12 @@ namespace Obrotia.PluginsFramework
             {
                 int num = 0;
                 // A null or empty folder name yields "-1" instead of throwing.
-                if (string.IsNullOrEmpty(folderName)) return ((int)-1).ToString();
+                if (string.IsNullOrEmpty(folderName)) return (-1).ToString();
 
                 if (!Directory.Exists(folderName))
                 {
                     Directory.CreateDirectory(folderName);
-                    return (string)num.ToString();
+                    return num.ToString();
                 }
 
 
@@ -46,7 +46,7 @@ namespace Obrotia.PluginsFramework
                 {
                     num++;
                 }
-                return (string)num.ToString();
+                return num.ToString();
             }
             catch (Exception ex)
             {
