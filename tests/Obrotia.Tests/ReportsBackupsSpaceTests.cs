@@ -179,12 +179,12 @@ namespace Obrotia.Tests
             TreeListNode pluginRow = Refresh(manager).First(n => n.Level == 1);
             string backup = (string)pluginRow.ParentNode.Tag;
             ((TreeList)pluginRow.TreeView).SetFocusedNode(pluginRow);
-            using (Form window = new Form())
-            {
-                window.Controls.Add(manager);
-                window.Show();
-                TestSupport.Answer(() => ((Button)manager.Controls.Find("btnDeleteBackup", true)[0]).PerformClick(), form => { if (form != window) form.DialogResult = DialogResult.Yes; });
-            }
+            // The page is shown in a window (and kept, as the program keeps it: it lists the backups again after deleting).
+            Form window = new Form();
+            window.Controls.Add(manager);
+            window.Show();
+            TestSupport.Answer(() => ((Button)manager.Controls.Find("btnDeleteBackup", true)[0]).PerformClick(), form => { if (form != window) form.DialogResult = DialogResult.Yes; });
+            window.Hide();
             Assert.False(File.Exists(backup));
         }
 
