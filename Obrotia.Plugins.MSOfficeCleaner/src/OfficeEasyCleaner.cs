@@ -48,27 +48,27 @@ namespace Obrotia.Plugins.MSOfficeCleaner
         /// </summary>
         public override void SaveEasyCleanSettings(SuggestionEnum suggestionEnum)
 		{
-			bool A = this.chkMSWorks.Checked;
-			bool B = this.chkOffice97.Checked;
-			bool C = this.chkOfficeXP.Checked;
-			bool D = this.chkOffice2003.Checked;
-            bool E = this.chkOffice2007.Checked;
+			bool msWorks = this.chkMSWorks.Checked;
+			bool office97 = this.chkOffice97.Checked;
+			bool officeXP = this.chkOfficeXP.Checked;
+			bool office2003 = this.chkOffice2003.Checked;
+            bool office2007 = this.chkOffice2007.Checked;
 			// With a suggestion, the defaults for that suggestion replace the current checkbox
 			// states. They are saved even for versions whose box is disabled.
 			if(suggestionEnum != SuggestionEnum.NoSuggestion)
 			{
-				A = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.MSWorks",suggestionEnum);
-				B = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.Office97",suggestionEnum);
-				C = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.OfficeXP",suggestionEnum);
-				D = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.Office2003",suggestionEnum);
-			    E = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.Office2007", suggestionEnum);
+				msWorks = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.MSWorks",suggestionEnum);
+				office97 = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.Office97",suggestionEnum);
+				officeXP = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.OfficeXP",suggestionEnum);
+				office2003 = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.Office2003",suggestionEnum);
+			    office2007 = ApplicationSettings.GetDefaultSetting("MSOfficeEasyCleaner.Office2007", suggestionEnum);
 			}
 			
-			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.MSWorks",A);
-			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.Office97",B);
-			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.OfficeXP",C);
-			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.Office2003",D);
-            this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.Office2007", E);
+			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.MSWorks",msWorks);
+			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.Office97",office97);
+			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.OfficeXP",officeXP);
+			this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.Office2003",office2003);
+            this.settingsKeeper.SetEntry("MSOfficeEasyCleaner.Office2007", office2007);
 		}
 
 
