@@ -230,22 +230,22 @@ namespace Obrotia.Plugins.Backups
                                                WaitForm.CloseWaitForm(1);
                                                Invoke(new MethodInvoker(delegate
                                                {
-                                               this.Cursor = Cursors.Default;
-                                               if (!success)
-                                               {
-                                                   XtraMessageBox.Show(BackupRevertFailed, StringConstants.ApplicationTitle,
-                                                   MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                               }
-                                               else
-                                               {
-                                                   XtraMessageBox.Show(BackupRevertSuccess, StringConstants.ApplicationTitle,
-                                                  MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                               }
-                                               // Reloading the list shows the new restore time. The
-                                               // buttons stay locked until this point, so a second
-                                               // restore cannot start while one is running.
-                                               RefreshData();
-                                               UnlockControls();
+                                                   this.Cursor = Cursors.Default;
+                                                   if (!success)
+                                                   {
+                                                       XtraMessageBox.Show(BackupRevertFailed, StringConstants.ApplicationTitle,
+                                                       MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                   }
+                                                   else
+                                                   {
+                                                       XtraMessageBox.Show(BackupRevertSuccess, StringConstants.ApplicationTitle,
+                                                      MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                   }
+                                                   // Reloading the list shows the new restore time. The
+                                                   // buttons stay locked until this point, so a second
+                                                   // restore cannot start while one is running.
+                                                   RefreshData();
+                                                   UnlockControls();
                                                }));
 
                                            },
@@ -267,13 +267,13 @@ namespace Obrotia.Plugins.Backups
                 string backupFileName = "";
                 Invoke(new MethodInvoker(delegate
                 {
-                node = trvBackups.Selection[0];
-                if (node.Level != 0)
-                    pluginId = node.Tag.ToString();
-                if (node.Level != 0)
-                    node = node.ParentNode;
-                backupFileName = node.Tag.ToString();
-                Cursor = Cursors.WaitCursor;
+                    node = trvBackups.Selection[0];
+                    if (node.Level != 0)
+                        pluginId = node.Tag.ToString();
+                    if (node.Level != 0)
+                        node = node.ParentNode;
+                    backupFileName = node.Tag.ToString();
+                    Cursor = Cursors.WaitCursor;
                 }));
                 return BackupsReader.RevertBackup(backupFileName, pluginId, revertToFolder);
             }
