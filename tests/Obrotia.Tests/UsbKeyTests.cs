@@ -132,22 +132,36 @@ namespace Obrotia.Tests
             string stick = PlugStick(letter);
             FileContainer safe = StickSafe(letter);
             UnplugStick(letter);
+            char other = "UVWXYZ".Last(l => l != letter && !DriveLetter.DriveLetterExists(l));
             // The program listens for sticks from its main window's start on.
             USBDeviceListener.Instance.StartListening();
             try
             {
+                // Another stick comes first: the dialog goes on waiting, without an attempt, until the key comes.
+                DateTime keyAt = DateTime.MaxValue;
+                bool wrongShown = false;
                 Assert.True(ShowOpenDialog(safe, 20, form =>
                 {
-                    if (form is OpenCloseDriveDialog && !Directory.Exists(DriveLetter.GetPath(letter)))
+                    if (!(form is OpenCloseDriveDialog))
+                        return;
+                    wrongShown |= Get<Control>(form, "lblInvalidPasswordUSB").Visible;
+                    if (!Directory.Exists(DriveLetter.GetPath(other)))
+                    {
+                        PlugStick(other);
+                        keyAt = DateTime.Now.AddSeconds(3);
+                    }
+                    else if (DateTime.Now > keyAt && !Directory.Exists(DriveLetter.GetPath(letter)))
                         PlugStick(stick, letter);
                 }));
                 Assert.True(safe.IsOpen);
+                Assert.False(wrongShown);
                 safe.Close(true);
             }
             finally
             {
                 USBDeviceListener.Instance.Dispose();
                 UnplugStick(letter);
+                UnplugStick(other);
             }
         }
 

@@ -474,11 +474,11 @@ namespace Obrotia.CryptBox.Framework.PasswordEntry {
                 this.lblUSBStatus.Text = LanguageManager.Instance.GetTranslation("USB.PluggedIn", "USB Key plugged in");
                 this.btnOKUSB.Enabled = true;
                 this.txtPassword.SetString(Helpers.GetDiskSerialNumber(String.Format("{0}:\\", driveLetter)));
-            }
-            if (openDrive) {
-                RunWorker();
-            } else {
-                Close();
+                if (openDrive) {
+                    RunWorker();
+                } else {
+                    Close();
+                }
             }
             this.processingUSB = false;
         }
