@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Obrotia.Plugins.IECleaner;
 using Obrotia.Plugins.MozillaCleaner;
@@ -119,6 +120,40 @@ namespace Obrotia.Tests
                 Assert.Equal(0L, Query(con, "SELECT count(*) FROM moz_inputhistory"));
                 Assert.Equal(1L, Query(con, "SELECT count(*) FROM moz_favicons"));
             }
+        }
+
+        [Fact]
+        public void FirefoxHistoryUntickedInTheReviewIsKept()
+        {
+            string profile = FirefoxProfile();
+            string downloads = File(profile, "downloads.sqlite", 3);
+            using (DbConnection con = Sqlite(Path.Combine(profile, "places.sqlite")))
+                Query(con, "CREATE TABLE moz_places (id INTEGER PRIMARY KEY, url TEXT, favicon_id INTEGER); CREATE TABLE moz_historyvisits (id INTEGER PRIMARY KEY, place_id INTEGER);" +
+                    "CREATE TABLE moz_bookmarks (id INTEGER PRIMARY KEY, fk INTEGER); CREATE TABLE moz_inputhistory (place_id INTEGER, input TEXT); CREATE TABLE moz_favicons (id INTEGER PRIMARY KEY);" +
+                    "INSERT INTO moz_places VALUES (1, 'http://visited.example/', 1); INSERT INTO moz_historyvisits VALUES (1, 1);");
+            Settings("MozillaHistoryCleaner.InternetHistory", "1", "MozillaHistoryCleaner.DownloadHistory", "1", "MozillaHistoryCleaner.SavedFormInfo", "0");
+            // Started as the program, whose plugins' processors are beside it.
+            string[] commandLine = TestSupport.StartedAs(typeof(Obrotia.WashAndGo.MainForm).Assembly.Location);
+            using (Obrotia.WashAndGo.MainForm form = new Obrotia.WashAndGo.MainForm())
+            {
+                form.Show();
+                WashAndGoTests.GoToPlugin(form, "Firefox History Cleaner");
+                using (TestSupport.Answer<Obrotia.WashAndGo.ScanResultsForm>(review =>
+                {
+                    System.Windows.Forms.CheckedListBox results = TestSupport.Get<System.Windows.Forms.CheckedListBox>(review, "lstResults");
+                    results.SetItemChecked(results.Items.Cast<string>().ToList().FindIndex(i => i.Contains(": Firefox History ")), false);
+                    review.AcceptButton.PerformClick();
+                }))
+                {
+                    TestSupport.Get<DevExpress.XtraEditors.SimpleButton>(WashAndGoTests.CurrentPage(form), "btnCleanNowHistory").PerformClick();
+                    TestSupport.PumpUntil(() => TestSupport.Get(form, "cleaner") == null, 60);
+                }
+            }
+            TestSupport.StartedAs(commandLine);
+
+            Assert.False(System.IO.File.Exists(downloads));
+            using (DbConnection con = Sqlite(Path.Combine(profile, "places.sqlite")))
+                Assert.Equal(1L, Query(con, "SELECT count(*) FROM moz_historyvisits"));
         }
 
         [Fact]

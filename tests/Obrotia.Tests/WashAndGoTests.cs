@@ -35,7 +35,7 @@ namespace Obrotia.Tests
             return form;
         }
 
-        private static Control CurrentPage(MainForm form)
+        internal static Control CurrentPage(MainForm form)
         {
             return TestSupport.Get<Panel>(form, "pnlContent").Controls.Cast<Control>().Single();
         }
@@ -48,7 +48,7 @@ namespace Obrotia.Tests
         /// <summary>
         /// On the start page's "View Details", picks the plugin in the list and clicks "Go to Plugin".
         /// </summary>
-        private static void GoToPlugin(MainForm form, string pluginCompleteName)
+        internal static void GoToPlugin(MainForm form, string pluginCompleteName)
         {
             ApplicationCenter center = (ApplicationCenter)CurrentPage(form);
             TestSupport.Get<TabControl>(center, "tabMain").SelectedTab = TestSupport.Get<TabPage>(center, "tpDetails");

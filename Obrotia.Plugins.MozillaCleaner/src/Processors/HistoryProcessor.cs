@@ -55,8 +55,10 @@ namespace Obrotia.Plugins.MozillaCleaner.Processors
         public List<ScanResult> Clean(WashAndGoBackgroundWorker worker, string pluginID, List<ScanResult> itemsToClean, bool performBackup, string backupsFolder, List<BackupInfo> backupsInfo)
         {
             List<ScanResult> lsrResult = new List<ScanResult>();
-            // File results come first. The database entry is always appended last.
+            // File results come first. The database entry, when it is selected, is appended last.
             lsrResult.AddRange(new FileProcessor("history.rdf", processorID).Clean(worker, pluginID, itemsToClean, performBackup, backupsFolder, backupsInfo));
+            if (!itemsToClean.Exists(i => i.Selected && i.Name == "Firefox History"))
+                return lsrResult;
 
             string handling;
             // A failed delete is reported as SKIPPED instead of ending the clean.
