@@ -180,15 +180,15 @@ namespace Obrotia.CryptBox.DiskEncryption.Controls
         }
 
         /// <summary>
-        /// Stores the VolumeList position of the last match, and leaves the selection unchanged
-        /// when no device string matches.
+        /// Stores the row handle of the last match, and leaves the selection unchanged when no
+        /// device string matches.
         /// </summary>
         public void SelectVolume(string deviceString)
         {
             foreach (Volume volume in SafeDriveVolumeManager.Instance.VolumeList)
             {
                 if (volume.DeviceString == deviceString)
-                    selectedVolumeIndex = SafeDriveVolumeManager.Instance.VolumeList.IndexOf(volume);
+                    selectedVolumeIndex = advBandedGridView1.GetRowHandle(SafeDriveVolumeManager.Instance.VolumeList.IndexOf(volume));
             }
             gridControlDrives.RefreshDataSource();
         }
