@@ -147,7 +147,7 @@ namespace Obrotia.CryptBox.DiskEncryption
             }
 
 
-            workerError = e.Cancelled || !((bool)e.Result);
+            workerError = e.Cancelled || e.Error != null || !((bool)e.Result);
 
             if (passwordErrorForContinueDriveEncryption && diskEncryptionType == DiskEncryptionWizardWay.ContinueDriveEncryption)
             {
