@@ -282,7 +282,7 @@ namespace Obrotia.PluginsFramework
         
         /// <summary>
         /// Runs after Sleep returns and drops the static instance, so the next ShowWaitForm builds
-        /// a new form.
+        /// a new form. A form shown again since the close was asked for stays for its own close.
         /// </summary>
         static AsyncCallback closeCallback = new AsyncCallback(
             delegate(IAsyncResult asyncResult)
@@ -295,7 +295,7 @@ namespace Obrotia.PluginsFramework
                 {
                     form.BeginInvoke(new MethodInvoker(delegate
                     {
-                        if (WaitForm.waitForm == form)
+                        if (WaitForm.waitForm == form && showTime == (DateTime)asyncResult.AsyncState)
                         {
                             form.Close();
                             WaitForm.waitForm = null;
@@ -315,7 +315,7 @@ namespace Obrotia.PluginsFramework
             {
                 WaitCallback wc = new WaitCallback(Sleep);
 
-                wc.BeginInvoke(minLength, closeCallback, null);
+                wc.BeginInvoke(minLength, closeCallback, showTime);
             }
 
             return;
