@@ -257,14 +257,16 @@ namespace Obrotia.CryptBox.Framework.Helper
 
         /// <summary>
         /// Shreds the files first, then deletes the whole tree, which also removes the emptied
-        /// folders. Delete failures are only logged.
+        /// folders. Delete failures are only logged. When shredding fails, nothing is deleted and
+        /// false is returned.
         /// </summary>
-        public static void ShredDirectory(string path)
+        public static bool ShredDirectory(string path)
         {
           
             List<string> toShred = new List<string>();
             toShred.AddRange(Directory.GetFiles(path, "*.*", SearchOption.AllDirectories));
-            ShredFiles(toShred);
+            if (!ShredFiles(toShred))
+                return false;
             try
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(path);
@@ -274,6 +276,7 @@ namespace Obrotia.CryptBox.Framework.Helper
             {
                 Logger.LogError("DirectoryHelper.ShredDirectory", e.Message, e.StackTrace );
             }
+            return true;
         }
 
         /// <summary>
