@@ -20,6 +20,7 @@ namespace Obrotia.CryptBox.Framework.FileTransfer
         private readonly bool overwrite;
         private readonly ProgressBar progressBar = new ProgressBar();
         private readonly Label lblFile = new Label();
+        private bool finished;
 
         public bool ErrorsOcurred { get; private set; }
         public List<string> FileList { get; private set; }
@@ -89,7 +90,17 @@ namespace Obrotia.CryptBox.Framework.FileTransfer
                 try { Directory.Delete(source, true); }
                 catch (Exception ex) { Fail(ex); }
             }
+            finished = true;
             BeginInvoke(new MethodInvoker(Close));
+        }
+
+        /// <summary>
+        /// The copy is not stopped half way: closing the form waits until it is done.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel = !finished;
+            base.OnFormClosing(e);
         }
 
         private void Fail(Exception ex)
