@@ -791,7 +791,7 @@ namespace Obrotia.CryptBox.Wizards
             try
             {
                 WebClient webClient = new WebClient();
-                string file = AbFlexTrans.LanguageManager.Instance.GetTranslation("PortableAppsList", @"http://www.portable-downloads.example/portable/default.pAppList");
+                string file = AbFlexTrans.LanguageManager.Instance.GetTranslation("PortableAppsList", @"https://www.portable-downloads.example/portable/default.pAppList");
 
                 Stream stream = webClient.OpenRead(file);
 
