@@ -134,22 +134,28 @@ namespace Obrotia.Tests
             Settings("MozillaHistoryCleaner.InternetHistory", "1", "MozillaHistoryCleaner.DownloadHistory", "1", "MozillaHistoryCleaner.SavedFormInfo", "0");
             // Started as the program, whose plugins' processors are beside it.
             string[] commandLine = TestSupport.StartedAs(typeof(Obrotia.WashAndGo.MainForm).Assembly.Location);
-            using (Obrotia.WashAndGo.MainForm form = new Obrotia.WashAndGo.MainForm())
+            try
             {
-                form.Show();
-                WashAndGoTests.GoToPlugin(form, "Firefox History Cleaner");
-                using (TestSupport.Answer<Obrotia.WashAndGo.ScanResultsForm>(review =>
+                using (Obrotia.WashAndGo.MainForm form = new Obrotia.WashAndGo.MainForm())
                 {
-                    System.Windows.Forms.CheckedListBox results = TestSupport.Get<System.Windows.Forms.CheckedListBox>(review, "lstResults");
-                    results.SetItemChecked(results.Items.Cast<string>().ToList().FindIndex(i => i.Contains(": Firefox History ")), false);
-                    review.AcceptButton.PerformClick();
-                }))
-                {
-                    TestSupport.Get<DevExpress.XtraEditors.SimpleButton>(WashAndGoTests.CurrentPage(form), "btnCleanNowHistory").PerformClick();
-                    TestSupport.PumpUntil(() => TestSupport.Get(form, "cleaner") == null, 60);
+                    form.Show();
+                    WashAndGoTests.GoToPlugin(form, "Firefox History Cleaner");
+                    using (TestSupport.Answer<Obrotia.WashAndGo.ScanResultsForm>(review =>
+                    {
+                        System.Windows.Forms.CheckedListBox results = TestSupport.Get<System.Windows.Forms.CheckedListBox>(review, "lstResults");
+                        results.SetItemChecked(results.Items.Cast<string>().ToList().FindIndex(i => i.Contains(": Firefox History ")), false);
+                        review.AcceptButton.PerformClick();
+                    }))
+                    {
+                        TestSupport.Get<DevExpress.XtraEditors.SimpleButton>(WashAndGoTests.CurrentPage(form), "btnCleanNowHistory").PerformClick();
+                        TestSupport.PumpUntil(() => TestSupport.Get(form, "cleaner") == null, 60);
+                    }
                 }
             }
-            TestSupport.StartedAs(commandLine);
+            finally
+            {
+                TestSupport.StartedAs(commandLine);
+            }
 
             Assert.False(System.IO.File.Exists(downloads));
             using (DbConnection con = Sqlite(Path.Combine(profile, "places.sqlite")))
